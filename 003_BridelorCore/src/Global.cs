@@ -1,0 +1,21 @@
+using System;
+using System.Globalization;
+
+namespace Bridelor.Core
+{
+    public static class Global
+    {
+        #region langauge
+
+        public static Boolean IsGermanSystem
+        {
+            get
+            {
+                return CultureInfo.CurrentUICulture.Name.ToLower().Contains("de");
+            }
+        }
+
+        public static bool IsHmiRunning { get; set; }
+        #endregion
+    }
+}
