@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using System.Windows.Interop;
 using static System.Text.RegularExpressions.Regex;
 
 namespace Bridelor.Core

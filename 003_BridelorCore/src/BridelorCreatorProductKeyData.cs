@@ -1,6 +1,5 @@
 using System;
 using System.Security.Cryptography;
-using System.Windows.Ink;
 using Newtonsoft.Json;
 using PdfSharpCore.Drawing;
 using PdfSharpCore.Pdf;

@@ -12,7 +12,6 @@ using System.Security.Permissions;
 using System.Security.Principal;
 using System.Windows;
 using System.Windows.Forms;
-using System.Windows.Threading;
 using TwinCAT.TypeSystem;
 
 

@@ -1,5 +1,4 @@
 using System;
-using Telerik.WinControls;
 
 namespace GarreZa.HMI
 {
