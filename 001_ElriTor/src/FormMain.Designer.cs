@@ -1,4 +1,4 @@
-namespace ElriTor
+namespace GarreZa.HMI
 {
     partial class FormMain
     {
@@ -154,7 +154,7 @@ namespace ElriTor
             // 
             // pictureBox1
             // 
-            this.pictureBox1.BackgroundImage = global::ElriTor.Properties.Resources.clock_40;
+            this.pictureBox1.BackgroundImage = global::GarreZa.HMI.Properties.Resources.clock_40;
             this.pictureBox1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.pictureBox1.Dock = System.Windows.Forms.DockStyle.Left;
             this.pictureBox1.Location = new System.Drawing.Point(0, 0);
@@ -174,7 +174,7 @@ namespace ElriTor
             // m_pPlantSettings
             // 
             this.m_pPlantSettings.BackColor = System.Drawing.Color.Silver;
-            this.m_pPlantSettings.BackgroundImage = global::ElriTor.Properties.Resources.parameter_40;
+            this.m_pPlantSettings.BackgroundImage = global::GarreZa.HMI.Properties.Resources.parameter_40;
             this.m_pPlantSettings.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.m_pPlantSettings.Dock = System.Windows.Forms.DockStyle.Right;
             this.m_pPlantSettings.Location = new System.Drawing.Point(1299, 0);
@@ -187,7 +187,7 @@ namespace ElriTor
             // m_bP
             // 
             this.m_bP.BackColor = System.Drawing.Color.Silver;
-            this.m_bP.BackgroundImage = global::ElriTor.Properties.Resources.settings_button;
+            this.m_bP.BackgroundImage = global::GarreZa.HMI.Properties.Resources.settings_button;
             this.m_bP.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.m_bP.Dock = System.Windows.Forms.DockStyle.Right;
             this.m_bP.Location = new System.Drawing.Point(1359, 0);
@@ -209,7 +209,7 @@ namespace ElriTor
             // 
             // m_pbLogo
             // 
-            this.m_pbLogo.BackgroundImage = global::ElriTor.Properties.Resources.Bridelor_logo_r0_g38_b58;
+            this.m_pbLogo.BackgroundImage = global::GarreZa.HMI.Properties.Resources.Bridelor_logo_r0_g38_b58;
             this.m_pbLogo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.m_pbLogo.Dock = System.Windows.Forms.DockStyle.Left;
             this.m_pbLogo.Location = new System.Drawing.Point(6, 6);
@@ -386,7 +386,7 @@ namespace ElriTor
             // 
             this.m_btSetValueSnapshots.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.m_btSetValueSnapshots.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.m_btSetValueSnapshots.Image = global::ElriTor.Properties.Resources.snapshot_30;
+            this.m_btSetValueSnapshots.Image = global::GarreZa.HMI.Properties.Resources.snapshot_30;
             this.m_btSetValueSnapshots.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.m_btSetValueSnapshots.Location = new System.Drawing.Point(10, 495);
             this.m_btSetValueSnapshots.Name = "m_btSetValueSnapshots";
@@ -494,7 +494,7 @@ namespace ElriTor
             // 
             this.m_btSwitchFullScreen.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.m_btSwitchFullScreen.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.m_btSwitchFullScreen.Image = global::ElriTor.Properties.Resources.screen_resolution_30;
+            this.m_btSwitchFullScreen.Image = global::GarreZa.HMI.Properties.Resources.screen_resolution_30;
             this.m_btSwitchFullScreen.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.m_btSwitchFullScreen.Location = new System.Drawing.Point(10, 625);
             this.m_btSwitchFullScreen.Name = "m_btSwitchFullScreen";

@@ -11,7 +11,7 @@ using Bridelor.Core;
 using Bridelor.Core.Dialogs;
 using Bridelor.Core.Utility;
 
-namespace ElriTor
+namespace GarreZa.HMI
 {
 	public partial class FormMain : Form
 	{
@@ -76,10 +76,10 @@ namespace ElriTor
 
 			switch (BridelorCreatorProjectHandler.LoadedProject.GenerationSettings.WindowMode)
 			{
-				case GarreZaHmiWindowMode.Fullscreen:
+				case GarreZaHmiWindowMode.FullScreen:
 					FormBorderStyle = FormBorderStyle.None;
 					break;
-				case GarreZaHmiWindowMode.Window:
+				case GarreZaHmiWindowMode.Sizable:
 					FormBorderStyle = FormBorderStyle.Sizable;
 					WindowState = FormWindowState.Normal;
 					StartPosition = FormStartPosition.CenterParent;
@@ -191,7 +191,7 @@ namespace ElriTor
 			if ((LanguageId)BridelorCreatorProjectHandler.LoadedProject.LanguageDefault > 0)
 				comboBoxLanguages.SelectedItem = BridelorCreatorProjectHandler.LoadedProject.LanguageDefault;
 			else
-				comboBoxLanguages.SelectedItem = LanguageId.EN;
+				comboBoxLanguages.SelectedItem = LanguageId.English;
 
 			RegisterControls();
 
@@ -205,7 +205,7 @@ namespace ElriTor
 
 			switch (BridelorCreatorProjectHandler.LoadedProject.GenerationSettings.TargetSystem.CommunicationType)
 			{
-				case BridelorCreatorTargetSystemCommunication.Ads:
+				case BridelorCreatorTargetSystemCommunication.ADS:
 					if (string.IsNullOrEmpty(Controller.plcMainAds.DeviceAdress))
 						adsControllerMain = new AdsController(Controller.plcMainAds.DevicePort, BridelorCreatorProjectHandler.LoadedProject.GenerationSettings.PlcInterval);
 					else
@@ -216,7 +216,7 @@ namespace ElriTor
 					adsControllerMain.Connect();
 
 					break;
-				case BridelorCreatorTargetSystemCommunication.Opc:
+				case BridelorCreatorTargetSystemCommunication.OpcUa:
 					opcControllerMain = Controller.plcMainOpc;
 					varLanguageIndex = new ItemOpc(opcControllerMain, "GVL_Global_HMI.iHmiLanguageIndex");
 
@@ -498,10 +498,10 @@ namespace ElriTor
 				WriteStatus("Init Plant settings");
 				switch (BridelorCreatorProjectHandler.LoadedProject.GenerationSettings.TargetSystem.CommunicationType)
 				{
-					case BridelorCreatorTargetSystemCommunication.Ads:
+					case BridelorCreatorTargetSystemCommunication.ADS:
 						m_pParameters.Init(BridelorCreatorProjectHandler.LoadedProject.BridelorCreatorPlants[0], Controller.plcMainAds);
 						break;
-					case BridelorCreatorTargetSystemCommunication.Opc:
+					case BridelorCreatorTargetSystemCommunication.OpcUa:
 						m_pParameters.Init(BridelorCreatorProjectHandler.LoadedProject.BridelorCreatorPlants[0], Controller.plcMainOpc);
 						break;
 				}
@@ -640,6 +640,7 @@ namespace ElriTor
 
 					var fmHwZone = new BridelorHwZoneBaseControl();
 					fmHwZone.ProgressText += FmHwZone_ProgressText;
+					fmHwZone.VariableParameterSize = VariablesIntern.nParameterSize;
 					fmHwZone.Dock = DockStyle.Fill;
 
 					// Init is called for each controller that exists.

@@ -34,7 +34,7 @@ namespace GarreZa.HMI
                         // Global_TCMZ.aFatalFault[2]. IndexOf gives the first match, so an entry
                         // listed twice maps to one index.
                         ItemAdsAlarm alarm = new ItemAdsAlarm(plcMain, "Global_TCMZ.aFatalFault[" + bridelorCreatorPlant.TcmzFatalFaults.IndexOf(cmz) + "]", typeof(bool), "TCMZ Plant Fatal Fault: " + GetSectionText(cmz) + cmz.HmiText);
-                        alarm.Severity = AlarmSeverity.Fatal;
+                        alarm.Severity = AlarmSeverity.Critical;
                     }
                 }
 
@@ -44,7 +44,7 @@ namespace GarreZa.HMI
                     foreach (BridelorCreatorCMZ cmz in bridelorCreatorPlant.TcmzGateFortressFaults)
                     {
                         ItemAdsAlarm alarm = new ItemAdsAlarm(plcMain, "Global_TCMZ.aGateFortressFault[" + bridelorCreatorPlant.TcmzGateFortressFaults.IndexOf(cmz) + "]", typeof(bool), "TCMZ Plant Gate/Fortress Fault: " + GetSectionText(cmz) + cmz.HmiText);
-                        alarm.Severity = AlarmSeverity.Fortress;
+                        alarm.Severity = AlarmSeverity.Major;
                     }
                 }
 
@@ -85,7 +85,7 @@ namespace GarreZa.HMI
                             // zone "Z1" maps to Z1_TCMZ.aFatalFault[1]. Zone fatal faults take the
                             // HwZone severity, not Fatal.
                             ItemAdsAlarm alarm = new ItemAdsAlarm(plcMain, hwZone.NamePlcOpenCompliant + "_TCMZ.aFatalFault[" + (hwZone.TcmzFatalFaults.IndexOf(cmz) + 1) + "]", typeof(bool), "TCMZ " + hwZone.Name + " Fatal Fault: " + GetSectionText(cmz) + cmz.HmiText);
-                            alarm.Severity = AlarmSeverity.HwZone;
+                            alarm.Severity = AlarmSeverity.Minor;
                         }
                     }
 
@@ -95,7 +95,7 @@ namespace GarreZa.HMI
                         foreach (BridelorCreatorCMZ cmz in hwZone.TcmzGateFortressFaults)
                         {
                             ItemAdsAlarm alarm = new ItemAdsAlarm(plcMain, hwZone.NamePlcOpenCompliant + "_TCMZ.aGateFortressFault[" + (hwZone.TcmzGateFortressFaults.IndexOf(cmz) + 1) + "]", typeof(bool), "TCMZ " + hwZone.Name + " Gate/Fortress Fault: " + GetSectionText(cmz) + cmz.HmiText);
-                            alarm.Severity = AlarmSeverity.Fortress;
+                            alarm.Severity = AlarmSeverity.Major;
                         }
                     }
 
@@ -133,7 +133,7 @@ namespace GarreZa.HMI
                                     // and the fifth aCmz[6]. The text is "zone, sequence "
                                     // followed by the system text, the section and the CMZ text.
                                     ItemAdsAlarm alarm = new ItemAdsAlarm(plcMain, seqx.NamePlcOpenCompliant + ".aCmz[" + (seqx.CMZ.IndexOf(cmz) + 2) + "]", typeof(bool), $"{hwZone.Name}, {seqx.Name} {langItem.Text}{GetSectionText(cmz)}{langItemEn.Text}");
-                                    alarm.Severity = AlarmSeverity.Fortress;
+                                    alarm.Severity = AlarmSeverity.Major;
                                 }
                             }
                         }
@@ -171,7 +171,7 @@ namespace GarreZa.HMI
                     foreach (BridelorCreatorCMZ cmz in bridelorCreatorPlant.TcmzFatalFaults)
                     {
                         ItemOpcAlarm alarm = new ItemOpcAlarm(plcMain, "Global_TCMZ.aFatalFault[" + bridelorCreatorPlant.TcmzFatalFaults.IndexOf(cmz) + "]", "TCMZ Plant Fatal Fault: " + GetSectionText(cmz) + cmz.HmiText);
-                        alarm.Severity = AlarmSeverity.Fatal;
+                        alarm.Severity = AlarmSeverity.Critical;
                     }
                 }
 
@@ -181,7 +181,7 @@ namespace GarreZa.HMI
                     foreach (BridelorCreatorCMZ cmz in bridelorCreatorPlant.TcmzGateFortressFaults)
                     {
                         ItemOpcAlarm alarm = new ItemOpcAlarm(plcMain, "Global_TCMZ.aGateFortressFault[" + bridelorCreatorPlant.TcmzGateFortressFaults.IndexOf(cmz) + "]", "TCMZ Plant Gate/Fortress Fault: " + GetSectionText(cmz) + cmz.HmiText);
-                        alarm.Severity = AlarmSeverity.Fortress;
+                        alarm.Severity = AlarmSeverity.Major;
                     }
                 }
 
@@ -214,7 +214,7 @@ namespace GarreZa.HMI
                         foreach (BridelorCreatorCMZ cmz in hwZone.TcmzFatalFaults)
                         {
                             ItemOpcAlarm alarm = new ItemOpcAlarm(plcMain, hwZone.NamePlcOpenCompliant + "_TCMZ.aFatalFault[" + (hwZone.TcmzFatalFaults.IndexOf(cmz) + 1) + "]", "TCMZ HwZone " + hwZone.Name + " Fatal Fault: " + GetSectionText(cmz) + cmz.HmiText);
-                            alarm.Severity = AlarmSeverity.HwZone;
+                            alarm.Severity = AlarmSeverity.Minor;
                         }
                     }
 
@@ -224,7 +224,7 @@ namespace GarreZa.HMI
                         foreach (BridelorCreatorCMZ cmz in hwZone.TcmzGateFortressFaults)
                         {
                             ItemOpcAlarm alarm = new ItemOpcAlarm(plcMain, hwZone.NamePlcOpenCompliant + "_TCMZ.aGateFortressFault[" + (hwZone.TcmzGateFortressFaults.IndexOf(cmz) + 1) + "]", "TCMZ HwZone " + hwZone.Name + " Gate/Fortress Fault: " + GetSectionText(cmz) + cmz.HmiText);
-                            alarm.Severity = AlarmSeverity.Fortress;
+                            alarm.Severity = AlarmSeverity.Major;
                         }
                     }
 
@@ -253,7 +253,7 @@ namespace GarreZa.HMI
                                     LanguageItem langItemEn = cmz.LanguageItems.FirstOrDefault(l => l.ID == LanguageServer.CurrentID);
                                     LanguageItem langItem = BridelorCreatorProjectHandler.LoadedProject.SystemLanguageItems.ListOfSystemItems.FirstOrDefault(x => x.ID == LanguageServer.CurrentID && x.InternalSystemName == "SeqInternal026");
                                     ItemOpcAlarm alarm = new ItemOpcAlarm(plcMain, seqx.NamePlcOpenCompliant + ".aCmz[" + (seqx.CMZ.IndexOf(cmz) + 2) + "]", $"{hwZone.Name}, {seqx.Name} {langItem.Text}{GetSectionText(cmz)}{langItemEn.Text}");
-                                    alarm.Severity = AlarmSeverity.Fortress;
+                                    alarm.Severity = AlarmSeverity.Major;
                                 }
                             }
                         }

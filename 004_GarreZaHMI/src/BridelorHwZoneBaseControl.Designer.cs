@@ -511,7 +511,7 @@ namespace GarreZa.HMI
 			VarButtonLampTest.ImageOff = null;
 			VarButtonLampTest.ImageOn = null;
 			VarButtonLampTest.Location = new System.Drawing.Point(240, 6);
-			VarButtonLampTest.Mode = Bridelor.Core.VarButtonMode.Touch;
+			VarButtonLampTest.Mode = Bridelor.Core.VarButtonMode.Switch;
 			VarButtonLampTest.Name = "VarButtonLampTest";
 			VarButtonLampTest.Padding = new System.Windows.Forms.Padding(6, 0, 3, 0);
 			VarButtonLampTest.Size = new System.Drawing.Size(45, 45);
@@ -546,7 +546,7 @@ namespace GarreZa.HMI
 			m_vbEocMode.ImageOff = null;
 			m_vbEocMode.ImageOn = null;
 			m_vbEocMode.Location = new System.Drawing.Point(189, 6);
-			m_vbEocMode.Mode = Bridelor.Core.VarButtonMode.Touch;
+			m_vbEocMode.Mode = Bridelor.Core.VarButtonMode.Switch;
 			m_vbEocMode.Name = "m_vbEocMode";
 			m_vbEocMode.Padding = new System.Windows.Forms.Padding(6, 0, 3, 0);
 			m_vbEocMode.Size = new System.Drawing.Size(45, 45);
@@ -581,7 +581,7 @@ namespace GarreZa.HMI
 			m_vbHwZoneAutoRelease.ImageOff = null;
 			m_vbHwZoneAutoRelease.ImageOn = null;
 			m_vbHwZoneAutoRelease.Location = new System.Drawing.Point(138, 6);
-			m_vbHwZoneAutoRelease.Mode = Bridelor.Core.VarButtonMode.Touch;
+			m_vbHwZoneAutoRelease.Mode = Bridelor.Core.VarButtonMode.Switch;
 			m_vbHwZoneAutoRelease.Name = "m_vbHwZoneAutoRelease";
 			m_vbHwZoneAutoRelease.Padding = new System.Windows.Forms.Padding(6, 0, 3, 0);
 			m_vbHwZoneAutoRelease.Size = new System.Drawing.Size(45, 45);

@@ -27,6 +27,7 @@ namespace GarreZa.HMI
 		private bool inFront = false;
 
 		public event Action<BridelorCreatorSequence>? SequenceReady;
+		public event Action<string>? ProgressText;
 
 		public Dictionary<string, BridelorSequenceBaseControl> SequenceBaseControls { get; private set; } = null!;
 		public ItemVariable VariableParameterSize { get; set; } = null!;
@@ -36,6 +37,7 @@ namespace GarreZa.HMI
 			this.InitializeComponent();
 			// The pulse must exist before Init subscribes to PulseHelper.VarPulse500ms.
 			PulseHelper.InitPulse();
+			SequenceReady += seq => ProgressText?.Invoke(seq.Name);
 
 			SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
 			SetStyle(ControlStyles.AllPaintingInWmPaint, true);
@@ -115,8 +117,8 @@ namespace GarreZa.HMI
 			this.hwZone = hwZone;
 			this.opcControllerHwZone = OpcController;
 
-			varAutoManIntern = new ItemIntern("varAutoManIntern", false);
-			varAutomaticReleasedWatch = new ItemIntern("varAutomaticReleasedWatch", false);
+			varAutoManIntern = new ItemIntern("varAutoManIntern", false, false);
+			varAutomaticReleasedWatch = new ItemIntern("varAutomaticReleasedWatch", false, false);
 			varAutomaticModeKeySwitch = new ItemOpc(OpcController, "GVL_" + hwZone.NamePlcOpenCompliant + "_IOs.xAutomaticModeKeySwitch");
 			varManualModeKeySwitch = new ItemOpc(OpcController, "GVL_" + hwZone.NamePlcOpenCompliant + "_IOs.xManualModeKeySwitch");
 
@@ -220,8 +222,8 @@ namespace GarreZa.HMI
 			this.hwZone = hwZone;
 			this.adsControllerHwZone = AdsController;
 
-			varAutoManIntern = new ItemIntern("varAutoManIntern", false);
-			varAutomaticReleasedWatch = new ItemIntern("varAutomaticReleasedWatch", false);
+			varAutoManIntern = new ItemIntern("varAutoManIntern", false, false);
+			varAutomaticReleasedWatch = new ItemIntern("varAutomaticReleasedWatch", false, false);
 			varSafetyFunctionKeySwitch = new ItemAds(adsControllerHwZone, "GVL_" + hwZone.NamePlcOpenCompliant + "_IOs.xSafetyFunctionKeySwitch", typeof(bool));
 			m_vsSafetyFunction.Variable = varSafetyFunctionKeySwitch;
 			varAutomaticModeKeySwitch = new ItemAds(adsControllerHwZone, "GVL_" + hwZone.NamePlcOpenCompliant + "_IOs.xAutomaticModeKeySwitch", typeof(bool));
@@ -276,6 +278,8 @@ namespace GarreZa.HMI
 						btSeq.InitVariables(seqDissolved, adsControllerHwZone);
 						formSeq.Init(adsControllerHwZone, seqDissolved, varAutomaticModeKeySwitch, varSafetyFunctionKeySwitch);
 					}
+
+					BridelorHmiHelper.BridelorSequenceBaseControls.Add(formSeq);
 
 					SequenceBaseControls.Add(seq.Name, formSeq);
 

@@ -187,10 +187,10 @@ namespace GarreZa.HMI
             // below is high severity and not a warning.
             xHmiMsgStepTimeoutStoredAlarm = new ItemAdsAlarm(adsController, Sequence.SequenceGvlHmiName.ToPlcOpenCompliantString() + ".stHmiIf.xHmiMsgStepTimeoutStored", typeof(bool), $"Step time-out occurred in \"{seq.ParentHwZone.Name} | {seq.Name}\"!");
             xHmiMsgStepTimeoutStoredAlarm.Warning = true;
-            xHmiMsgStepTimeoutStoredAlarm.Severity = AlarmSeverity.medium;
+            xHmiMsgStepTimeoutStoredAlarm.Severity = AlarmSeverity.Minor;
 
             xHmiMsgInterlockAlarm = new ItemAdsAlarm(adsController, Sequence.SequenceGvlHmiName.ToPlcOpenCompliantString() + ".stHmiIf.xHmiMsgInterlockFault", typeof(bool), $"Interlock occurred in \"{seq.ParentHwZone.Name} | {seq.Name}\"!");
-            xHmiMsgInterlockAlarm.Severity = AlarmSeverity.high;
+            xHmiMsgInterlockAlarm.Severity = AlarmSeverity.Major;
 
             // These four names use SequenceGvlHmiName as is, without ToPlcOpenCompliantString.
             this.xDisableManualModePanel = new ItemAds(adsController, seq.SequenceGvlHmiName + ".xDisableManualModePanel", typeof(bool));
@@ -243,10 +243,10 @@ namespace GarreZa.HMI
             xHmiMsgStepTimeoutStored.ValueChanged += BMsgTimeout_ValueChanged;
             xHmiMsgStepTimeoutStoredAlarm = new ItemOpcAlarm(opcController, Sequence.SequenceGvlHmiName.ToPlcOpenCompliantString() + ".stHmiIf.xHmiMsgStepTimeoutStored", $"Step time-out occurred in \"{seq.ParentHwZone.Name} | {seq.Name}\"!");
             xHmiMsgStepTimeoutStoredAlarm.Warning = true;
-            xHmiMsgStepTimeoutStoredAlarm.Severity = AlarmSeverity.medium;
+            xHmiMsgStepTimeoutStoredAlarm.Severity = AlarmSeverity.Minor;
 
             xHmiMsgInterlockAlarm = new ItemOpcAlarm(opcController, Sequence.SequenceGvlHmiName.ToPlcOpenCompliantString() + ".stHmiIf.xHmiMsgInterlockFault", $"Interlock occurred in \"{seq.ParentHwZone.Name} | {seq.Name}\"!");
-            xHmiMsgInterlockAlarm.Severity = AlarmSeverity.high;
+            xHmiMsgInterlockAlarm.Severity = AlarmSeverity.Major;
 
             this.xDisableManualModePanel = new ItemOpc(opcController, seq.SequenceGvlHmiName + ".xDisableManualModePanel");
             this.xDisableParameterPanel = new ItemOpc(opcController, seq.SequenceGvlHmiName + ".xDisableParameterPanel");
@@ -277,9 +277,9 @@ namespace GarreZa.HMI
             {
                 if (sender is ItemVariable item && item.Tag is BridelorCreatorStepBase step)
                 {
-                    var alarm = new ItemInternAlarm("", $"Step time-out: {seq.Name} | {step.Name} ({step.ID})!")
+                    var alarm = new ItemInternAlarm("", $"Step time-out: {seq.Name} | {step.Name} ({step.ID})!", false)
                     {
-                        State = AlarmState.active,
+                        State = AlarmState.InTo,
                         AlarmInDateTime = DateTime.Now,
                         Warning = true,
                         SystemAlarm = false
@@ -686,7 +686,7 @@ namespace GarreZa.HMI
                         var vb = new Bridelor.Core.Controls.VarButtonTouch();
                         vb.BackColorOff = Color.Transparent;
                         vb.BackColorOn = Color.FromArgb(131, 187, 38);
-                        vb.Mode = Bridelor.Core.VarButtonMode.HmiPushButton;
+                        vb.Mode = Bridelor.Core.VarButtonMode.Switch;
 
                         vb.Name = zone.HmiButtonVariable;
                         vb.Size = new System.Drawing.Size(190, 50);
@@ -753,7 +753,7 @@ namespace GarreZa.HMI
                     var vb = new Bridelor.Core.Controls.VarButtonTouch();
                     vb.BackColorOff = Color.Transparent;
                     vb.BackColorOn = Color.FromArgb(131, 187, 38);
-                    vb.Mode = Bridelor.Core.VarButtonMode.HmiPushButton;
+                    vb.Mode = Bridelor.Core.VarButtonMode.Switch;
 
                     vb.Name = zone.HmiButtonVariable;
                     vb.Size = new System.Drawing.Size(190, 50);
@@ -808,13 +808,13 @@ namespace GarreZa.HMI
             if (cb.Checked)
             {
                 cb.Image = Properties.Resources.pin_down_36;
-                button.Mode = Bridelor.Core.VarButtonMode.HmiToggleButton;
+                button.Mode = Bridelor.Core.VarButtonMode.Toggle;
                 return;
             }
             else
             {
                 cb.Image = Properties.Resources.pin_left_36;
-                button.Mode = Bridelor.Core.VarButtonMode.HmiPushButton;
+                button.Mode = Bridelor.Core.VarButtonMode.Switch;
 
                 // On unpinning, a value latched to true while the button was in toggle mode is
                 // written back to false, so the variable is not left at true after returning to
@@ -864,12 +864,12 @@ namespace GarreZa.HMI
                 else if (zoneBase is BridelorCreatorZoneInOut zoneInOut)
                 {
                     
-                    if (zoneInOut.SystemZoneType == BridelorCreatorSystemZoneType.masterSetter
+                    if (zoneInOut.SystemZoneType == BridelorCreatorSystemZoneType.CrossSequenceMasterSetter
                         && zoneInOut.StepCrossSequenceMaster != null)
                     {
                         return new ItemOpc(opcController, "GVL_Global." + zoneInOut.StepCrossSequenceMaster.CrossSequenceVariable);
                     }
-                    else if (zoneInOut.SystemZoneType == BridelorCreatorSystemZoneType.slaveSetter
+                    else if (zoneInOut.SystemZoneType == BridelorCreatorSystemZoneType.CrossSequenceSlaveSetter
                         && zoneInOut.StepCrossSequenceSlaveSetter != null)
                     {
                         var masterSetter = zoneInOut.StepCrossSequenceSlaveSetter.GetMasterSetterStep();
@@ -901,12 +901,12 @@ namespace GarreZa.HMI
                 }
                 else if (zoneBase is BridelorCreatorZoneInOut zoneInOut)
                 {
-                    if (zoneInOut.SystemZoneType == BridelorCreatorSystemZoneType.masterSetter
+                    if (zoneInOut.SystemZoneType == BridelorCreatorSystemZoneType.CrossSequenceMasterSetter
                         && zoneInOut.StepCrossSequenceMaster != null)
                     {
                         return new ItemAds(adsController, "GVL_Global." + zoneInOut.StepCrossSequenceMaster.CrossSequenceVariable, typeof(bool));
                     }
-                    else if (zoneInOut.SystemZoneType == BridelorCreatorSystemZoneType.slaveSetter
+                    else if (zoneInOut.SystemZoneType == BridelorCreatorSystemZoneType.CrossSequenceSlaveSetter
                         && zoneInOut.StepCrossSequenceSlaveSetter != null)
                     {
                         var masterSetter = zoneInOut.StepCrossSequenceSlaveSetter.GetMasterSetterStep();
@@ -1319,7 +1319,7 @@ namespace GarreZa.HMI
             }
             switch (BridelorCreatorProjectHandler.LoadedProject.GenerationSettings.TargetSystem.CommunicationType)
             {
-                case BridelorCreatorTargetSystemCommunication.TwinCatADS:
+                case BridelorCreatorTargetSystemCommunication.ADS:
                     // Step monitoring opens its own AdsController rather than reusing
                     // adsController. It is owned here and is disconnected and dropped in
                     // ClearStepMonitoring.
@@ -1445,6 +1445,7 @@ namespace GarreZa.HMI
                             // Only for the Ctc12 target are the time values rescaled from a
                             // nanosecond PLC time base to microsecond display. m_voLast is
                             // assigned twice with the same factor.
+#if Ctc12 // the Ctc12 target and the nanosecond time base are not part of this version
                             if (BridelorCreatorGenerationSettings.Current != null && BridelorCreatorGenerationSettings.Current.TargetSystem != null &&
                                 BridelorCreatorGenerationSettings.Current.TargetSystem.TargetSystemInternal == BridelorCreatorTargetSystemsInternal.Ctc12)
                             {
@@ -1458,6 +1459,7 @@ namespace GarreZa.HMI
                                 ctrl.m_viTimeoutAdd.TimeFactor = Bridelor.Core.Controls.Helper.CalculationHelper.GetTimeFactor(Bridelor.Core.Controls.Helper.CalculationHelper.PlcTimeBase.NanoSecond, Bridelor.Core.Controls.Helper.CalculationHelper.TimeUnit.MicroSecond);
 
                             }
+#endif
                         }
                     }
                     break;
@@ -1481,7 +1483,7 @@ namespace GarreZa.HMI
             p.m_lblText.Text = BridelorCreatorProjectHandler.LoadedProject.SystemLanguageItems.ListOfSystemItems.FirstOrDefault(x => x.ID == LanguageServer.CurrentID && x.InternalSystemName == "SeqBaseInternal001").Text;
             p.m_vbInput.Text = BridelorCreatorProjectHandler.LoadedProject.SystemLanguageItems.ListOfSystemItems.FirstOrDefault(x => x.ID == LanguageServer.CurrentID && x.InternalSystemName == "SeqBaseInternal002").Text;
             p.m_vbInput.Variable = varTeachMode;
-            p.m_vbInput.Mode = Bridelor.Core.VarButtonMode.HmiPushButton;
+            p.m_vbInput.Mode = Bridelor.Core.VarButtonMode.Switch;
             p.m_vbInput.VariableWatch = varWatchTeachMode;
             p.m_vbInput.BackColorOff = Color.Transparent;
             p.m_vbInput.BackColorOn = Color.FromArgb(131, 187, 38);

@@ -30,7 +30,7 @@ namespace GarreZa.HMI
 
             switch (BridelorCreatorProjectHandler.LoadedProject.GenerationSettings.TargetSystem.CommunicationType)
             {
-                case BridelorCreatorTargetSystemCommunication.Ads:
+                case BridelorCreatorTargetSystemCommunication.ADS:
                     if (plcMainAds == null)
                     {
                         // A local runtime needs only the port. A remote one also needs the AMS net
@@ -58,7 +58,7 @@ namespace GarreZa.HMI
                     }
                     break;
 
-                case BridelorCreatorTargetSystemCommunication.Opc:
+                case BridelorCreatorTargetSystemCommunication.OpcUa:
                     if (plcMainOpc == null)
                     {
                         plcMainOpc = new OpcController(

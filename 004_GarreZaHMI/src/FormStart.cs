@@ -164,6 +164,7 @@ namespace GarreZa.HMI
             {
                 formMain = new FormMain();
                 formMain.Show();
+                Program.HistoricDataInit();
             }
 
             // The splash form is hidden and minimized rather than closed, so the instance stays

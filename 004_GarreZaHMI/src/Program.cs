@@ -34,7 +34,6 @@ namespace GarreZa.HMI
             }
 
             Application.EnableVisualStyles();
-            Application.SetHighDpiMode(HighDpiMode.SystemAware);
             Application.SetCompatibleTextRenderingDefault(false);
 
             // CatchException routes UI-thread exceptions to ThreadException. The AppDomain handler
@@ -129,11 +128,11 @@ namespace GarreZa.HMI
             {
                 switch (BridelorCreatorProjectHandler.LoadedProject.GenerationSettings.TargetSystem.CommunicationType)
                 {
-                    case BridelorCreatorTargetSystemCommunication.Ads:
+                    case BridelorCreatorTargetSystemCommunication.ADS:
                         AssignVariableFromAds(parameter);
                         break;
 
-                    case BridelorCreatorTargetSystemCommunication.Opc:
+                    case BridelorCreatorTargetSystemCommunication.OpcUa:
                         AssignVariableFromOpcUa(parameter);
                         break;
 
@@ -146,7 +145,7 @@ namespace GarreZa.HMI
             {
                 var DataColumns = new System.Collections.Generic.List<DataColumn>()
                 {
-                    new DataColumn("ID", DataColumnType.PrimaryKey),
+                    new DataColumn("ID", DataColumnType.ID),
                     new DataColumn("Timestamp", DataColumnType.Timestamp),
                     new DataColumn("Data", DataColumnType.Data, parameter.Variable, parameter.HistorySettings.OnlyValueChanges)
                 };

@@ -78,7 +78,7 @@ namespace GarreZa.HMI
 		{
 			if (e.Value is Boolean && (Boolean)e.Value == true)
 			{
-				AlarmServer.SortProperty = AlarmListSortProperty.Timestamp;
+				AlarmServer.SortProperty = AlarmListSortProperty.DateTime;
 			}
 		}
 
