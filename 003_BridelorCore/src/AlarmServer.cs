@@ -712,7 +712,7 @@ namespace Bridelor.Core
                                 }
                             }
                         }
-                        else if (alarm.Value is int || alarm.Value is long || alarm.Value is short || alarm.Value is sbyte || alarm.Value is byte)
+                        else if (alarm.Value is int || alarm.Value is long || alarm.Value is short || alarm.Value is sbyte || alarm.Value is byte || alarm.Value is UInt16 || alarm.Value is UInt32)
                         {
                             long wertLong = Convert.ToInt64(alarm.Value);
                             if (wertLong > 0)

@@ -13,7 +13,6 @@ using System.Security.Principal;
 using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Threading;
-using TwinCAT.TypeSystem;
 
 
 #pragma warning disable CS0219 // Variable is assigned but its value is never used

@@ -9,15 +9,14 @@ namespace Bridelor.Core
     internal static class ItemInternSaver
     {
         /// <summary>
-        /// Ends with a backslash, so a file path is formed by appending the name and ".save".
+        /// Ends with a directory separator, so a file path is formed by appending the name and ".save".
         /// </summary>
         internal static string saveDir;
 
         static ItemInternSaver()
         {
-            // The folder sits next to the entry executable; GetEntryAssembly returns null in some
-            // hosts, which would make this initializer throw.
-            saveDir = Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location) + "\\InternVariables\\";
+            // The folder sits next to the program.
+            saveDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "InternVariables") + Path.DirectorySeparatorChar;
             if (!Directory.Exists(saveDir))
                 Directory.CreateDirectory(saveDir);
         }
