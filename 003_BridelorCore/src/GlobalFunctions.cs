@@ -12,7 +12,6 @@ using System.Security.Permissions;
 using System.Security.Principal;
 using System.Windows;
 using System.Windows.Forms;
-using TwinCAT.TypeSystem;
 
 
 #pragma warning disable CS0219 // Variable is assigned but its value is never used

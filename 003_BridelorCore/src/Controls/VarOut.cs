@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using TwinCAT.Ads;
-using TwinCAT.TypeSystem;
 using Bridelor.Core;
 using Bridelor.Core.Processes;
 
