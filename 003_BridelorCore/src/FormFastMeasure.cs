@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using Bridelor.Core.Controller;
 using Bridelor.Core.Controls;
-using Bridelor.Core.OPCUA.OPCUAItems;
 using Bridelor.Core.Properties;
 using System;
 using System.Collections.Generic;
@@ -293,7 +292,7 @@ namespace Bridelor.Core
                         RecordFile export = new()
                         {
                             TimeColumn = new RecordColumn<double>("Timestamp [us]", new List<double>(recordItems[0].Data.Select(x => (double)x.TimeStamp))),
-                            ValueColumns = (recordItems.Select(x => new RecordColumn<double>(x.Variable.Name, new List<double>(x.Data.Select(y => y.Value))))).ToList()
+                            ValueColumns = (recordItems.Select(x => new RecordColumn<double>(x.Variable.Name, new List<double>(x.Data.Select(y => (double)y.Value))))).ToList()
                         };
                         serializer.Serialize(writer, export);
                         break;
@@ -854,7 +853,7 @@ namespace Bridelor.Core
                     // end of a long path or name stays visible.
                     while (s.Length > 0 && (gr.MeasureString("..." + s, font).Width > displayWidth))
                     {
-                        s = s[1..];
+                        s = s.Substring(1);
                     }
                     s = "..." + s;
                 }

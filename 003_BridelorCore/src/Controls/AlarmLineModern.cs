@@ -1,4 +1,3 @@
-using Bridelor.Core.COMPONENTS;
 using System;
 using System.Collections.Concurrent;
 using System.ComponentModel;

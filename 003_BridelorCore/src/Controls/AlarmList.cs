@@ -1,5 +1,3 @@
-using Bridelor.Core.COMPONENTS;
-using Bridelor.Core.RecipeDataBase;
 using System;
 using System.Collections.Concurrent;
 using System.ComponentModel;

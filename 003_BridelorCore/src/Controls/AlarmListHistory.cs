@@ -1,4 +1,3 @@
-using Bridelor.Core.Database;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

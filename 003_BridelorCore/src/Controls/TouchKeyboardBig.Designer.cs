@@ -83,6 +83,10 @@ namespace Bridelor.Core.Controls
             }
         }
 
+        public Type TypeValue { get; set; }
+
+        public IVariable Variable { get; set; }
+
         /// <summary>
         /// Wird aufgerufen wenn das Steuerungsziel gewechselt wird.
         /// </summary>

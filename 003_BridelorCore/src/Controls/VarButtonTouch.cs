@@ -28,8 +28,8 @@ namespace Bridelor.Core.Controls
         #region member fields
 
         /// <summary>
-        /// The fields mirror VarButton, but there is no second cached value. Variable2 is written
-        /// but never read back here.
+        /// The fields mirror VarButton, but there is no second cached value. Toggle reads
+        /// Variable2's own value.
         /// </summary>
         private VarButtonMode m_mode;
         private ItemVariable m_variable;
@@ -723,7 +723,7 @@ namespace Bridelor.Core.Controls
                         m_variable2.Value = false;
                         break;
                     case VarButtonMode.Toggle:
-                        if (Convert.ToBoolean(m_value))
+                        if (Convert.ToBoolean(m_variable2.Value))
                         {
                             m_variable2.Value = false;
                         }

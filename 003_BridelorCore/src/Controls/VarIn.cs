@@ -275,6 +275,55 @@ namespace Bridelor.Core.Controls
                 else
                     return m_value.ToString();
             }
+            set
+            {
+                // Without a variable the text is only kept and drawn (login dialogs, designer
+                // lines).
+                if (m_variable == null)
+                {
+                    m_value = value;
+                    Invalidate();
+                    return;
+                }
+
+                // The entered text is the shown value: it is scaled back the way
+                // m_variable_ValueChanged scales, converted to the variable's type and written only
+                // within LimitMin and LimitMax.
+                object newValue;
+                double factor = Math.Pow(10, decimalPlace);
+                try
+                {
+                    if (m_variable.Value is string)
+                    {
+                        newValue = Convert.ToString(value);
+                    }
+                    else
+                    {
+                        Type type = m_variable.Value.GetType();
+                        if (type == typeBackup)
+                            factor *= timeFactor;
+                        newValue = Convert.ChangeType(Convert.ToDouble(value) * factor, type);
+                        if ((m_variable.LimitMin != null && Convert.ToDouble(newValue) < Convert.ToDouble(m_variable.LimitMin))
+                            || (m_variable.LimitMax != null && Convert.ToDouble(newValue) > Convert.ToDouble(m_variable.LimitMax)))
+                            newValue = null;
+                    }
+                }
+                catch (Exception)
+                {
+                    newValue = null;
+                }
+
+                if (newValue == null)
+                {
+                    string range = string.Empty;
+                    if (m_variable.LimitMin != null && m_variable.LimitMax != null)
+                        range = " (" + Convert.ToDouble(m_variable.LimitMin) / factor + " ... " + Convert.ToDouble(m_variable.LimitMax) / factor + ")";
+                    Dialogs.MessageBoxError.Show("The value '" + value + "' is invalid or out of range" + range + "!");
+                    return;
+                }
+
+                m_variable.Value = newValue;
+            }
         }
 
         public IVariable VariableDisable

@@ -1,5 +1,4 @@
 using Bridelor.Core;
-using Bridelor.Core.CommunicationInterface;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

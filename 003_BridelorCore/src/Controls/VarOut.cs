@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using TwinCAT.Ads;
 using TwinCAT.TypeSystem;
 using Bridelor.Core;
-using Bridelor.Core.Processes;
 
 namespace Bridelor.Core.Controls
 { 
