@@ -89,7 +89,7 @@ namespace Bridelor.Core.Controls
             // 
             // TouchNumpad
             // 
-            this.ClientSize = new Size(320, 360);
+            this.ClientSize = new Size(400, 360);
             this.ControlBox = false;
             this.Controls.Add(this.panel1);
             this.Font = new Font("Tahoma", 18F, FontStyle.Bold);
