@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using TwinCAT.Ads;
 using Bridelor.Core;
-using Bridelor.Core.Processes;
 
 namespace Bridelor.Core.Controls
 { 
