@@ -1,0 +1,186 @@
+using System.Collections.ObjectModel;
+using Bridelor.Core;
+using Bridelor.Core.Controls;
+
+namespace GarreZa.HMI
+{
+    /// <summary>
+    /// Builds the parameter rows of a zone or sequence page: one row per parameter shown in the HMI,
+    /// with its text and an input bound to the parameter's PLC variable. Values get a VarIn (on-screen
+    /// keyboard), BOOL parameters a button in the parameter's ButtonMode. With more than one section,
+    /// each section gets a button in the list that opens its own sub panel.
+    /// </summary>
+    public static class BridelorParameterControlsHelper
+    {
+        private const int RowHeight = 52;
+
+        /// <summary>
+        /// Only the controller that is not null is used. Parameters with DisableInputInAutomatic are
+        /// disabled while disableWhenTrue is true.
+        /// </summary>
+        public static void CreateParameterControls(ObservableCollection<BridelorCreatorParameter> parameters, FlowLayoutPanel flowLayoutPanel, Panel panel, ItemVariable disableWhenTrue, AdsController adsController, OpcController opcController)
+        {
+            if (parameters == null)
+            {
+                return;
+            }
+
+            flowLayoutPanel.FlowDirection = FlowDirection.TopDown;
+            flowLayoutPanel.WrapContents = false;
+            // Rows follow the list's width, which the pages change when they open the panel.
+            flowLayoutPanel.ClientSizeChanged += (sender, e) => FitRowsToWidth(flowLayoutPanel);
+
+            List<BridelorCreatorParameter> shown = parameters.Where(p => !p.HideInHmi).ToList();
+            List<string> sections = shown.Select(p => p.Section ?? string.Empty).Distinct().ToList();
+
+            if (sections.Count > 1)
+            {
+                foreach (string section in sections)
+                {
+                    var subPanel = new BridelorManualControlSubPanel();
+                    subPanel.Dock = DockStyle.Fill;
+                    subPanel.Visible = false;
+                    subPanel.ParameterPanel = flowLayoutPanel;
+                    // Named after the system text of the parameter sub panel, so the language
+                    // switch gives the back label that text.
+                    subPanel.m_lblBackToManualConrols.Name = "m_lblSubPanelParameters";
+                    subPanel.m_lblBackToManualConrols.Text = SystemText("m_lblSubPanelParameters", "Parameters");
+                    panel.Controls.Add(subPanel);
+                    subPanel.BringToFront();
+
+                    foreach (BridelorCreatorParameter para in shown.Where(p => (p.Section ?? string.Empty) == section))
+                    {
+                        Control row = CreateRow(para, disableWhenTrue, adsController, opcController);
+                        if (row == null)
+                        {
+                            continue;
+                        }
+
+                        // Top-docked rows are laid out in reverse z-order, so each new row is
+                        // brought to the front to come below the ones before it.
+                        row.Dock = DockStyle.Top;
+                        subPanel.m_pSubManualControls.Controls.Add(row);
+                        row.BringToFront();
+                    }
+
+                    var sectionButton = new BridelorManualControlSectionButton();
+                    sectionButton.m_lbl.Text = " " + (string.IsNullOrEmpty(section) ? "Common" : section);
+                    sectionButton.SubManualControlsPanel = subPanel;
+                    sectionButton.ManualControlPanel = flowLayoutPanel;
+                    flowLayoutPanel.Controls.Add(sectionButton);
+                }
+            }
+            else
+            {
+                foreach (BridelorCreatorParameter para in shown)
+                {
+                    Control row = CreateRow(para, disableWhenTrue, adsController, opcController);
+                    if (row != null)
+                    {
+                        flowLayoutPanel.Controls.Add(row);
+                    }
+                }
+            }
+
+            FitRowsToWidth(flowLayoutPanel);
+        }
+
+        /// <summary>
+        /// Null when the parameter has no PLC variable.
+        /// </summary>
+        private static Control CreateRow(BridelorCreatorParameter para, ItemVariable disableWhenTrue, AdsController adsController, OpcController opcController)
+        {
+            ItemVariable variable = BridelorParameterHelper.CreateParameterVariable(para, adsController, opcController);
+            if (variable == null)
+            {
+                return null;
+            }
+
+            ItemVariable disable = para.DisableInputInAutomatic ? disableWhenTrue : null;
+
+            if (!para.IsTypeNotBool)
+            {
+                var rowButton = new BridelorParameterControlButton();
+                rowButton.Size = new Size(300, RowHeight);
+                rowButton.m_lblText.Text = ParameterText(para);
+                rowButton.m_vbInput.Text = string.Empty;
+                rowButton.m_vbInput.Size = new Size(100, RowHeight);
+                rowButton.m_vbInput.Mode = para.ButtonMode;
+                rowButton.m_vbInput.BackColorOff = Color.Transparent;
+                rowButton.m_vbInput.BackColorOn = Color.FromArgb(131, 187, 38);
+                rowButton.m_vbInput.Variable = variable;
+                rowButton.m_vbInput.VariableWatch = variable;
+                rowButton.m_vbInput.VariableDisable = disable;
+                if (para.PasswordProtected)
+                {
+                    rowButton.m_vbInput.UsergroupsString = "2";
+                }
+                return rowButton;
+            }
+
+            var row = new Panel();
+            row.Size = new Size(300, RowHeight);
+
+            var label = new Label();
+            label.Dock = DockStyle.Fill;
+            label.Text = ParameterText(para);
+            label.TextAlign = ContentAlignment.MiddleLeft;
+
+            var input = new VarIn();
+            input.Dock = DockStyle.Right;
+            input.Size = new Size(130, RowHeight);
+            input.Unit = para.Unit ?? string.Empty;
+            input.DecimalDigits = para.DecimalDigits;
+            input.DecimalPlace = para.DecimalPlace;
+            input.Variable = variable;
+            input.VariableDisable = disable;
+            if (para.PasswordProtected)
+            {
+                input.UsergroupsString = "2";
+            }
+
+            // The label is added first, so the input docks first and takes the right edge.
+            row.Controls.Add(label);
+            row.Controls.Add(input);
+            return row;
+        }
+
+        private static void FitRowsToWidth(FlowLayoutPanel flowLayoutPanel)
+        {
+            int width = Math.Max(100, flowLayoutPanel.ClientSize.Width - SystemInformation.VerticalScrollBarWidth - 6);
+            foreach (Control control in flowLayoutPanel.Controls)
+            {
+                control.Width = width;
+            }
+        }
+
+        /// <summary>
+        /// The parameter's text in the current language, else its HMI text, else its name.
+        /// </summary>
+        private static string ParameterText(BridelorCreatorParameter para)
+        {
+            string text = para.LanguageItems?.FirstOrDefault(l => l.ID == LanguageServer.CurrentID)?.Text;
+            if (string.IsNullOrEmpty(text))
+            {
+                text = para.HmiText;
+            }
+            if (string.IsNullOrEmpty(text))
+            {
+                text = para.Name;
+            }
+            return text;
+        }
+
+        /// <summary>
+        /// A system text of the loaded project in the current language, else in English, else the
+        /// given default.
+        /// </summary>
+        private static string SystemText(string internalSystemName, string defaultText)
+        {
+            var items = BridelorCreatorProjectHandler.LoadedProject.SystemLanguageItems.ListOfSystemItems;
+            LanguageItem item = items.FirstOrDefault(x => x.ID == LanguageServer.CurrentID && x.InternalSystemName == internalSystemName)
+                ?? items.FirstOrDefault(x => x.ID == LanguageId.English && x.InternalSystemName == internalSystemName);
+            return string.IsNullOrEmpty(item?.Text) ? defaultText : item.Text;
+        }
+    }
+}
