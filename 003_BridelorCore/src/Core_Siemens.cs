@@ -1,7 +1,6 @@
 using System;
 
 using PLC = DotNetSiemensPLCToolBoxLibrary.Communication;
-using DotNetSiemensPLCToolBoxLibrary.Projectfolder;
 
 namespace Bridelor.Core
 {

@@ -1,13 +1,10 @@
 #region Importsingen
 
-using DotNetSiemensPLCToolBoxLibrary.General;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Opc.Ua;
 using Opc.Ua.Client;
 using PdfSharpCore.Drawing.BarCodes;
-using Bridelor.Core.Alarm;
-using Bridelor.Core.Controller.Siemens.OPCUaModels;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -928,11 +925,11 @@ namespace Bridelor.Core
                    // Read the Value
                    try
                    {
-                       _ = _session.ReadNode(this.OpcItems[i].MonitoredItem.ResolvedNodeId);
+                       _ = _session.ReadNode(((IItemOpc)this.OpcItems[i]).MonitoredItem.ResolvedNodeId);
                    }
                    catch (Exception exc)
                    {
-                       AlarmServer.AddSystemAlarm("OpcController: Error has occurred while init ItemOpc \"" + this.OpcItems[i].RelativePath + "\": " + exc.Message);
+                       AlarmServer.AddSystemAlarm("OpcController: Error has occurred while init ItemOpc \"" + ((IItemOpc)this.OpcItems[i]).RelativePath + "\": " + exc.Message);
                    }
                }
 
