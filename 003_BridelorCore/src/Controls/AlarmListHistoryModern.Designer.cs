@@ -56,6 +56,7 @@ namespace Bridelor.Core.Controls
             this.panel6 = new System.Windows.Forms.Panel();
             this.panel5 = new System.Windows.Forms.Panel();
             this.m_btRefresh = new IconButton();
+            this.m_pbBack = new System.Windows.Forms.PictureBox();
             ((System.ComponentModel.ISupportInitialize)(this.m_dgvAlarms)).BeginInit();
             this.m_pBottom.SuspendLayout();
             this.panel1.SuspendLayout();
@@ -201,6 +202,7 @@ namespace Bridelor.Core.Controls
             this.m_pBottom.Controls.Add(this.m_cbRange);
             this.m_pBottom.Controls.Add(this.panel5);
             this.m_pBottom.Controls.Add(this.m_btRefresh);
+            this.m_pBottom.Controls.Add(this.m_pbBack);
             this.m_pBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.m_pBottom.Location = new System.Drawing.Point(0, 149);
             this.m_pBottom.Name = "m_pBottom";
@@ -368,6 +370,15 @@ namespace Bridelor.Core.Controls
             this.m_btRefresh.UseVisualStyleBackColor = false;
             this.m_btRefresh.Click += new System.EventHandler(this.m_btRefresh_Click);
             // 
+            // m_pbBack
+            // 
+            this.m_pbBack.Dock = System.Windows.Forms.DockStyle.Left;
+            this.m_pbBack.Image = Properties.Resources.previous_page_light_blue_30;
+            this.m_pbBack.Name = "m_pbBack";
+            this.m_pbBack.Size = new System.Drawing.Size(50, 50);
+            this.m_pbBack.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
+            this.m_pbBack.Click += new System.EventHandler(this.m_pbBack_Click);
+            // 
             // AlarmListHistoryModern
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
@@ -390,6 +401,7 @@ namespace Bridelor.Core.Controls
         private System.Windows.Forms.ComboBox m_cbFilterYear;
         private System.Windows.Forms.DataGridView m_dgvAlarms;
         private IconButton m_btRefresh;
+        public System.Windows.Forms.PictureBox m_pbBack;
         private System.Windows.Forms.Label m_lblCount;
         private System.Windows.Forms.ComboBox m_cbFilterMonth;
         private System.Windows.Forms.ComboBox m_cbRange;
