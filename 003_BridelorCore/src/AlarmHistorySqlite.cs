@@ -212,7 +212,7 @@ namespace Bridelor.Core
 						}
 						dtLocalAlarmHistory.AcceptChanges();
 					}
-				catch (SqlException)
+				catch (SQLiteException)
 					{
 
 					}

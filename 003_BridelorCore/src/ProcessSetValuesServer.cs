@@ -74,7 +74,7 @@ namespace Bridelor.Core
 				var processSetValuesFile = new ProcessSetValuesFile();
 				processSetValuesFile.Name = Name;
 				processSetValuesFile.SaveDate = DateTime.Now;
-				processSetValuesFile.ProcessSetValues = CreateParameterValueList(BridelorCreatorProjectHandler.LoadedProject.BridelorCreatorPlants[0].AllParameter.ToList());
+				processSetValuesFile.ProcessSetValues = CreateProcessSetValueList(VarUsed);
 
 				using (var sw = new StreamWriter(file))
 				{

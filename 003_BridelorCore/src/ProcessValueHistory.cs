@@ -509,7 +509,7 @@ namespace Bridelor.Core
                 }
                 dtLocalProcessValueHistory.AcceptChanges();
             }
-            catch (SqlException sqlex)
+            catch (SQLiteException sqlex)
             {
                 Logging.Write(sqlex);
             }
