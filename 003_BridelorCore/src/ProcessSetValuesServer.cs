@@ -66,7 +66,7 @@ namespace Bridelor.Core
 			try
 			{
 
-				string directory = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), "ProcessSetValues");
+				string directory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ProcessSetValues");
 				if (!Directory.Exists(directory))
 					Directory.CreateDirectory(directory);
 
@@ -106,7 +106,7 @@ namespace Bridelor.Core
 			// create directory if not exist
 			try
 			{
-				string directory = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) + @"\ProcessSetValues\";
+				string directory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ProcessSetValues");
 				if (!Directory.Exists(directory))
 					Directory.CreateDirectory(directory);
 				string[] files = Directory.GetFiles(directory);
