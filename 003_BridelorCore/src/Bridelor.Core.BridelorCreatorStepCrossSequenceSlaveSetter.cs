@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Xml.Serialization;
-using static Bridelor.Core.BridelorCreator;
+using Bridelor.Core.BridelorCreator;
 
 namespace Bridelor.Core
 {

@@ -2,7 +2,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using static Bridelor.Core.BridelorCreator;
+using Bridelor.Core.BridelorCreator;
 
 namespace Bridelor.Core
 {

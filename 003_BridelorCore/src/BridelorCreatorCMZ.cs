@@ -154,7 +154,7 @@ namespace Bridelor.Core
         private string _HmiText;
 
         /// <summary>Value for the hmi text display language independent</summary>
-        [Display(ResourceType = typeof(BridelorCreatorTypes.CreatorTypesCommonResource), GroupName = nameof(BridelorCreatorTypes.CreatorTypesCommon.CategoryHmiDisplayText), Name = nameof(BridelorCreatorTypes.CreatorTypesCommonResource.HmiText_DisplayName), Description = nameof(BridelorCreatorTypes.CreatorTypesCommonResource.HmiText_Description))]
+        [Display(ResourceType = typeof(BridelorCreatorTypes.CreatorTypesCommonResource), GroupName = nameof(BridelorCreatorTypes.CreatorTypesCommonResource.CategoryHmiDisplayText), Name = nameof(BridelorCreatorTypes.CreatorTypesCommonResource.HmiText_DisplayName), Description = nameof(BridelorCreatorTypes.CreatorTypesCommonResource.HmiText_Description))]
         public string HmiText
         {
             get

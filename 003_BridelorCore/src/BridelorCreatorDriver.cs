@@ -10,7 +10,6 @@ using System.Text.RegularExpressions;
 using System.Windows;
 using PropertyChanged;
 using Bridelor.Core.PlcOpen;
-using Bridelor.Core.TwinCAT.DUT;
 
 namespace Bridelor.Core
 {

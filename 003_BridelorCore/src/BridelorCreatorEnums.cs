@@ -80,7 +80,12 @@ namespace Bridelor.Core
 
     public enum BridelorCreatorBasicLibVersion
     {
-        Version303
+        Version303,
+        /// <summary>
+        /// Basic library 3.02. Added after Version303 so stored numbers keep their meaning; its
+        /// code-block generator is not part of this version.
+        /// </summary>
+        V302
     }
 
     public enum BridelorCreatorDriverInputInterface

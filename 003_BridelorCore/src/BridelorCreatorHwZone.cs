@@ -147,6 +147,7 @@ namespace Bridelor.Core
         /// PropertyChanged event for notifying the property value changed
         /// </summary>
         public event System.ComponentModel.PropertyChangedEventHandler? PropertyChanged;
+        protected override void OnPropertyChanged(string? propertyName = null) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
  
         /// <summary>
         /// Sets or gets the value which represents the name of the hwZone

@@ -523,10 +523,11 @@ namespace Bridelor.Core
         #region NotifyPropertyChanged
 
         /// <summary>
-        /// Declared with new, so it is a separate event from any PropertyChanged of the base class.
-        /// All forwarding in this class raises this one.
+        /// Declared with new; the plant's own changes (through OnPropertyChanged) and all
+        /// forwarding in this class raise this one.
         /// </summary>
         public new event PropertyChangedEventHandler PropertyChanged;
+        protected override void OnPropertyChanged(string propertyName = null) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         #endregion
         /// <summary>
         /// Built anew on each get, so the result is a snapshot. Adding to it or removing from it

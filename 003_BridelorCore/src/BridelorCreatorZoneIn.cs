@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using Newtonsoft.Json;
 using Bridelor.Core.BridelorCreatorTypes.Zones;
-using Bridelor.Core.Serialization;
 using TwinCAT.Ads;
 
 namespace Bridelor.Core
@@ -699,8 +698,6 @@ namespace Bridelor.Core
         #endregion
 
         #region public event
-
-        public event PropertyChangedEventHandler PropertyChanged;
 
         #endregion
     }

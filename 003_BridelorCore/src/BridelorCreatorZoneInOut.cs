@@ -16,10 +16,6 @@ namespace Bridelor.Core
 	public class BridelorCreatorZoneInOut : BridelorCreatorZoneBase, INotifyPropertyChanged, IBridelorCreatorZoneIn, IBridelorCreatorZoneOut
 	{
 		#region Class Methods
-		/// <summary>
-		///     Occurs when a property value changes.
-		/// </summary>
-		public event PropertyChangedEventHandler PropertyChanged;
 		#endregion
 		#region Properties
 		#region Inputs

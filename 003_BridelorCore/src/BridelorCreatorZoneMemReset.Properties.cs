@@ -5,7 +5,6 @@ namespace Bridelor.Core
 	using System.ComponentModel.DataAnnotations;
 
 	using Bridelor.Core.BridelorCreatorTypes.Zones;
-	using Bridelor.Core.BridelorTypes;
 
 	/// <summary>
 	/// Member names mirror the zone's property names one to one, including derived read-only ones

@@ -11,9 +11,8 @@ namespace Bridelor.Core
 	using Newtonsoft.Json;
 
 	using Bridelor.Core.BridelorCreatorTypes.Zones;
-	using Bridelor.Core.BridelorCreatorTypes.Zones.ZoneAsSignalMem;
 
-	using Resource = ZoneResource;
+	using Resource = Bridelor.Core.BridelorCreatorTypes.Zones.ZoneResource;
 
 	[JsonObject(IsReference = true)]
 	public partial class BridelorCreatorZoneMemReset
@@ -21,7 +20,6 @@ namespace Bridelor.Core
 		, IBridelorCreatorZoneIn
 		, IBridelorCreatorZoneOut
 	{
-		public event PropertyChangedEventHandler PropertyChanged;
 
 		/// <summary>
 		/// Parameterless, so Newtonsoft.Json can create the zone before it fills in the saved

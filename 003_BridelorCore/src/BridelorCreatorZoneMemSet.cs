@@ -20,7 +20,6 @@ namespace Bridelor.Core
     [JsonObject(IsReference = true)]
     public class BridelorCreatorZoneMemSet : BridelorCreatorZoneBase, INotifyPropertyChanged, IBridelorCreatorZoneIn, IBridelorCreatorZoneOut
     {
-        public event PropertyChangedEventHandler PropertyChanged;
 
         private string inputExpression;
 

@@ -35,11 +35,6 @@ namespace Bridelor.Core
 
         #region
 
-        /// <summary>
-        /// Fires when the selected property is changed.
-        /// </summary>
-        public event PropertyChangedEventHandler PropertyChanged;
-
         #endregion
 
         #region Constructors

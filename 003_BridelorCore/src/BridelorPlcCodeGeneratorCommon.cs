@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using System.Xml;
 using System.Xml.Serialization;
-using Bridelor.Core.Library;
 using Bridelor.Core.PlcOpen;
 
 using static Bridelor.Core.StringExtensions;

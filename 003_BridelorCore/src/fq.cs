@@ -1,0 +1,72 @@
+using System.ComponentModel;
+
+namespace Bridelor.Core
+{
+    /// <summary>
+    /// Cached change-notification arguments, one per property name, shared by the contact details and
+    /// the zone classes (which reach them as fq and as BridelorCreatorZoneBase.PropertyNames).
+    /// InvertedImageVisibility and KeepAliveImageVisibility are raised by the zones together with
+    /// VirtualInputInverted and KeepAlive, although no property of the model carries these names.
+    /// </summary>
+    public class fq
+    {
+        public static readonly PropertyChangedEventArgs Address = new PropertyChangedEventArgs(nameof(Address));
+        public static readonly PropertyChangedEventArgs Company = new PropertyChangedEventArgs(nameof(Company));
+        public static readonly PropertyChangedEventArgs Country = new PropertyChangedEventArgs(nameof(Country));
+        public static readonly PropertyChangedEventArgs DeclarationAsHardwareInput = new PropertyChangedEventArgs(nameof(DeclarationAsHardwareInput));
+        public static readonly PropertyChangedEventArgs DeclarationAsHardwareOutput = new PropertyChangedEventArgs(nameof(DeclarationAsHardwareOutput));
+        public static readonly PropertyChangedEventArgs EmailAddress = new PropertyChangedEventArgs(nameof(EmailAddress));
+        public static readonly PropertyChangedEventArgs Expression = new PropertyChangedEventArgs(nameof(Expression));
+        public static readonly PropertyChangedEventArgs FirstName = new PropertyChangedEventArgs(nameof(FirstName));
+        public static readonly PropertyChangedEventArgs GhostMode = new PropertyChangedEventArgs(nameof(GhostMode));
+        public static readonly PropertyChangedEventArgs GhostModeDelay = new PropertyChangedEventArgs(nameof(GhostModeDelay));
+        public static readonly PropertyChangedEventArgs HmiZoneAnalogVariable = new PropertyChangedEventArgs(nameof(HmiZoneAnalogVariable));
+        public static readonly PropertyChangedEventArgs HmiZoneInputParameterVariable = new PropertyChangedEventArgs(nameof(HmiZoneInputParameterVariable));
+        public static readonly PropertyChangedEventArgs HmiZoneSetpointParameterVariable = new PropertyChangedEventArgs(nameof(HmiZoneSetpointParameterVariable));
+        public static readonly PropertyChangedEventArgs HmiZoneWindowNegParameterVariable = new PropertyChangedEventArgs(nameof(HmiZoneWindowNegParameterVariable));
+        public static readonly PropertyChangedEventArgs HmiZoneWindowPosParameterVariable = new PropertyChangedEventArgs(nameof(HmiZoneWindowPosParameterVariable));
+        public static readonly PropertyChangedEventArgs InputAnalogFunction = new PropertyChangedEventArgs(nameof(InputAnalogFunction));
+        public static readonly PropertyChangedEventArgs InputAnalogSetpoint = new PropertyChangedEventArgs(nameof(InputAnalogSetpoint));
+        public static readonly PropertyChangedEventArgs InputAnalogSetpointParameter = new PropertyChangedEventArgs(nameof(InputAnalogSetpointParameter));
+        public static readonly PropertyChangedEventArgs InputDelayParameter = new PropertyChangedEventArgs(nameof(InputDelayParameter));
+        public static readonly PropertyChangedEventArgs InputDescription = new PropertyChangedEventArgs(nameof(InputDescription));
+        public static readonly PropertyChangedEventArgs InputExpression = new PropertyChangedEventArgs(nameof(InputExpression));
+        public static readonly PropertyChangedEventArgs InputExpressionInternal = new PropertyChangedEventArgs(nameof(InputExpressionInternal));
+        public static readonly PropertyChangedEventArgs InputMode = new PropertyChangedEventArgs(nameof(InputMode));
+        public static readonly PropertyChangedEventArgs InputParameter = new PropertyChangedEventArgs(nameof(InputParameter));
+        public static readonly PropertyChangedEventArgs InputParameterList = new PropertyChangedEventArgs(nameof(InputParameterList));
+        public static readonly PropertyChangedEventArgs InputVariable = new PropertyChangedEventArgs(nameof(InputVariable));
+        public static readonly PropertyChangedEventArgs InvertedImageVisibility = new PropertyChangedEventArgs(nameof(InvertedImageVisibility));
+        public static readonly PropertyChangedEventArgs KeepAlive = new PropertyChangedEventArgs(nameof(KeepAlive));
+        public static readonly PropertyChangedEventArgs KeepAliveImageVisibility = new PropertyChangedEventArgs(nameof(KeepAliveImageVisibility));
+        public static readonly PropertyChangedEventArgs LastName = new PropertyChangedEventArgs(nameof(LastName));
+        public static readonly PropertyChangedEventArgs OutputAnalogSetpointParameter = new PropertyChangedEventArgs(nameof(OutputAnalogSetpointParameter));
+        public static readonly PropertyChangedEventArgs OutputAnalogValue = new PropertyChangedEventArgs(nameof(OutputAnalogValue));
+        public static readonly PropertyChangedEventArgs OutputDescription = new PropertyChangedEventArgs(nameof(OutputDescription));
+        public static readonly PropertyChangedEventArgs OutputDistribution = new PropertyChangedEventArgs(nameof(OutputDistribution));
+        public static readonly PropertyChangedEventArgs OutputDistributionStored = new PropertyChangedEventArgs(nameof(OutputDistributionStored));
+        public static readonly PropertyChangedEventArgs OutputGroup = new PropertyChangedEventArgs(nameof(OutputGroup));
+        public static readonly PropertyChangedEventArgs OutputHmiReset = new PropertyChangedEventArgs(nameof(OutputHmiReset));
+        public static readonly PropertyChangedEventArgs OutputMode = new PropertyChangedEventArgs(nameof(OutputMode));
+        public static readonly PropertyChangedEventArgs OutputParameterList = new PropertyChangedEventArgs(nameof(OutputParameterList));
+        public static readonly PropertyChangedEventArgs OutputVariable = new PropertyChangedEventArgs(nameof(OutputVariable));
+        public static readonly PropertyChangedEventArgs Parent = new PropertyChangedEventArgs(nameof(Parent));
+        public static readonly PropertyChangedEventArgs PostalCode = new PropertyChangedEventArgs(nameof(PostalCode));
+        public static readonly PropertyChangedEventArgs ShowInputParameterList = new PropertyChangedEventArgs(nameof(ShowInputParameterList));
+        public static readonly PropertyChangedEventArgs ShowOutputParameterList = new PropertyChangedEventArgs(nameof(ShowOutputParameterList));
+        public static readonly PropertyChangedEventArgs TelephoneNumber = new PropertyChangedEventArgs(nameof(TelephoneNumber));
+        public static readonly PropertyChangedEventArgs Town = new PropertyChangedEventArgs(nameof(Town));
+        public static readonly PropertyChangedEventArgs VariableName = new PropertyChangedEventArgs(nameof(VariableName));
+        public static readonly PropertyChangedEventArgs VirtualInput = new PropertyChangedEventArgs(nameof(VirtualInput));
+        public static readonly PropertyChangedEventArgs VirtualInputDecisionPath1 = new PropertyChangedEventArgs(nameof(VirtualInputDecisionPath1));
+        public static readonly PropertyChangedEventArgs VirtualInputDecisionPath2 = new PropertyChangedEventArgs(nameof(VirtualInputDecisionPath2));
+        public static readonly PropertyChangedEventArgs VirtualInputDelay = new PropertyChangedEventArgs(nameof(VirtualInputDelay));
+        public static readonly PropertyChangedEventArgs VirtualInputFullyQualified = new PropertyChangedEventArgs(nameof(VirtualInputFullyQualified));
+        public static readonly PropertyChangedEventArgs VirtualInputInverted = new PropertyChangedEventArgs(nameof(VirtualInputInverted));
+        public static readonly PropertyChangedEventArgs VirtualOutput = new PropertyChangedEventArgs(nameof(VirtualOutput));
+        public static readonly PropertyChangedEventArgs VirtualOutputFullyQualified = new PropertyChangedEventArgs(nameof(VirtualOutputFullyQualified));
+        public static readonly PropertyChangedEventArgs WindowNegativeParameter = new PropertyChangedEventArgs(nameof(WindowNegativeParameter));
+        public static readonly PropertyChangedEventArgs WindowPositiveParameter = new PropertyChangedEventArgs(nameof(WindowPositiveParameter));
+        public static readonly PropertyChangedEventArgs ZoneMemParent = new PropertyChangedEventArgs(nameof(ZoneMemParent));
+    }
+}
