@@ -567,7 +567,7 @@ namespace Bridelor.Core
                 var col = new ObservableCollection<BridelorCreatorDriverInput>();
                 foreach (var item in this.Inputs)
                 {
-                    if (item.InterfaceNeeded == TwinCAT.PLCOpenXmlToST.SymbolsReadData.MCSelectInterfaceType.ADSinterface)
+                    if (item.InterfaceNeeded != BridelorCreatorDriverInputInterface.None)
                     {
                         col.Add(item);
                     }

@@ -747,7 +747,7 @@ namespace Bridelor.Core
                 // kept, so "A;;B" becomes ["A", "", "B"].
                 if (this.Section.Contains(';'))
                 {
-                    string[] words = this.Section.Split(";");
+                    string[] words = this.Section.Split(';');
                     var rtn = new List<string>();
                     foreach (var item in words)
                     {
@@ -758,7 +758,7 @@ namespace Bridelor.Core
 
                 if (this.Section.Contains('|'))
                 {
-                    string[] words = this.Section.Split("|");
+                    string[] words = this.Section.Split('|');
                     var rtn = new List<string>();
                     foreach (var item in words)
                     {

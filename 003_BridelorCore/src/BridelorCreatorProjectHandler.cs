@@ -69,7 +69,8 @@ namespace Bridelor.Core
 						}
 					}
 				}
-				catch (InvalidDataException)
+				// Mono's GZipStream reports data that is not gzip as an IOException.
+				catch (Exception e) when (e is InvalidDataException || e is IOException)
 				{
 					using (StreamReader readStream = new StreamReader(seoProject))
 					{
@@ -89,9 +90,10 @@ namespace Bridelor.Core
 				MessageBoxError.Show("Bridelor studio project file *.seo not found in HMI directory! App will be closed...", "System error");
 				return false;
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
-				throw;
+				MessageBoxError.Show("Bridelor studio project file " + Path.GetFileName(seoProject) + " could not be read! App will be closed..." + Environment.NewLine + ex.Message, "System error");
+				return false;
 			}
 
 			return true;

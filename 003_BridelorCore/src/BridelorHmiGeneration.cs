@@ -58,9 +58,11 @@ namespace Bridelor.Core
                     templateFileStream = null;
                 }
 
-                // Passing true lets extracted entries overwrite existing files. The zip itself
-                // sits in the same folder and stays there unless deleted below.
-                ZipFile.ExtractToDirectory(Path.Combine(HmiGenerationPath, "Bridelor.HMI.zip"), HmiGenerationPath, true);
+                // Extracted entries overwrite existing files. The zip itself sits in the same
+                // folder and stays there unless deleted below.
+                using (var archive = ZipFile.OpenRead(Path.Combine(HmiGenerationPath, "Bridelor.HMI.zip")))
+                    foreach (var entry in archive.Entries)
+                        if (!string.IsNullOrEmpty(entry.Name)) { Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(HmiGenerationPath, entry.FullName))); entry.ExtractToFile(Path.Combine(HmiGenerationPath, entry.FullName), true); }
                 ProgressOutput?.Invoke("Unpack archive finished successfully!");
 
                 var result = HmiGenerationPath;

@@ -1353,8 +1353,8 @@ namespace Bridelor.Core
 					}
 				}
 			}
-			// Works on the input sequence's zones, not on the returned copy.
-			foreach (var zone in seq.Zones)
+			// Restores the master setter parent links reached through the returned sequence's zones.
+			foreach (var zone in copiedSequence.Zones)
 			{
 				if (zone.StepCrossSequenceSlave != null && zone.StepCrossSequenceSlave.MasterSetter != null && zone.StepCrossSequenceSlave.MasterSetter.ParentSequence == null)
 				{
