@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Windows.Forms;
-using TwinCAT.Ads.TypeSystem;
 using System.Xml.Serialization;
 
 using static Bridelor.Core.BridelorPlcCodeGenerator302;

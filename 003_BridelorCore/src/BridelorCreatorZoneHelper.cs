@@ -2,6 +2,7 @@
 using System;
 using System.Windows.Forms;
 using Bridelor.Core.BridelorCreatorTypes.Zones;
+using Bridelor.Core.Serialization;
 using TwinCAT.Ads;
 
 namespace Bridelor.Core
