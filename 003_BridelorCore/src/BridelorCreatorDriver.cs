@@ -10,7 +10,6 @@ using System.Text.RegularExpressions;
 using System.Windows;
 using PropertyChanged;
 using Bridelor.Core.PlcOpen;
-using Bridelor.Core.TwinCAT.DUT;
 
 namespace Bridelor.Core
 {
@@ -568,7 +567,7 @@ namespace Bridelor.Core
                 var col = new ObservableCollection<BridelorCreatorDriverInput>();
                 foreach (var item in this.Inputs)
                 {
-                    if (item.InterfaceNeeded == TwinCAT.PLCOpenXmlToST.SymbolsReadData.MCSelectInterfaceType.ADSinterface)
+                    if (item.InterfaceNeeded != BridelorCreatorDriverInputInterface.None)
                     {
                         col.Add(item);
                     }
