@@ -106,7 +106,7 @@ namespace GarreZa.HMI
                             // With language ID 1033 and no HMI display text, the step's Name is
                             // used. Every other case looks up the language item for the current
                             // ID.
-                            if (LanguageServer.CurrentID == 1033)
+                            if (LanguageServer.CurrentID == LanguageId.English)
                                 stepStrings[i] = _seq.Steps[i].Name;
                             else
                                 stepStrings[i] = _seq.Steps[i].LanguageItems.FirstOrDefault(l => l.ID == LanguageServer.CurrentID).Text;
@@ -160,7 +160,7 @@ namespace GarreZa.HMI
                     {
                         if (string.IsNullOrEmpty(_seq.Steps[i].HmiDisplayText))
                         {
-                            if (LanguageServer.CurrentID == 1033)
+                            if (LanguageServer.CurrentID == LanguageId.English)
                                 stepStrings[i] = _seq.Steps[i].Name;
                             else
                                 stepStrings[i] = _seq.Steps[i].LanguageItems.FirstOrDefault(l => l.ID == LanguageServer.CurrentID).Text;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Bridelor.Core;
-using GarreZa.HMI.Helper;
 
 namespace GarreZa.HMI {
   [Serializable]
@@ -289,7 +288,7 @@ namespace GarreZa.HMI {
           DateTime maxDate = DateTime.FromOADate(Serie.Points.FindMaxByValue("X").XValue);
 
           List<ItemAlarm> alarms = AlarmHistoryServer.GetAlarms(minDate, maxDate)
-            .Where(a => a.Type == AlarmType.Error || a.Type == AlarmType.System).ToList();
+            .Where(a => a.Type == AlarmType.Alarm || a.Type == AlarmType.AlarmHighestPriority).ToList();
 
           RemoveAlarmAnnotations();
 

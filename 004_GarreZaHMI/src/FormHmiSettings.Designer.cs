@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using Bridelor.Core;
-using Bridelor.Core.HMI;
 using Win = GarreZa.HMI.Properties;
 
 namespace GarreZa.HMI
@@ -140,7 +139,7 @@ namespace GarreZa.HMI
             this.BtnHwZoneButtonsSortingDefault.ImageOff = null;
             this.BtnHwZoneButtonsSortingDefault.ImageOn = null;
             this.BtnHwZoneButtonsSortingDefault.Location = new System.Drawing.Point(12, 29);
-            this.BtnHwZoneButtonsSortingDefault.Mode = Bridelor.Core.VarButtonMode.Normal;
+            this.BtnHwZoneButtonsSortingDefault.Mode = Bridelor.Core.VarButtonMode.On;
             this.BtnHwZoneButtonsSortingDefault.Name = "BtnHwZoneButtonsSortingDefault";
             this.BtnHwZoneButtonsSortingDefault.Size = new System.Drawing.Size(100, 40);
             this.BtnHwZoneButtonsSortingDefault.TabIndex = 480;
@@ -163,7 +162,7 @@ namespace GarreZa.HMI
             this.BtnHwZoneButtonsSortingAlphabetical.ImageOff = null;
             this.BtnHwZoneButtonsSortingAlphabetical.ImageOn = null;
             this.BtnHwZoneButtonsSortingAlphabetical.Location = new System.Drawing.Point(118, 29);
-            this.BtnHwZoneButtonsSortingAlphabetical.Mode = Bridelor.Core.VarButtonMode.Normal;
+            this.BtnHwZoneButtonsSortingAlphabetical.Mode = Bridelor.Core.VarButtonMode.On;
             this.BtnHwZoneButtonsSortingAlphabetical.Name = "BtnHwZoneButtonsSortingAlphabetical";
             this.BtnHwZoneButtonsSortingAlphabetical.Size = new System.Drawing.Size(100, 40);
             this.BtnHwZoneButtonsSortingAlphabetical.TabIndex = 481;
@@ -186,7 +185,7 @@ namespace GarreZa.HMI
             this.BtnSeqButtonsSortingAlphabetical.ImageOff = null;
             this.BtnSeqButtonsSortingAlphabetical.ImageOn = null;
             this.BtnSeqButtonsSortingAlphabetical.Location = new System.Drawing.Point(118, 92);
-            this.BtnSeqButtonsSortingAlphabetical.Mode = Bridelor.Core.VarButtonMode.Normal;
+            this.BtnSeqButtonsSortingAlphabetical.Mode = Bridelor.Core.VarButtonMode.On;
             this.BtnSeqButtonsSortingAlphabetical.Name = "BtnSeqButtonsSortingAlphabetical";
             this.BtnSeqButtonsSortingAlphabetical.Size = new System.Drawing.Size(100, 40);
             this.BtnSeqButtonsSortingAlphabetical.TabIndex = 484;
@@ -209,7 +208,7 @@ namespace GarreZa.HMI
             this.BtnSeqButtonsSortingDefault.ImageOff = null;
             this.BtnSeqButtonsSortingDefault.ImageOn = null;
             this.BtnSeqButtonsSortingDefault.Location = new System.Drawing.Point(12, 92);
-            this.BtnSeqButtonsSortingDefault.Mode = Bridelor.Core.VarButtonMode.Normal;
+            this.BtnSeqButtonsSortingDefault.Mode = Bridelor.Core.VarButtonMode.On;
             this.BtnSeqButtonsSortingDefault.Name = "BtnSeqButtonsSortingDefault";
             this.BtnSeqButtonsSortingDefault.Size = new System.Drawing.Size(100, 40);
             this.BtnSeqButtonsSortingDefault.TabIndex = 483;
@@ -242,7 +241,7 @@ namespace GarreZa.HMI
             this.BtnAlarmListSortSeverity.ImageOff = null;
             this.BtnAlarmListSortSeverity.ImageOn = null;
             this.BtnAlarmListSortSeverity.Location = new System.Drawing.Point(118, 155);
-            this.BtnAlarmListSortSeverity.Mode = Bridelor.Core.VarButtonMode.Normal;
+            this.BtnAlarmListSortSeverity.Mode = Bridelor.Core.VarButtonMode.On;
             this.BtnAlarmListSortSeverity.Name = "BtnAlarmListSortSeverity";
             this.BtnAlarmListSortSeverity.Size = new System.Drawing.Size(100, 40);
             this.BtnAlarmListSortSeverity.TabIndex = 487;
@@ -265,7 +264,7 @@ namespace GarreZa.HMI
             this.BtnAlarmListSortTime.ImageOff = null;
             this.BtnAlarmListSortTime.ImageOn = null;
             this.BtnAlarmListSortTime.Location = new System.Drawing.Point(12, 155);
-            this.BtnAlarmListSortTime.Mode = Bridelor.Core.VarButtonMode.Normal;
+            this.BtnAlarmListSortTime.Mode = Bridelor.Core.VarButtonMode.On;
             this.BtnAlarmListSortTime.Name = "BtnAlarmListSortTime";
             this.BtnAlarmListSortTime.Size = new System.Drawing.Size(100, 40);
             this.BtnAlarmListSortTime.TabIndex = 486;
@@ -298,7 +297,7 @@ namespace GarreZa.HMI
             this.BtnAlarmListSortDesc.ImageOff = null;
             this.BtnAlarmListSortDesc.ImageOn = null;
             this.BtnAlarmListSortDesc.Location = new System.Drawing.Point(330, 155);
-            this.BtnAlarmListSortDesc.Mode = Bridelor.Core.VarButtonMode.Normal;
+            this.BtnAlarmListSortDesc.Mode = Bridelor.Core.VarButtonMode.On;
             this.BtnAlarmListSortDesc.Name = "BtnAlarmListSortDesc";
             this.BtnAlarmListSortDesc.Size = new System.Drawing.Size(100, 40);
             this.BtnAlarmListSortDesc.TabIndex = 489;
@@ -321,7 +320,7 @@ namespace GarreZa.HMI
             this.BtnAlarmListSortAsc.ImageOff = null;
             this.BtnAlarmListSortAsc.ImageOn = null;
             this.BtnAlarmListSortAsc.Location = new System.Drawing.Point(224, 155);
-            this.BtnAlarmListSortAsc.Mode = Bridelor.Core.VarButtonMode.Normal;
+            this.BtnAlarmListSortAsc.Mode = Bridelor.Core.VarButtonMode.On;
             this.BtnAlarmListSortAsc.Name = "BtnAlarmListSortAsc";
             this.BtnAlarmListSortAsc.Size = new System.Drawing.Size(100, 40);
             this.BtnAlarmListSortAsc.TabIndex = 488;

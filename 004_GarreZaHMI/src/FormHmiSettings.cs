@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Bridelor.Core;
-using Bridelor.Core.HMI;
 using Win = GarreZa.HMI.Properties;
 
 namespace GarreZa.HMI

@@ -1,3 +1,5 @@
+using Bridelor.Core.Controls;
+
 namespace GarreZa.HMI
 {
     partial class FormPdaMain

@@ -8,8 +8,8 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Bridelor.Core;
 using Bridelor.Core.Dialogs;
-using Bridelor.Core.Extensions;
 using GarreZa.HMI.Properties;
+using Cursor = System.Windows.Forms.Cursor;
 
 namespace GarreZa.HMI
 {

@@ -1,4 +1,3 @@
-using GarreZa.HMI.Infrastructure;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

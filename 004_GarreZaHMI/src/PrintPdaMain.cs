@@ -4,6 +4,7 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.IO;
+using Margins = System.Drawing.Printing.Margins;
 
 namespace GarreZa.HMI
 {
@@ -125,8 +126,8 @@ namespace GarreZa.HMI
             // The total is fixed at 2 because the job always has exactly two pages.
             SizeF measurePage = e.Graphics.MeasureString(string.Format(StringResources.Page + " {0} {1} 2", this.pageCount, StringResources.Of), footerFont);
             e.Graphics.DrawString(string.Format(StringResources.Page + " {0} {1} {2}", this.pageCount, StringResources.Of, 2), footerFont, Brushes.Black, e.PageBounds.Width / 2 - measurePage.Width / 2, e.MarginBounds.Bottom - measurePage.Height);
-			SizeF measurerBridelor = e.Graphics.MeasureString("Bridelor.HMI v" + Bridelor.Core.Global.CurrentAppVersion.ToString(), footerFont);
-			e.Graphics.DrawString("Bridelor.HMI v" + Bridelor.Core.Global.CurrentAppVersion.ToString(), footerFont, Brushes.Black, new PointF(e.MarginBounds.Right - measurerBridelor.Width, e.MarginBounds.Bottom - measurerBridelor.Height));
+			SizeF measurerBridelor = e.Graphics.MeasureString("Bridelor.HMI v" + Global.CurrentAppVersion.ToString(), footerFont);
+			e.Graphics.DrawString("Bridelor.HMI v" + Global.CurrentAppVersion.ToString(), footerFont, Brushes.Black, new PointF(e.MarginBounds.Right - measurerBridelor.Width, e.MarginBounds.Bottom - measurerBridelor.Height));
 
 			// The chart is saved as EMF, a vector format, so it stays sharp when scaled into the
 			// page rectangle.

@@ -88,7 +88,7 @@ namespace GarreZa.HMI.BridelorControls
             this.m_btClose.ImageOn = null;
             this.m_btClose.Location = new System.Drawing.Point(697, 3);
             this.m_btClose.Margin = new System.Windows.Forms.Padding(0);
-            this.m_btClose.Mode = Bridelor.Core.VarButtonMode.MomentarySwitch;
+            this.m_btClose.Mode = Bridelor.Core.VarButtonMode.Switch;
             this.m_btClose.Name = "m_btClose";
             this.m_btClose.Padding = new System.Windows.Forms.Padding(3);
             this.m_btClose.Size = new System.Drawing.Size(100, 45);
@@ -117,7 +117,7 @@ namespace GarreZa.HMI.BridelorControls
             this.m_vbStepJumpTo.ImageOn = null;
             this.m_vbStepJumpTo.Location = new System.Drawing.Point(189, 3);
             this.m_vbStepJumpTo.Margin = new System.Windows.Forms.Padding(0);
-            this.m_vbStepJumpTo.Mode = Bridelor.Core.VarButtonMode.MomentarySwitch;
+            this.m_vbStepJumpTo.Mode = Bridelor.Core.VarButtonMode.Switch;
             this.m_vbStepJumpTo.Name = "m_vbStepJumpTo";
             this.m_vbStepJumpTo.Size = new System.Drawing.Size(50, 45);
             this.m_vbStepJumpTo.TabIndex = 209;
