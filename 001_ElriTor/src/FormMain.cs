@@ -513,6 +513,8 @@ namespace GarreZa.HMI
 			// Zone pages are built before the simulator starts. InitializeG4A and InitializeBoris
 			// block the UI thread while they wait for their process.
 			InitHwZonesBaseControls();
+			// Every page has registered its controls by now; they take the texts of the language shown.
+			LanguageServer.SwitchLanguage(LanguageServer.CurrentID);
 
 			m_lblLoadingStatus.Visible = false;
 

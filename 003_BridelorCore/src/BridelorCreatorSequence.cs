@@ -392,12 +392,12 @@ namespace Bridelor.Core
         }
 
         /// <summary>
-        /// Lamps are numbered from 1 and every zone takes two (Lamp and LampPair), so this is one
-        /// above the highest of both; 1 without zones.
+        /// Lamp bits 0 to 10 are the sequence's internal bits, so zone lamps start at 11 and every
+        /// zone takes two (Lamp and LampPair): this is one above the highest of both; 11 without zones.
         /// </summary>
         public int GetNextLampNumber()
         {
-            return Zones.Count == 0 ? 1 : Zones.Max(z => Math.Max(z.Lamp, z.LampPair)) + 1;
+            return Zones.Count == 0 ? 11 : Math.Max(11, Zones.Max(z => Math.Max(z.Lamp, z.LampPair)) + 1);
         }
 
         /// <summary>

@@ -74,8 +74,15 @@ namespace Telerik.Windows.Controls.Diagrams.Primitives
 
 namespace Telerik.WinControls.UI
 {
-    public class RadPanel : System.Windows.Forms.Panel
+    public class RadPanel : System.Windows.Forms.Panel, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 
     public class RadDiagram : System.Windows.Forms.Control

@@ -87,6 +87,10 @@ namespace Bridelor.Core.Controls
                 return;
             }
 
+            // Mono raises Scroll when the empty grid is first sized, before any query has run.
+            if (this.queriedAlarms == null)
+                return;
+
             int sumRows = 0;
 
             foreach (DataGridViewRow row in this.m_dgvAlarms.Rows)
