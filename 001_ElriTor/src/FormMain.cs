@@ -429,6 +429,13 @@ namespace GarreZa.HMI
 
 		protected override void OnClosing(CancelEventArgs e)
 		{
+			// Program.ExitApp hides this form before Application.Exit, which under Mono also calls
+			// OnClosing: that close is the exit itself and goes ahead.
+			if (!Visible)
+			{
+				base.OnClosing(e);
+				return;
+			}
 			MessageBox.Show("Please close HMI with the 'Close HMI' button in the right pane! To open the right pane click the button in the right upper corner.",
 				"HMI", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			// Every close request is refused, so the window's own close never ends the app. The
@@ -606,13 +613,13 @@ namespace GarreZa.HMI
 		{
 			try
 			{
-				if (!Directory.Exists("Screenshots\\"))
-					Directory.CreateDirectory("Screenshots\\");
+				if (!Directory.Exists("Screenshots/"))
+					Directory.CreateDirectory("Screenshots/");
 
 				var image = Screenshots.TakeScreenshot(this);
 				// Colons are not allowed in Windows file names. With the en-US long time pattern,
 				// 2:05:09 PM gives "Screenshot_2.05.09 PM.png".
-				image.Save("Screenshots\\Screenshot_" + DateTime.Now.ToLongTimeString().Replace(":", ".") + ".png", System.Drawing.Imaging.ImageFormat.Png);
+				image.Save("Screenshots/Screenshot_" + DateTime.Now.ToLongTimeString().Replace(":", ".") + ".png", System.Drawing.Imaging.ImageFormat.Png);
 
 				new MessageBoxInfo() { Message = "Screenshot successfully saved under " + Environment.NewLine + Directory.GetCurrentDirectory() + "\\Screenshots" }.ShowDialog();
 			}

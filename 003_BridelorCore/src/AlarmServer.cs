@@ -837,10 +837,21 @@ namespace Bridelor.Core
 
     /// <summary>
     /// A BindingList that sorts by a property through reordering its items in place, then raises
-    /// one Reset notification instead of one per move.
+    /// one Reset notification instead of one per move. Grids take its columns from T (ITypedList):
+    /// Mono's DataGridView would otherwise take them from the first item's type, or mismatch them
+    /// while the list is empty.
     /// </summary>
-    public class SortableBindingList<T> : BindingList<T>
+    public class SortableBindingList<T> : BindingList<T>, ITypedList
     {
+        public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
+        {
+            return TypeDescriptor.GetProperties(typeof(T));
+        }
+
+        public string GetListName(PropertyDescriptor[] listAccessors)
+        {
+            return typeof(T).Name;
+        }
 
         private bool isSortedValue;
         private ListSortDirection sortDirectionValue;

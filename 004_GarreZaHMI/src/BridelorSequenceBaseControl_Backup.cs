@@ -449,11 +449,11 @@ namespace GarreZa.HMI
 
             m_dgvSteps.AutoGenerateColumns = true;
             m_dgvSteps.DataBindingComplete += M_dgvSteps_DataBindingComplete;
-            m_dgvSteps.DataSource = seq.Steps;
+            m_dgvSteps.DataSource = new SortableBindingList<BridelorCreatorStepBase>(seq.Steps);
 
             m_dgvZones.AutoGenerateColumns = true;
             m_dgvZones.DataBindingComplete += M_dgvZones_DataBindingComplete;
-            m_dgvZones.DataSource = seq.Zones;
+            m_dgvZones.DataSource = new SortableBindingList<BridelorCreatorZoneBase>(seq.Zones);
         }
 
         private void M_dgvZones_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
