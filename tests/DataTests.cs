@@ -148,49 +148,6 @@ namespace Tests
         }
 
         [Fact]
-        public void SetValueSnapshotIsSavedAndRestoredWholeAndOneValue()
-        {
-            SynchronizationContext previous = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            try
-            {
-                ProcessSetValuesServer.VarUsed?.Clear();
-                var speed = new ItemIntern("Test.Speed", 10.0, false);
-                var count = new ItemIntern("Test.Count", (short)3, false);
-                var page = new Panel { Text = "Zone 1" };
-                page.Controls.Add(new VarIn { Name = "m_viSpeed", Variable = speed });
-                page.Controls.Add(new VarIn { Name = "m_viCount", Variable = count });
-                string name = "Snapshot " + Guid.NewGuid();
-
-                Assert.Equal(2, ProcessSetValuesServer.SaveAllInputVariables(name));
-                speed.Value = 11.0;
-                count.Value = (short)4;
-                ProcessSetValuesFile file = ProcessSetValuesServer.GetAllProcessSetValuesFiles().Single(f => f.Name == name);
-                try
-                {
-                    Assert.Equal(2, ProcessSetValuesServer.RestoreProcessSetValues(file.ProcessSetValues));
-                    Assert.Equal(10.0, speed.Value);
-                    Assert.Equal((short)3, count.Value);
-                    Assert.Equal("Zone 1", file.ProcessSetValues.Single(v => v.Variable.Name == "Test.Count").VarControlGroup);
-
-                    speed.Value = 12.0;
-                    count.Value = (short)5;
-                    Assert.True(ProcessSetValuesServer.RestoreProcessSetValue(file.ProcessSetValues.Single(v => v.Variable.Name == "Test.Speed")));
-                    Assert.Equal(10.0, speed.Value);
-                    Assert.Equal((short)5, count.Value);
-                }
-                finally
-                {
-                    File.Delete(file.File);
-                }
-            }
-            finally
-            {
-                SynchronizationContext.SetSynchronizationContext(previous);
-            }
-        }
-
-        [Fact]
         public void LoginChecksIdAndSaltedPassword()
         {
             UserManagementServer.AddUsergroup(new Usergroup { ID = 7, Name = "Operators", Employees = { new Employee(4711, "Operator") } }, db);

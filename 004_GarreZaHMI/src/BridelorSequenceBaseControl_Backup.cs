@@ -303,7 +303,7 @@ namespace GarreZa.HMI
             {
                 visibleOwnPart = false;
             }
-            foreach (var control in m_pManualControlsMain.Controls.OfType<Control>())
+            foreach (var control in m_pManualControls.Controls.OfType<Control>())
             {
                 DisableOrEnableVarButtonInControl(control, visibleOwnPart);
             }

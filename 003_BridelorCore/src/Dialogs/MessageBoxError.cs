@@ -10,7 +10,7 @@ namespace Bridelor.Core.Dialogs
     public class MessageBoxError : Form
     {
         private Button m_btOk;
-        private PictureBox m_pbIcon;
+        protected PictureBox m_pbIcon;
         private Label m_labelMessage;
 
         public MessageBoxError()

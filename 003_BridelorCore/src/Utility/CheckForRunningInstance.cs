@@ -1,5 +1,5 @@
+using System;
 using System.IO;
-using System.Reflection;
 
 namespace Bridelor.Core.Utility
 {
@@ -19,7 +19,7 @@ namespace Bridelor.Core.Utility
                 if (m_lockFile != null)
                     return false;
 
-                string path = Path.Combine(Path.GetTempPath(), Assembly.GetEntryAssembly().GetName().Name + ".lock");
+                string path = Path.Combine(Path.GetTempPath(), AppDomain.CurrentDomain.FriendlyName + ".lock");
                 FileStream lockFile = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
                 try
                 {

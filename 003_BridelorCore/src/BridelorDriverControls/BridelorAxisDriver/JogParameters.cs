@@ -1,4 +1,3 @@
-using BridelorDriverControls;
 
 namespace Bridelor.Core.BridelorDriverControls.BridelorAxisDriver {
   /// <summary>
