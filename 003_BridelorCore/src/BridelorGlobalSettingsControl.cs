@@ -46,16 +46,7 @@ namespace Bridelor.Core
                     continue;
                 }
 
-                var row = new Panel();
-                row.Dock = DockStyle.Top;
-                row.Size = new Size(300, RowHeight);
-
-                var label = new Label();
-                label.Dock = DockStyle.Fill;
-                label.Text = ParameterText(para);
-                label.TextAlign = ContentAlignment.MiddleLeft;
-
-                Control input;
+                Control row;
                 if (!para.IsTypeNotBool)
                 {
                     var button = new VarButtonTouch();
@@ -68,50 +59,31 @@ namespace Bridelor.Core
                     {
                         button.UsergroupsString = "2";
                     }
-                    input = button;
+                    button.Dock = DockStyle.Right;
+                    button.Size = new Size(130, RowHeight);
+
+                    var label = new Label();
+                    label.Dock = DockStyle.Fill;
+                    label.Text = BridelorParameterHelper.ParameterText(para);
+                    label.TextAlign = ContentAlignment.MiddleLeft;
+
+                    // The label is added first, so the button docks first and takes the right edge.
+                    row = new Panel();
+                    row.Size = new Size(300, RowHeight);
+                    row.Controls.Add(label);
+                    row.Controls.Add(button);
                 }
                 else
                 {
-                    var varIn = new VarIn();
-                    varIn.Unit = para.Unit ?? string.Empty;
-                    varIn.DecimalDigits = para.DecimalDigits;
-                    varIn.DecimalPlace = para.DecimalPlace;
-                    varIn.Variable = variable;
-                    if (para.PasswordProtected)
-                    {
-                        varIn.UsergroupsString = "2";
-                    }
-                    input = varIn;
+                    row = BridelorParameterHelper.CreateValueRow(para, variable, null, RowHeight);
                 }
-                input.Dock = DockStyle.Right;
-                input.Size = new Size(130, RowHeight);
-
-                // The label is added first, so the input docks first and takes the right edge.
-                row.Controls.Add(label);
-                row.Controls.Add(input);
+                row.Dock = DockStyle.Top;
 
                 // Top-docked rows are laid out in reverse z-order, so each new row is brought to
                 // the front to come below the ones before it.
                 m_pRows.Controls.Add(row);
                 row.BringToFront();
             }
-        }
-
-        /// <summary>
-        /// The parameter's text in the current language, else its HMI text, else its name.
-        /// </summary>
-        private static string ParameterText(BridelorCreatorParameter para)
-        {
-            string text = para.LanguageItems?.FirstOrDefault(l => l.ID == LanguageServer.CurrentID)?.Text;
-            if (string.IsNullOrEmpty(text))
-            {
-                text = para.HmiText;
-            }
-            if (string.IsNullOrEmpty(text))
-            {
-                text = para.Name;
-            }
-            return text;
         }
 
         private void InitializeComponent()

@@ -44,7 +44,8 @@ namespace GarreZa.HMI
                     // Named after the system text of the parameter sub panel, so the language
                     // switch gives the back label that text.
                     subPanel.m_lblBackToManualConrols.Name = "m_lblSubPanelParameters";
-                    subPanel.m_lblBackToManualConrols.Text = SystemText("m_lblSubPanelParameters", "Parameters");
+                    string backText = BridelorSequence.SystemText("m_lblSubPanelParameters");
+                    subPanel.m_lblBackToManualConrols.Text = string.IsNullOrEmpty(backText) ? "Parameters" : backText;
                     panel.Controls.Add(subPanel);
                     subPanel.BringToFront();
 
@@ -102,7 +103,7 @@ namespace GarreZa.HMI
             {
                 var rowButton = new BridelorParameterControlButton();
                 rowButton.Size = new Size(300, RowHeight);
-                rowButton.m_lblText.Text = ParameterText(para);
+                rowButton.m_lblText.Text = BridelorParameterHelper.ParameterText(para);
                 rowButton.m_vbInput.Text = string.Empty;
                 rowButton.m_vbInput.Size = new Size(100, RowHeight);
                 rowButton.m_vbInput.Mode = para.ButtonMode;
@@ -118,31 +119,7 @@ namespace GarreZa.HMI
                 return rowButton;
             }
 
-            var row = new Panel();
-            row.Size = new Size(300, RowHeight);
-
-            var label = new Label();
-            label.Dock = DockStyle.Fill;
-            label.Text = ParameterText(para);
-            label.TextAlign = ContentAlignment.MiddleLeft;
-
-            var input = new VarIn();
-            input.Dock = DockStyle.Right;
-            input.Size = new Size(130, RowHeight);
-            input.Unit = para.Unit ?? string.Empty;
-            input.DecimalDigits = para.DecimalDigits;
-            input.DecimalPlace = para.DecimalPlace;
-            input.Variable = variable;
-            input.VariableDisable = disable;
-            if (para.PasswordProtected)
-            {
-                input.UsergroupsString = "2";
-            }
-
-            // The label is added first, so the input docks first and takes the right edge.
-            row.Controls.Add(label);
-            row.Controls.Add(input);
-            return row;
+            return BridelorParameterHelper.CreateValueRow(para, variable, disable, RowHeight);
         }
 
         private static void FitRowsToWidth(FlowLayoutPanel flowLayoutPanel)
@@ -152,35 +129,6 @@ namespace GarreZa.HMI
             {
                 control.Width = width;
             }
-        }
-
-        /// <summary>
-        /// The parameter's text in the current language, else its HMI text, else its name.
-        /// </summary>
-        private static string ParameterText(BridelorCreatorParameter para)
-        {
-            string text = para.LanguageItems?.FirstOrDefault(l => l.ID == LanguageServer.CurrentID)?.Text;
-            if (string.IsNullOrEmpty(text))
-            {
-                text = para.HmiText;
-            }
-            if (string.IsNullOrEmpty(text))
-            {
-                text = para.Name;
-            }
-            return text;
-        }
-
-        /// <summary>
-        /// A system text of the loaded project in the current language, else in English, else the
-        /// given default.
-        /// </summary>
-        private static string SystemText(string internalSystemName, string defaultText)
-        {
-            var items = BridelorCreatorProjectHandler.LoadedProject.SystemLanguageItems.ListOfSystemItems;
-            LanguageItem item = items.FirstOrDefault(x => x.ID == LanguageServer.CurrentID && x.InternalSystemName == internalSystemName)
-                ?? items.FirstOrDefault(x => x.ID == LanguageId.English && x.InternalSystemName == internalSystemName);
-            return string.IsNullOrEmpty(item?.Text) ? defaultText : item.Text;
         }
     }
 }

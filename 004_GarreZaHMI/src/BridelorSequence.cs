@@ -326,9 +326,10 @@ namespace GarreZa.HMI
         }
 
         /// <summary>
-        /// A system text of the loaded project in the current language, else in English.
+        /// A system text of the loaded project in the current language, else in English. The
+        /// sequence button and the parameter panes take their system texts from here too.
         /// </summary>
-        private static string SystemText(string internalSystemName)
+        internal static string SystemText(string internalSystemName)
         {
             var items = BridelorCreatorProjectHandler.LoadedProject.SystemLanguageItems.ListOfSystemItems;
             LanguageItem item = items.FirstOrDefault(x => x.ID == LanguageServer.CurrentID && x.InternalSystemName == internalSystemName)

@@ -134,7 +134,7 @@ namespace GarreZa.HMI
                 return;
             }
 
-            Text = _seq.HmiHeaderButtonText + Environment.NewLine + SystemText("SeqButtonInternal001") + GetStepText(Convert.ToInt32(stepCounter.Value));
+            Text = _seq.HmiHeaderButtonText + Environment.NewLine + BridelorSequence.SystemText("SeqButtonInternal001") + GetStepText(Convert.ToInt32(stepCounter.Value));
         }
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace GarreZa.HMI
         {
             if (counter < 1 || counter > _seq.Steps.Count)
             {
-                return SystemText("SeqButtonInternal004") + counter;
+                return BridelorSequence.SystemText("SeqButtonInternal004") + counter;
             }
 
             BridelorCreatorStepBase step = _seq.Steps[counter - 1];
@@ -155,7 +155,7 @@ namespace GarreZa.HMI
             }
             if (string.IsNullOrEmpty(text))
             {
-                text = SystemText(step is BridelorCreatorStepDecision ? "SeqButtonInternal002" : "SeqButtonInternal003");
+                text = BridelorSequence.SystemText(step is BridelorCreatorStepDecision ? "SeqButtonInternal002" : "SeqButtonInternal003");
             }
             return text;
         }
@@ -180,17 +180,6 @@ namespace GarreZa.HMI
             {
                 BackColor = Color.Transparent;
             }
-        }
-
-        /// <summary>
-        /// A system text of the loaded project in the current language, else in English.
-        /// </summary>
-        private static string SystemText(string internalSystemName)
-        {
-            var items = BridelorCreatorProjectHandler.LoadedProject.SystemLanguageItems.ListOfSystemItems;
-            LanguageItem item = items.FirstOrDefault(x => x.ID == LanguageServer.CurrentID && x.InternalSystemName == internalSystemName)
-                ?? items.FirstOrDefault(x => x.ID == LanguageId.English && x.InternalSystemName == internalSystemName);
-            return item?.Text ?? string.Empty;
         }
     }
 }
