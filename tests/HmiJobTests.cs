@@ -238,14 +238,17 @@ namespace Tests
         {
             // The alarm history server stores the start's warning in the background.
             Assert.True(hmi.WaitFor(() => Count(MachineDB.MDB.ConnectionString, "SELECT COUNT(*) FROM AlarmHistory WHERE AlarmText LIKE '%Compressed air low'") > 0));
-            hmi.Ui(() =>
+            // The page lists the alarms of the chosen period once its refresh button is pressed,
+            // again if the first press found the page still loading.
+            Assert.True(hmi.WaitFor(() =>
             {
                 Program.FormMain.AlarmHistoryBringToFront();
+                if (Get<DataGridView>(Program.FormMain.fmAlarmHistory.AlarmHistory, "m_dgvAlarms").Rows.Cast<DataGridViewRow>()
+                    .Any(r => "TCMZ Plant Warning Fault: Plant | Compressed air low".Equals(r.Cells[3].Value)))
+                    return true;
                 Get<Button>(Program.FormMain.fmAlarmHistory.AlarmHistory, "m_btRefresh").PerformClick();
-                return true;
-            });
-            Assert.True(hmi.WaitFor(() => Get<DataGridView>(Program.FormMain.fmAlarmHistory.AlarmHistory, "m_dgvAlarms").Rows.Cast<DataGridViewRow>()
-                .Any(r => "TCMZ Plant Warning Fault: Plant | Compressed air low".Equals(r.Cells[3].Value))));
+                return false;
+            }, 10));
             Assert.True(hmi.Ui(() =>
             {
                 Call(Program.FormMain.fmAlarmHistory.AlarmHistory.m_pbBack, "OnClick", EventArgs.Empty);
