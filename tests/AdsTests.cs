@@ -97,7 +97,7 @@ namespace Tests
                 Assert.Contains(alarmTexts, t => t.Contains("MAIN.nEarly"));
 
             controller.Connect();
-            Assert.Equal(0, item.Value);
+            Wait(() => Equals(item.Value, 0));
             controller.Disconnect();
         }
     }

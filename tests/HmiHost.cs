@@ -24,23 +24,26 @@ namespace Tests
 
         /// <summary>
         /// Starts the HMI from the given exe folder (the test output folder by default) and, unless
-        /// told not to, waits for its main window.
+        /// told not to, waits for its main window. The local PLC (port 851) holds the given symbol
+        /// values, beside its seed, before the HMI starts.
         /// </summary>
-        public static HmiHost Start(string exeFolder = null, bool waitForMainWindow = true)
+        public static HmiHost Start(string exeFolder = null, bool waitForMainWindow = true, params (string Symbol, object Value)[] plcAtStart)
         {
             var host = new HmiHost();
             AppDomainSetup setup = AppDomain.CurrentDomain.SetupInformation;
             setup.ApplicationBase = exeFolder ?? setup.ApplicationBase;
             host.m_domain = AppDomain.CreateDomain("HMI " + Guid.NewGuid(), null, setup);
             host.m_remote = (HmiHost)host.m_domain.CreateInstanceAndUnwrap(typeof(HmiHost).Assembly.FullName, typeof(HmiHost).FullName);
-            host.m_remote.RunProgram(waitForMainWindow);
+            host.m_remote.RunProgram(waitForMainWindow, plcAtStart);
             return host;
         }
 
         // In the HMI's domain: Program.Main on a UI thread, then wait for the main window's pages.
-        public void RunProgram(bool waitForMainWindow)
+        public void RunProgram(bool waitForMainWindow, (string Symbol, object Value)[] plcAtStart)
         {
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            foreach ((string symbol, object value) in plcAtStart)
+                StandInPlc.Get(new AmsAddress(string.Empty, 851)).Write(symbol, value);
             // Each run starts with an empty machine database, as on a new machine.
             File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Example.db"));
             m_ui = new Thread(() => typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null));
@@ -135,6 +138,10 @@ namespace Tests
             {
                 if (m_remote != null && m_remote.UiThreadAlive)
                     m_remote.Ui(() => { Program.ExitApp(); return true; });
+                // Unloading aborts a UI thread still leaving its message loop, which can hang under
+                // Mono, so the thread is given time to end first.
+                for (int i = 0; i < 50 && m_remote.UiThreadAlive; i++)
+                    Thread.Sleep(100);
                 AppDomain.Unload(m_domain);
             }
             catch (Exception)

@@ -18,7 +18,18 @@ namespace Tests
     /// </summary>
     public class HmiFixture : IDisposable
     {
-        public HmiHost Hmi { get; } = HmiHost.Start();
+        public HmiFixture()
+        {
+            Hmi = HmiHost.Start();
+        }
+
+        // The PLC holds these symbol values before the HMI starts.
+        protected HmiFixture(params (string Symbol, object Value)[] plcAtStart)
+        {
+            Hmi = HmiHost.Start(null, true, plcAtStart);
+        }
+
+        public HmiHost Hmi { get; }
 
         public void Dispose()
         {
@@ -236,19 +247,33 @@ namespace Tests
         [Fact]
         public void AlarmHistoryListsThePeriodsAlarmsAndGoesBack()
         {
-            // The alarm history server stores the start's warning in the background.
-            Assert.True(hmi.WaitFor(() => Count(MachineDB.MDB.ConnectionString, "SELECT COUNT(*) FROM AlarmHistory WHERE AlarmText LIKE '%Compressed air low'") > 0));
-            // The page lists the alarms of the chosen period once its refresh button is pressed,
-            // again if the first press found the page still loading.
+            // The alarm history server stores the start's warning in the background, as a warning.
+            Assert.True(hmi.WaitFor(() => Count(MachineDB.MDB.ConnectionString, "SELECT COUNT(*) FROM AlarmHistory WHERE AlarmText LIKE '%Compressed air low' AND AlarmType = 1") > 0));
+            // The page lists the alarms of the chosen period, the warning in its colour, once its
+            // refresh button is pressed, again if the first press found the page still loading.
             Assert.True(hmi.WaitFor(() =>
             {
                 Program.FormMain.AlarmHistoryBringToFront();
                 if (Get<DataGridView>(Program.FormMain.fmAlarmHistory.AlarmHistory, "m_dgvAlarms").Rows.Cast<DataGridViewRow>()
-                    .Any(r => "TCMZ Plant Warning Fault: Plant | Compressed air low".Equals(r.Cells[3].Value)))
+                    .Any(r => "TCMZ Plant Warning Fault: Plant | Compressed air low".Equals(r.Cells[3].Value) && r.DefaultCellStyle.BackColor == Color.Orange))
                     return true;
                 Get<Button>(Program.FormMain.fmAlarmHistory.AlarmHistory, "m_btRefresh").PerformClick();
                 return false;
             }, 10));
+            // With "Show warnings" unticked, the next load leaves the warning out.
+            hmi.Ui(() =>
+            {
+                Get<CheckBox>(Program.FormMain.fmAlarmHistory.AlarmHistory, "m_cbShowWarnings").Checked = false;
+                Get<Button>(Program.FormMain.fmAlarmHistory.AlarmHistory, "m_btRefresh").PerformClick();
+                return true;
+            });
+            Assert.True(hmi.WaitFor(() => !Get<System.ComponentModel.BackgroundWorker>(Program.FormMain.fmAlarmHistory.AlarmHistory, "workerData").IsBusy));
+            Assert.False(hmi.Ui(() =>
+            {
+                Get<CheckBox>(Program.FormMain.fmAlarmHistory.AlarmHistory, "m_cbShowWarnings").Checked = true;
+                return Get<DataGridView>(Program.FormMain.fmAlarmHistory.AlarmHistory, "m_dgvAlarms").Rows.Cast<DataGridViewRow>()
+                    .Any(r => "TCMZ Plant Warning Fault: Plant | Compressed air low".Equals(r.Cells[3].Value));
+            }));
             Assert.True(hmi.Ui(() =>
             {
                 Call(Program.FormMain.fmAlarmHistory.AlarmHistory.m_pbBack, "OnClick", EventArgs.Empty);
@@ -318,7 +343,7 @@ namespace Tests
                 + BridelorCreatorProjectHandler.LoadedProject.BridelorCreatorPlants[0].Parameters[0].ID.ToString().Replace("-", "_") + " WHERE Data = 71.5") == 1));
         }
 
-        private static long Count(string connectionString, string sql)
+        internal static long Count(string connectionString, string sql)
         {
             using (var connection = new System.Data.SQLite.SQLiteConnection(connectionString))
             using (var command = new System.Data.SQLite.SQLiteCommand(sql, connection))
@@ -351,49 +376,101 @@ namespace Tests
                 return new[] { first, Program.FormMain.FormBorderStyle };
             }));
         }
+    }
+
+    /// <summary>
+    /// The HMI started as the README starts it, with a PLC that already holds the language index 1
+    /// and a time-out of Feeder's step 2 when the HMI connects.
+    /// </summary>
+    public class SeededHmiFixture : HmiFixture
+    {
+        public SeededHmiFixture()
+            : base(("GVL_Global_HMI.iHmiLanguageIndex", (short)1), ("GVL_Feeder.aStepMonitoringMatrix[2].xTimeoutOccurred", true))
+        {
+        }
+    }
+
+    [Collection("ProjectFile")]
+    public class HmiSeededStartTests : IClassFixture<SeededHmiFixture>
+    {
+        private readonly HmiHost hmi;
+
+        public HmiSeededStartTests(SeededHmiFixture fixture)
+        {
+            hmi = fixture.Hmi;
+        }
 
         [Fact]
         public void LanguageSwitchesFromThePlcAndFromTheComboBox()
         {
-            hmi.PlcWrite("GVL_Global_HMI.iHmiLanguageIndex", (short)1);
             Assert.True(hmi.WaitFor(() => Get<Button>(Program.FormMain, "m_btExit").Text == "HMI beenden"));
-            Assert.Equal("Close HMI", hmi.Ui(() =>
+            hmi.PlcWrite("GVL_Global_HMI.iHmiLanguageIndex", (short)0);
+            Assert.True(hmi.WaitFor(() => Get<Button>(Program.FormMain, "m_btExit").Text == "Close HMI"));
+            Assert.Equal("HMI beenden", hmi.Ui(() =>
             {
-                Get<ComboBox>(Program.FormMain, "comboBoxLanguages").SelectedItem = LanguageId.English;
+                Get<ComboBox>(Program.FormMain, "comboBoxLanguages").SelectedItem = LanguageId.German;
                 return Get<Button>(Program.FormMain, "m_btExit").Text;
             }));
         }
 
         [Fact]
-        public void UnhandledErrorShowsTheDialogAndTheProgramGoesOn()
+        public void StepTimeOutAtStartIsStoredAsAWarningInTheAlarmHistory()
         {
-            // The fault is raised while the HMI's message loop paints a control, as a faulty handler's
-            // would be.
-            hmi.Ui(() =>
-            {
-                var faulty = new Panel { Size = new Size(10, 10) };
-                faulty.Paint += (s, e) => { Program.FormMain.Controls.Remove(faulty); throw new InvalidOperationException("Job test fault"); };
-                Program.FormMain.Controls.Add(faulty);
-                faulty.BringToFront();
-                faulty.Invalidate();
-                return true;
-            });
-            Assert.True(hmi.WaitFor(() => Application.OpenForms.OfType<FormUnhandledException>().Any()));
-            Assert.Contains("Job test fault", hmi.Ui(() =>
-            {
-                FormUnhandledException dialog = Application.OpenForms.OfType<FormUnhandledException>().Single();
-                string text = Get<TextBox>(dialog, "m_tbDetails").Text;
-                Find<Button>(dialog, b => b.Text == "Continue").PerformClick();
-                return text;
-            }));
-            Assert.True(hmi.WaitFor(() => !Application.OpenForms.OfType<FormUnhandledException>().Any() && Program.FormMain.Visible));
+            Assert.True(hmi.WaitFor(() => HmiJobTests.Count(MachineDB.MDB.ConnectionString,
+                "SELECT COUNT(*) FROM AlarmHistory WHERE AlarmText LIKE 'Step time-out: Feeder |%(2)!' AND AlarmType = 1") == 1));
         }
-    
     }
 
     [Collection("ProjectFile")]
     public class HmiStartAndExitTests
     {
+        [Fact]
+        public void UnhandledErrorShowsTheDialogContinueGoesOnAndExitEndsTheProgram()
+        {
+            using (HmiHost hmi = HmiHost.Start())
+            {
+                Assert.Contains("Job test fault", ChooseInUnhandledErrorDialog(hmi, "Continue", false));
+                Assert.True(hmi.WaitFor(() => !Application.OpenForms.OfType<FormUnhandledException>().Any() && Program.FormMain.Visible));
+
+                // Raised in a dialog, as from the set-value snapshot dialog, Exit ends the program too.
+                ChooseInUnhandledErrorDialog(hmi, "Exit", true);
+                for (int i = 0; i < 50 && hmi.UiThreadAlive; i++)
+                    System.Threading.Thread.Sleep(100);
+                Assert.False(hmi.UiThreadAlive);
+            }
+        }
+
+        // Raises a fault while the HMI's message loop paints a control of the main window or of a
+        // modal dialog, as a faulty handler's would be, presses the choice in the error dialog and
+        // returns the dialog's details.
+        private static string ChooseInUnhandledErrorDialog(HmiHost hmi, string choice, bool inDialog)
+        {
+            hmi.Ui(d =>
+            {
+                var faulty = new Panel { Size = new Size(10, 10) };
+                faulty.Paint += (s, e) => { faulty.Parent.Controls.Remove(faulty); throw new InvalidOperationException("Job test fault"); };
+                if (d)
+                {
+                    var dialog = new Form();
+                    dialog.Controls.Add(faulty);
+                    Program.FormMain.BeginInvoke(new Action(() => dialog.ShowDialog()));
+                    return true;
+                }
+                Program.FormMain.Controls.Add(faulty);
+                faulty.BringToFront();
+                faulty.Invalidate();
+                return true;
+            }, inDialog);
+            Assert.True(hmi.WaitFor(() => Application.OpenForms.OfType<FormUnhandledException>().Any()));
+            return hmi.Ui(c =>
+            {
+                FormUnhandledException dialog = Application.OpenForms.OfType<FormUnhandledException>().Single();
+                string text = Get<TextBox>(dialog, "m_tbDetails").Text;
+                Find<Button>(dialog, b => b.Text == c).PerformClick();
+                return text;
+            }, choice);
+        }
+
         [Fact]
         public void CloseHmiEndsTheProgram()
         {

@@ -148,7 +148,7 @@ namespace Bridelor.Core
 
         /// <summary>
         /// Creates the item's handle and, unless it reads on demand, its value notification, which
-        /// delivers the current value at once.
+        /// then delivers the current value.
         /// </summary>
         internal void AddItem(IItemAds item)
         {

@@ -78,7 +78,14 @@ namespace Bridelor.Core
 
         public bool SystemAlarm { get; set; }
 
-        public bool Warning { get; set; }
+        /// <summary>
+        /// An alarm is a warning exactly when its Type is AlarmType.Warning.
+        /// </summary>
+        public bool Warning
+        {
+            get { return Type == AlarmType.Warning; }
+            set { Type = value ? AlarmType.Warning : (Type == AlarmType.Warning ? AlarmType.Alarm : Type); }
+        }
 
         public bool Inverted { get; set; }
 

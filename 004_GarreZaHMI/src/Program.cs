@@ -237,7 +237,14 @@ namespace GarreZa.HMI
 
                 if (formUnhandledException.ExitApp)
                 {
-                    Application.Exit();
+                    // Exits as the Close HMI button does, from the main message loop: under Mono a
+                    // dialog's own loop would take the exit and leave the main loop running, so open
+                    // dialogs are closed first.
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        dialog.Close();
+                    }
+                    FormStart.BeginInvoke(new Action(ExitApp));
                 }
             }
         }

@@ -3,17 +3,26 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 
 namespace TwinCAT.Ads
 {
     /// <summary>
     /// Connection to the PLC at an AMS address, here the StandInPlc of that address. Symbols are
-    /// reached through variable handles. AddNotification reports the symbol's value at once and
-    /// then each change through Notification, on the thread that made the change.
+    /// reached through variable handles. A notification's first value comes through Notification
+    /// after AddNotification has returned, on a thread of its own, as from the router's next
+    /// notification cycle; each change then comes on the thread that made the change.
     /// </summary>
     public class AdsClient : IDisposable
     {
+        /// <summary>
+        /// Milliseconds from a registration to its first value: one notification cycle at most.
+        /// </summary>
+        private const int FirstValueDelay = 10;
+
         private readonly object m_lock = new object();
+        // Keeps a first value from overtaking a change that was read after it.
+        private readonly object m_deliveryLock = new object();
         private readonly Dictionary<uint, string> m_handles = new Dictionary<uint, string>();
         private readonly Dictionary<uint, (uint VariableHandle, string Symbol, Type Type, object UserData)> m_notifications = new Dictionary<uint, (uint, string, Type, object)>();
         private uint m_lastHandle;
@@ -96,8 +105,36 @@ namespace TwinCAT.Ads
                 notification = ++m_lastHandle;
                 m_notifications.Add(notification, (variableHandle, symbol, type, userData));
             }
-            Notification?.Invoke(this, new AdsNotificationEventArgs(notification, Plc().Read(symbol, type), DateTime.Now, userData));
+            Task.Delay(FirstValueDelay).ContinueWith(t => NotifyFirstValue(notification));
             return notification;
+        }
+
+        /// <summary>
+        /// Reports the registration's current value, unless it has ended or the value cannot be read
+        /// as its type.
+        /// </summary>
+        private void NotifyFirstValue(uint notification)
+        {
+            (uint VariableHandle, string Symbol, Type Type, object UserData) registration;
+            StandInPlc plc = m_plc;
+            lock (m_lock)
+            {
+                if (plc == null || !m_notifications.TryGetValue(notification, out registration))
+                    return;
+            }
+            lock (m_deliveryLock)
+            {
+                object value;
+                try
+                {
+                    value = plc.Read(registration.Symbol, registration.Type);
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                Notification?.Invoke(this, new AdsNotificationEventArgs(notification, value, DateTime.Now, registration.UserData));
+            }
         }
 
         /// <summary>
@@ -147,7 +184,8 @@ namespace TwinCAT.Ads
                     // A value that cannot be read as this registration's type is not reported to it.
                     continue;
                 }
-                Notification?.Invoke(this, new AdsNotificationEventArgs(hit.Key, converted, timeStamp, hit.Value.UserData));
+                lock (m_deliveryLock)
+                    Notification?.Invoke(this, new AdsNotificationEventArgs(hit.Key, converted, timeStamp, hit.Value.UserData));
             }
         }
     }
