@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Bridelor.Core;
@@ -56,6 +57,23 @@ namespace Tests
                 Thread.Sleep(100);
             if (Program.FormMain == null)
                 throw new TimeoutException("The HMI's main window did not come up.");
+        }
+
+        [DllImport("libc")]
+        private static extern int symlink(string target, string linkPath);
+
+        /// <summary>
+        /// A new folder that links to the files of the test output folder, so that the process keeps
+        /// one native SQLite library, but holds the given project file.
+        /// </summary>
+        public static string ExeFolderWithProject(string project)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "hmi-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory).Where(f => !f.EndsWith("seo") && !f.EndsWith(".db")))
+                symlink(file, Path.Combine(folder, Path.GetFileName(file)));
+            File.WriteAllText(Path.Combine(folder, "Example.seo"), project);
+            return folder;
         }
 
         /// <summary>

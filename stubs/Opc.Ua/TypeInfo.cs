@@ -35,6 +35,21 @@ namespace Opc.Ua
         public BuiltInType BuiltInType { get; }
 
         /// <summary>
+        /// The .NET type that holds values of the built-in type.
+        /// </summary>
+        internal static Type GetSystemType(BuiltInType builtInType)
+        {
+            foreach (KeyValuePair<Type, BuiltInType> type in s_types)
+            {
+                if (type.Value == builtInType)
+                {
+                    return type.Key;
+                }
+            }
+            throw new ArgumentException("The server holds no values of type " + builtInType + ".");
+        }
+
+        /// <summary>
         /// The type of a value; null for null and for types that have no built-in type here.
         /// </summary>
         internal static TypeInfo Construct(object value)

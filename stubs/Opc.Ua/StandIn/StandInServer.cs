@@ -92,11 +92,12 @@ namespace Opc.Ua.StandIn
         }
 
         /// <summary>
-        /// The server running at the URL; throws BadNotConnected when there is none.
+        /// The server running at the URL, or the one the seed file starts there; throws
+        /// BadNotConnected when there is none.
         /// </summary>
         internal static StandInServer Reach(string endpointUrl)
         {
-            StandInServer server = Find(endpointUrl);
+            StandInServer server = Find(endpointUrl) ?? StandInSeed.Start(endpointUrl);
             if (server == null)
             {
                 throw new ServiceResultException(StatusCodes.BadNotConnected, "No server runs at " + endpointUrl + ".");
