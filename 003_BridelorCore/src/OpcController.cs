@@ -1174,11 +1174,15 @@ namespace Bridelor.Core
                         foreach (var datavalue in monitoredItem.DequeueValues())
                         {
                             // Pass value to datasource items which items´s NodeId (StartNodeId) is same to monitored item 
-                            var _monitoredItem = this.OpcItemsAlarm.OfType<IItemOpc>().SingleOrDefault(i => i.MonitoredItem != null && i.MonitoredItem.StartNodeId == monitoredItem.StartNodeId);
-
-                            if (_monitoredItem != null)
+                            // The list is searched under its lock: alarms are added while values arrive.
+                            lock (lockOpcItemsAlarmList)
                             {
-                                _monitoredItem.DataValue = datavalue;
+                                var _monitoredItem = this.OpcItemsAlarm.OfType<IItemOpc>().SingleOrDefault(i => i.MonitoredItem != null && i.MonitoredItem.StartNodeId == monitoredItem.StartNodeId);
+
+                                if (_monitoredItem != null)
+                                {
+                                    _monitoredItem.DataValue = datavalue;
+                                }
                             }
                         }
 
@@ -1210,7 +1214,8 @@ namespace Bridelor.Core
                 this.OpcItemsAlarm = [];
             }
 
-            this.OpcItemsAlarm.Add(itemOpcAlarm);
+            lock (lockOpcItemsAlarmList)
+                this.OpcItemsAlarm.Add(itemOpcAlarm);
         }
             #endregion
 

@@ -25,6 +25,8 @@ namespace TwinCAT.Ads
         private readonly object m_deliveryLock = new object();
         private readonly Dictionary<uint, string> m_handles = new Dictionary<uint, string>();
         private readonly Dictionary<uint, (uint VariableHandle, string Symbol, Type Type, object UserData)> m_notifications = new Dictionary<uint, (uint, string, Type, object)>();
+        // Registrations whose first value is still to come, reported together one cycle later.
+        private readonly List<uint> m_firstValuesDue = new List<uint>();
         private uint m_lastHandle;
         private StandInPlc m_plc;
 
@@ -104,36 +106,47 @@ namespace TwinCAT.Ads
             {
                 notification = ++m_lastHandle;
                 m_notifications.Add(notification, (variableHandle, symbol, type, userData));
+                m_firstValuesDue.Add(notification);
+                if (m_firstValuesDue.Count == 1)
+                    Task.Delay(FirstValueDelay).ContinueWith(t => NotifyFirstValues());
             }
-            Task.Delay(FirstValueDelay).ContinueWith(t => NotifyFirstValue(notification));
             return notification;
         }
 
         /// <summary>
-        /// Reports the registration's current value, unless it has ended or the value cannot be read
-        /// as its type.
+        /// Reports the current value of each registration due, unless it has ended or the value
+        /// cannot be read as its type.
         /// </summary>
-        private void NotifyFirstValue(uint notification)
+        private void NotifyFirstValues()
         {
-            (uint VariableHandle, string Symbol, Type Type, object UserData) registration;
-            StandInPlc plc = m_plc;
+            uint[] due;
             lock (m_lock)
             {
-                if (plc == null || !m_notifications.TryGetValue(notification, out registration))
-                    return;
+                due = m_firstValuesDue.ToArray();
+                m_firstValuesDue.Clear();
             }
-            lock (m_deliveryLock)
+            foreach (uint notification in due)
             {
-                object value;
-                try
+                (uint VariableHandle, string Symbol, Type Type, object UserData) registration;
+                StandInPlc plc = m_plc;
+                lock (m_lock)
                 {
-                    value = plc.Read(registration.Symbol, registration.Type);
+                    if (plc == null || !m_notifications.TryGetValue(notification, out registration))
+                        continue;
                 }
-                catch (Exception)
+                lock (m_deliveryLock)
                 {
-                    return;
+                    object value;
+                    try
+                    {
+                        value = plc.Read(registration.Symbol, registration.Type);
+                    }
+                    catch (Exception)
+                    {
+                        continue;
+                    }
+                    Notification?.Invoke(this, new AdsNotificationEventArgs(notification, value, DateTime.Now, registration.UserData));
                 }
-                Notification?.Invoke(this, new AdsNotificationEventArgs(notification, value, DateTime.Now, registration.UserData));
             }
         }
 
