@@ -64,7 +64,7 @@ namespace Tests
 
         /// <summary>
         /// A new folder that links to the files of the test output folder, so that the process keeps
-        /// one native SQLite library, but holds the given project file.
+        /// one native SQLite library, but holds the given project file, or none for null.
         /// </summary>
         public static string ExeFolderWithProject(string project)
         {
@@ -72,7 +72,8 @@ namespace Tests
             Directory.CreateDirectory(folder);
             foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory).Where(f => !f.EndsWith("seo") && !f.EndsWith(".db")))
                 symlink(file, Path.Combine(folder, Path.GetFileName(file)));
-            File.WriteAllText(Path.Combine(folder, "Example.seo"), project);
+            if (project != null)
+                File.WriteAllText(Path.Combine(folder, "Example.seo"), project);
             return folder;
         }
 
@@ -150,6 +151,16 @@ namespace Tests
             get { return m_remote != null ? m_remote.UiThreadAlive : m_ui.IsAlive; }
         }
 
+        /// <summary>
+        /// Waits up to five seconds for the HMI's UI thread to end and tells whether it has.
+        /// </summary>
+        public bool UiThreadEnded()
+        {
+            for (int i = 0; i < 50 && UiThreadAlive; i++)
+                Thread.Sleep(100);
+            return !UiThreadAlive;
+        }
+
         public void Dispose()
         {
             try
@@ -158,8 +169,7 @@ namespace Tests
                     m_remote.Ui(() => { Program.ExitApp(); return true; });
                 // Unloading aborts a UI thread still leaving its message loop, which can hang under
                 // Mono, so the thread is given time to end first.
-                for (int i = 0; i < 50 && m_remote.UiThreadAlive; i++)
-                    Thread.Sleep(100);
+                UiThreadEnded();
                 AppDomain.Unload(m_domain);
             }
             catch (Exception)

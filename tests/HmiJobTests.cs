@@ -434,9 +434,7 @@ namespace Tests
 
                 // Raised in a dialog, as from the set-value snapshot dialog, Exit ends the program too.
                 ChooseInUnhandledErrorDialog(hmi, "Exit", true);
-                for (int i = 0; i < 50 && hmi.UiThreadAlive; i++)
-                    System.Threading.Thread.Sleep(100);
-                Assert.False(hmi.UiThreadAlive);
+                Assert.True(hmi.UiThreadEnded());
             }
         }
 
@@ -477,26 +475,19 @@ namespace Tests
             using (HmiHost hmi = HmiHost.Start())
             {
                 hmi.Ui(() => { Settings(); Get<Button>(Program.FormMain, "m_btExit").PerformClick(); return true; });
-                for (int i = 0; i < 50 && hmi.UiThreadAlive; i++)
-                    System.Threading.Thread.Sleep(100);
-                Assert.False(hmi.UiThreadAlive);
+                Assert.True(hmi.UiThreadEnded());
             }
         }
 
         [Fact]
         public void WithoutProjectFileTheStartReportsItAndEnds()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "hmi-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory).Where(f => !f.EndsWith("seo") && !f.EndsWith(".db")))
-                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
+            string folder = ExeFolderWithProject(null);
 
             using (HmiHost hmi = HmiHost.Start(folder, false))
             {
                 Assert.StartsWith("Bridelor Studio project file *.seo not found", hmi.CloseErrorBox());
-                for (int i = 0; i < 50 && hmi.UiThreadAlive; i++)
-                    System.Threading.Thread.Sleep(100);
-                Assert.False(hmi.UiThreadAlive);
+                Assert.True(hmi.UiThreadEnded());
             }
             Directory.Delete(folder, true);
         }
