@@ -289,6 +289,8 @@ namespace GarreZa.HMI
 
 		private void OnClosing(object sender, CancelEventArgs e)
 		{
+			if (e.Cancel)
+				return;
 			if (procBoris != null)
 			{
 				procBoris.Kill();
@@ -355,7 +357,7 @@ namespace GarreZa.HMI
 					procG4A.StartInfo.FileName = "Unity\\BRIDELOR4Automation.exe";
 					// -parentHWND hands the panel handle to the Unity player so its window opens
 					// inside m_pG4A. This HMI's own command line is appended to the arguments.
-					procG4A.StartInfo.Arguments = "-parentHWND " + m_pG4A.Handle.ToInt32() + " -screen-quality Very Low" + Environment.CommandLine;
+					procG4A.StartInfo.Arguments = "-parentHWND " + m_pG4A.Handle.ToInt32() + " -screen-quality \"Very Low\" " + Environment.CommandLine;
 					procG4A.StartInfo.UseShellExecute = true;
 					procG4A.StartInfo.CreateNoWindow = true;
 					procG4A.Start();
@@ -546,7 +548,7 @@ namespace GarreZa.HMI
 				// lblText is captured once from the start form. Each later message replaces the
 				// previous appended line instead of piling up. Any exception is swallowed so
 				// status output never stops loading.
-				if (string.IsNullOrEmpty(lblText))
+				if (string.IsNullOrEmpty(lblText) && Program.FormStart != null)
 				{
 					lblText = Program.FormStart.m_lblStatus.Text;
 				}
@@ -616,7 +618,7 @@ namespace GarreZa.HMI
 				if (!Directory.Exists("Screenshots/"))
 					Directory.CreateDirectory("Screenshots/");
 
-				var image = Screenshots.TakeScreenshot(this);
+				using var image = Screenshots.TakeScreenshot(this);
 				// Colons are not allowed in Windows file names. With the en-US long time pattern,
 				// 2:05:09 PM gives "Screenshot_2.05.09 PM.png".
 				image.Save("Screenshots/Screenshot_" + DateTime.Now.ToLongTimeString().Replace(":", ".") + ".png", System.Drawing.Imaging.ImageFormat.Png);
