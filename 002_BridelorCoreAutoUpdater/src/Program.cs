@@ -30,6 +30,8 @@ namespace Bridelor.Core.AutoUpdater
       Console.Write(".");
       Thread.Sleep(100);
       Console.WriteLine(".");
+      foreach (Process mainProcess in Process.GetProcessesByName(Path.GetFileNameWithoutExtension(args[0])))
+        mainProcess.WaitForExit();
       Thread.Sleep(100);
       Console.WriteLine();
 
