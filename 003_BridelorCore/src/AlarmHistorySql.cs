@@ -116,9 +116,11 @@ namespace Bridelor.Core
 				{
 				if (value != null)
 					{
-					cacheListRows.Add(value);
+					lock (cacheListRows)
+						cacheListRows.Add(value);
 					}
 
+				lock (cacheListRows)
 				if (!workerSaveAlarmHistory.IsBusy)
 					{
 					ItemAlarm[] itemAlarm = new ItemAlarm[cacheListRows.Count];
@@ -156,6 +158,8 @@ namespace Bridelor.Core
 			{
 			ItemAlarm[] itemAlarm = (ItemAlarm[])e.Argument;
 
+			lock (dtLocalAlarmHistory)
+			{
 			foreach (ItemAlarm item in itemAlarm)
 				{
 
@@ -177,6 +181,7 @@ namespace Bridelor.Core
 				}
 
 			UpdateServer();
+			}
 			}
 
 		/// <summary>
@@ -226,12 +231,12 @@ namespace Bridelor.Core
 		#region Lesen
 		List<ItemAlarm> IAlarmHistory.SearchAlarms(DateTime begin, DateTime end)
 			{
-			// The bounds are passed as strings, so SQL Server converts them using its own date
-			// format settings. Results come newest first; when the times are equal, higher states
+			// The bounds are passed as ISO 8601 strings, which SQL Server reads the same under every
+			// language setting. Results come newest first; when the times are equal, higher states
 			// come first.
 			string strQuery = "SELECT dbo.AlarmHistory.* FROM dbo.AlarmHistory WHERE AlarmDateTime BETWEEN @begin AND @end ORDER BY AlarmDateTime DESC, AlarmState DESC";
 
-			return ReadRowsAndBuildAlarms(this.sqlConnectionString, strQuery, begin.ToString(), end.ToString());
+			return ReadRowsAndBuildAlarms(this.sqlConnectionString, strQuery, begin.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture), end.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture));
 			}
 
 		internal static List<ItemAlarm> SearchAlarms(string ConnectionString, string MachineNumber, DateTime begin, DateTime end)
@@ -240,21 +245,21 @@ namespace Bridelor.Core
 
 			// The machine number is added as Initial Catalog, so each machine reads its own
 			// database.
-			return ReadRowsAndBuildAlarms(ConnectionString + ";Initial Catalog=" + MachineNumber, strQuery, begin.ToString(), end.ToString());
+			return ReadRowsAndBuildAlarms(ConnectionString + ";Initial Catalog=" + MachineNumber, strQuery, begin.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture), end.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture));
 			}
 
 		List<ItemAlarm> IAlarmHistory.SearchAlarms(DateTime begin, DateTime end, CultureInfo culture)
 			{
 			string strQuery = "SELECT dbo.AlarmHistory.* FROM dbo.AlarmHistory WHERE AlarmDateTime BETWEEN @begin AND @end ORDER BY AlarmDateTime DESC, AlarmState DESC";
 
-			return ReadRowsAndBuildAlarms(this.sqlConnectionString, strQuery, begin.ToString(culture), end.ToString(culture));
+			return ReadRowsAndBuildAlarms(this.sqlConnectionString, strQuery, begin.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture), end.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture));
 			}
 
 		internal static List<ItemAlarm> SearchAlarms(string ConnectionString, string MachineNumber, DateTime begin, DateTime end, CultureInfo culture)
 			{
 			string strQuery = "SELECT dbo.AlarmHistory.* FROM dbo.AlarmHistory WHERE AlarmDateTime BETWEEN @begin AND @end ORDER BY AlarmDateTime DESC, AlarmState DESC";
 
-			return ReadRowsAndBuildAlarms(ConnectionString + ";Initial Catalog=" + MachineNumber, strQuery, begin.ToString(culture), end.ToString(culture));
+			return ReadRowsAndBuildAlarms(ConnectionString + ";Initial Catalog=" + MachineNumber, strQuery, begin.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture), end.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture));
 			}
 
 		/// <summary>
@@ -343,7 +348,7 @@ namespace Bridelor.Core
 					}
 				catch (Exception )
 					{
-					return alarms;
+					return null;
 					}
 				}
 			}
