@@ -75,7 +75,7 @@ namespace Bridelor.Core.BridelorCreator
 
 		public void FitIntoView()
 		{
-			if (!BridelorCreatorProjectHandler.LoadedProject.GenerationSettings.EnableLogicLayerView)
+			if (!LogicLayerDiagramInitialized || !BridelorCreatorProjectHandler.LoadedProject.GenerationSettings.EnableLogicLayerView)
 			{
 				return;
 			}
