@@ -30,6 +30,7 @@ namespace Bridelor.Core
             {
                 // Raised with the collection as sender, not this driver, so listeners must not
                 // assume the sender is the driver.
+                foreach (INotifyPropertyChanged old in e.OldItems) old.PropertyChanged -= this.BridelorCreatorDriver_PropertyChanged;
                 this.PropertyChanged?.Invoke(sender, new PropertyChangedEventArgs("InOuts"));
             }
         }
@@ -44,6 +45,7 @@ namespace Bridelor.Core
 
             if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Remove)
             {
+                foreach (INotifyPropertyChanged old in e.OldItems) old.PropertyChanged -= this.BridelorCreatorDriver_PropertyChanged;
                 this.PropertyChanged?.Invoke(sender, new PropertyChangedEventArgs("CMZs"));
             }
         }
@@ -61,6 +63,7 @@ namespace Bridelor.Core
 
             if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Remove)
             {
+                foreach (INotifyPropertyChanged old in e.OldItems) old.PropertyChanged -= this.BridelorCreatorDriver_PropertyChanged;
                 this.PropertyChanged?.Invoke(sender, new PropertyChangedEventArgs("Parameters"));
             }
         }
@@ -75,6 +78,7 @@ namespace Bridelor.Core
 
             if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Remove)
             {
+                foreach (INotifyPropertyChanged old in e.OldItems) old.PropertyChanged -= this.BridelorCreatorDriver_PropertyChanged;
                 this.PropertyChanged?.Invoke(sender, new PropertyChangedEventArgs("Outputs"));
             }
         }
@@ -89,6 +93,7 @@ namespace Bridelor.Core
 
             if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Remove)
             {
+                foreach (INotifyPropertyChanged old in e.OldItems) old.PropertyChanged -= this.BridelorCreatorDriver_PropertyChanged;
                 this.PropertyChanged?.Invoke(sender, new PropertyChangedEventArgs("Inputs"));
             }
 
@@ -523,6 +528,7 @@ namespace Bridelor.Core
                 if (!string.Equals(this.pouDocumentation, value, StringComparison.Ordinal))
                 {
                     this.pouDocumentation = value;
+                    this._attributes = null;
                     // Attributes and Group derive from the documentation text, so bindings to them
                     // are refreshed too.
                     this.RaisePropertyChanged(nameof(Attributes));
