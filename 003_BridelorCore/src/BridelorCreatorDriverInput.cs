@@ -90,6 +90,8 @@ namespace Bridelor.Core
         if (this.isParameterConnected == value)
           return;
         this.isParameterConnected = value;
+        if (this.PropertyChanged != null)
+          this.PropertyChanged((object) this, new PropertyChangedEventArgs("IsParameterConnected"));
       }
     }
 
