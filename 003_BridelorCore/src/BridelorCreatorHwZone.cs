@@ -484,7 +484,14 @@ namespace Bridelor.Core
         {
             set
             {
-                TcmzFatalFaults = value;
+                if (value == null)
+                {
+                    return;
+                }
+                foreach (var cmz in value)
+                {
+                    TcmzFatalFaults.Add(cmz);
+                }
             }
         }
 
@@ -653,6 +660,7 @@ namespace Bridelor.Core
             if (e.Action == NotifyCollectionChangedAction.Remove)
             {
                 PropertyChanged?.Invoke(sender, new PropertyChangedEventArgs("Recipe"));
+                DetachOldItems(e);
             }
         }
 
@@ -674,6 +682,7 @@ namespace Bridelor.Core
                 // The "Parameter" notification goes out before any reference is cleared, so
                 // listeners still see the old references at that moment.
                 PropertyChanged?.Invoke(sender, new PropertyChangedEventArgs("Parameter"));
+                DetachOldItems(e);
                 if (e.OldItems != null && e.OldItems.Count > 0)
                 {
                     foreach (var old in e.OldItems)
@@ -788,6 +797,7 @@ namespace Bridelor.Core
             if (e.Action == NotifyCollectionChangedAction.Remove)
             {
                 this.PropertyChanged?.Invoke(sender, new PropertyChangedEventArgs("HwZoneTcmzFatalFaults"));
+                DetachOldItems(e);
             }
         }
         private void _TCMZ_WarningFaults_CollectionChanged(object? sender, NotifyCollectionChangedEventArgs e)
@@ -802,6 +812,7 @@ namespace Bridelor.Core
             if (e.Action == NotifyCollectionChangedAction.Remove)
             {
                 this.PropertyChanged?.Invoke(sender, new PropertyChangedEventArgs("HwZoneTcmzWarningFaults"));
+                DetachOldItems(e);
             }
         }
 
@@ -817,6 +828,7 @@ namespace Bridelor.Core
             if (e.Action == NotifyCollectionChangedAction.Remove)
             {
                 this.PropertyChanged?.Invoke(sender, new PropertyChangedEventArgs("HwZoneTcmzGateFortressFaults"));
+                DetachOldItems(e);
             }
         }
 
@@ -839,6 +851,7 @@ namespace Bridelor.Core
             if (e.Action == NotifyCollectionChangedAction.Remove || e.Action == NotifyCollectionChangedAction.Move)
             {
                 this.PropertyChanged?.Invoke(sender, new PropertyChangedEventArgs(nameof(Sequences)));
+                DetachOldItems(e);
             }
         }
         /// <summary>
@@ -849,6 +862,21 @@ namespace Bridelor.Core
         private void BridelorCreatorMachineArea_PropertyChanged(object? sender, PropertyChangedEventArgs e)
         {
             PropertyChanged?.Invoke(sender, e);
+        }
+
+        private void DetachOldItems(NotifyCollectionChangedEventArgs e)
+        {
+            if (e.Action != NotifyCollectionChangedAction.Remove || e.OldItems == null)
+            {
+                return;
+            }
+            foreach (var old in e.OldItems)
+            {
+                if (old is INotifyPropertyChanged item)
+                {
+                    item.PropertyChanged -= BridelorCreatorMachineArea_PropertyChanged;
+                }
+            }
         }
 
         [Browsable(false)]
