@@ -573,7 +573,7 @@ namespace Bridelor.Core
             get
             {
                 // The lazily created instance gets its Parent and subscription here. An instance
-                // passed to the setter is stored as given.
+                // passed to the setter gets them in the setter.
                 if (_historySettings == null)
                 {
                     _historySettings = new BridelorCreatorParameterHistorySettings();
@@ -586,7 +586,15 @@ namespace Bridelor.Core
             {
                 if (!Equals(_historySettings, value))
                 {
+                    if (_historySettings != null)
+                        _historySettings.PropertyChanged -= HistorySettings_PropertyChanged;
                     _historySettings = value;
+                    if (_historySettings != null)
+                    {
+                        _historySettings.Parent = this;
+                        _historySettings.PropertyChanged -= HistorySettings_PropertyChanged;
+                        _historySettings.PropertyChanged += HistorySettings_PropertyChanged;
+                    }
                     OnPropertyChanged(nameof(IsHistorySet));
                     OnPropertyChanged(nameof(IsHistorySetImage));
                     OnPropertyChanged(nameof(HistorySettings));
@@ -946,7 +954,7 @@ namespace Bridelor.Core
                     return "HwZone | " + this.ParentHwZone.Name;
 
                 else
-                    return "Sequence | " + this.ParentSequence.Name;
+                    return "Sequence | " + this.ParentSequence?.Name;
             }
         }
 
@@ -1030,7 +1038,7 @@ namespace Bridelor.Core
 
             // Sequence paths include the HwZone that owns the sequence, for example
             // "Zone1.Seq1.Speed". The layer-only form gives "Seq1.Speed".
-            return $"{this.ParentSequence.ParentHwZone.Name}.{this.ParentSequence.Name}.{this.Name}";
+            return $"{(this.ParentSequence?.ParentHwZone == null ? "<null>" : this.ParentSequence.ParentHwZone.Name)}.{(this.ParentSequence == null ? "<null>" : this.ParentSequence.Name)}.{this.Name}";
         }
 
         public string ToParameterPathLayerOnlyString()
@@ -1118,11 +1126,10 @@ namespace Bridelor.Core
             LanguageItems = new ObservableCollection<LanguageItem>();
             LanguageItems.CollectionChanged += LanguageItems_CollectionChanged;
 
-            // The settings object is assigned first, then linked to this parameter and subscribed,
-            // so later changes inside it reach HistorySettings_PropertyChanged.
+            // The setter links the settings object to this parameter and subscribes, so later
+            // changes inside it reach HistorySettings_PropertyChanged.
             HistorySettings = new BridelorCreatorParameterHistorySettings();
             HistorySettings.Parent = this;
-            HistorySettings.PropertyChanged += HistorySettings_PropertyChanged;
         }
 
         private void LanguageItems_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
