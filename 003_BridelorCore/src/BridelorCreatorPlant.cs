@@ -86,6 +86,7 @@ namespace Bridelor.Core
                         var parameter = oldItem as BridelorCreatorParameter;
                         if (parameter != null)
                         {
+                            parameter.PropertyChanged -= BridelorCreatorPlant_PropertyChanged;
                             foreach (var hwZone in this.HwZones)
                             {
                                 foreach (var sequence in hwZone.Sequences)
@@ -98,13 +99,12 @@ namespace Bridelor.Core
                                         sequence.CheckAllDriverForRemovedParameter(parameter);
                                         sequence.CheckAllZonesForRemovedParameter(parameter);
                                         sequence.CheckAllCmzForRemovedParameter(parameter);
-                                        // Clearing cannot change anything twice: after the first
-                                        // pass no property still holds the parameter, so the
-                                        // repeated calls for later sequences find nothing to
-                                        // clear.
-                                        CheckAllCmzForRemovedParameter(parameter);
                                     }
                                 }
+                            }
+                            if (!parameter.DragDropActive)
+                            {
+                                CheckAllCmzForRemovedParameter(parameter);
                             }
                         }
                     }
@@ -222,6 +222,11 @@ namespace Bridelor.Core
             {
                 //Collection Changed Event for UI
                 PropertyChanged?.Invoke(sender, new PropertyChangedEventArgs("PlantTcmzFatalFaults"));
+                if (e.OldItems != null)
+                {
+                    foreach (BridelorCreatorCMZ oldCmz in e.OldItems)
+                        oldCmz.PropertyChanged -= BridelorCreatorPlant_PropertyChanged;
+                }
             }
         }
         /// <summary>
@@ -242,6 +247,11 @@ namespace Bridelor.Core
             {
                 //Collection Changed Event for UI
                 PropertyChanged?.Invoke(sender, new PropertyChangedEventArgs("PlantTcmzWarningFaults"));
+                if (e.OldItems != null)
+                {
+                    foreach (BridelorCreatorCMZ oldCmz in e.OldItems)
+                        oldCmz.PropertyChanged -= BridelorCreatorPlant_PropertyChanged;
+                }
             }
         }
         /// <summary>
@@ -262,6 +272,11 @@ namespace Bridelor.Core
             {
                 //Collection Changed Event for UI
                 PropertyChanged?.Invoke(sender, new PropertyChangedEventArgs("PlantTcmzGateFortressFaults"));
+                if (e.OldItems != null)
+                {
+                    foreach (BridelorCreatorCMZ oldCmz in e.OldItems)
+                        oldCmz.PropertyChanged -= BridelorCreatorPlant_PropertyChanged;
+                }
             }
         }
         /// <summary>
@@ -277,6 +292,11 @@ namespace Bridelor.Core
 
                 HwZones[e.NewStartingIndex].ParentPlant = this;
 
+            }
+            if (e.Action == NotifyCollectionChangedAction.Remove && e.OldItems != null)
+            {
+                foreach (BridelorCreatorHwZone oldZone in e.OldItems)
+                    oldZone.PropertyChanged -= BridelorCreatorPlant_PropertyChanged;
             }
             // Move also notifies for hardware zones, so a reorder refreshes views that depend on
             // zone order.
@@ -378,7 +398,11 @@ namespace Bridelor.Core
             // no getter it is never written on save, so saved files hold only "TcmzFatalFaults".
             set
             {
-                this.TcmzFatalFaults = value;
+                if (value != null)
+                {
+                    foreach (var cmz in value)
+                        this.TcmzFatalFaults.Add(cmz);
+                }
             }
         }
 
