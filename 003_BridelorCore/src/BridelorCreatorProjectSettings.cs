@@ -71,6 +71,7 @@ namespace Bridelor.Core
 			}
 			else if (e.Action == NotifyCollectionChangedAction.Remove)
 			{
+				foreach (HMIPageItem item in e.OldItems) item.PropertyChanged -= HMIPages_PropertyChanged;
 				this.PropertyChanged?.Invoke(sender, new PropertyChangedEventArgs("HMIPages"));
 			}
 		}
@@ -89,6 +90,7 @@ namespace Bridelor.Core
 			}
 			else if (e.Action == NotifyCollectionChangedAction.Remove)
 			{				
+				foreach (BridelorCreatorPlant item in e.OldItems) item.PropertyChanged -= Plants_PropertyChanged;
 				this.PropertyChanged?.Invoke(sender, new PropertyChangedEventArgs("BridelorCreatorPlants"));
 			}
 		}
