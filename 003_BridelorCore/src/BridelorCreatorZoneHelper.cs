@@ -163,10 +163,22 @@ namespace Bridelor.Core
 
             if (controller != null)
             {
-                // The OPC overload has only the default branch. Every system zone type, including
-                // the cross-sequence and error types, goes through the group and mode logic here.
+                // The cross-sequence and error types are handled as in the ADS overload; all other
+                // system zone types go through the group and mode logic here.
                 switch (zone.SystemZoneType)
                 {
+                    case BridelorCreatorSystemZoneType.Notification:
+                    case BridelorCreatorSystemZoneType.ParTrf:
+                    case BridelorCreatorSystemZoneType.ParTrb:
+                    case BridelorCreatorSystemZoneType.Action:
+                        zoneOut.OutputVariable = new ItemOpc(controller, zone.CrossSequenceVariable);
+                        break;
+
+                    case BridelorCreatorSystemZoneType.ErrorInvalidAlternative:
+                    case BridelorCreatorSystemZoneType.ErrorBypass:
+                        zoneOut.OutputVariable = new ItemOpc(controller, zoneOut.VirtualOutputFullyQualified.ToPlcOpenCompliantString());
+                        break;
+
                     default:
                         if (!string.IsNullOrEmpty(zoneOut.OutputGroup))
                         {
@@ -222,10 +234,16 @@ namespace Bridelor.Core
 
             if (controller != null)
             {
-                // Only Timer is handled separately on OPC. The cross-sequence types fall back to
-                // the numbered feedback flag.
+                // The cross-sequence types and Timer are handled separately on OPC, as on ADS.
                 switch (zone.SystemZoneType)
                 {
+                    case BridelorCreatorSystemZoneType.Notification:
+                    case BridelorCreatorSystemZoneType.ParTrf:
+                    case BridelorCreatorSystemZoneType.ParTrb:
+                    case BridelorCreatorSystemZoneType.Action:
+                        zoneIn.InputVariable = new ItemOpc(controller, zone.CrossSequenceVariable);
+                        break;
+
                     case BridelorCreatorSystemZoneType.Timer:
                         zoneIn.InputVariable = new ItemOpc(controller, zone.TimerVariable);
                         break;
