@@ -612,9 +612,10 @@ namespace Bridelor.Core
 			set {
 				if (Equals(Parent, value))
 					return;
-				// Only a BridelorCreatorSequence is stored. Null or any other folder item leaves
-				// ParentSequence as it was, yet Parent is still announced.
+				// Only a BridelorCreatorSequence is stored and null clears it. Any other folder item
+				// leaves ParentSequence as it was, yet Parent is still announced.
 				if (value is BridelorCreatorSequence x) { ParentSequence = x; }
+				else if (value == null) { ParentSequence = null; }
 				OnPropertyChanged(BridelorCreatorZoneMemResetProperty.Parent);
 			}
 		}
