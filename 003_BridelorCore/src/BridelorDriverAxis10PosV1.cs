@@ -160,7 +160,7 @@ namespace Bridelor.Core
 
 
             //General variables
-            variableAlarms = new ItemAdsAlarm(adsControllerDriver, SymbolNameOutAxis10PosV1 + ".FaultCMZ.iAdsNum", typeof(uint), GetSoftmotionErrorTexts("Axis " + SymbolNameInAxis10PosV1.Remove(0, 2) + ": "));
+            variableAlarms = new ItemAdsAlarm(adsControllerDriver, SymbolNameOutAxis10PosV1 + ".FaultCMZ.iAdsNum", typeof(uint), GetSoftmotionErrorTexts("Axis " + SymbolNameInAxis10PosV1.Remove(0, 2)));
             // The reset button uses a fixed global symbol, not one built from the symbol names
             // passed in. Pressing it on any axis panel writes the same shared reset flag.
             m_vbGlobalReset.Variable = new ItemAds(adsControllerDriver, "GVL_Global_HMI.stHmiIf.xHmiFaultReset", typeof(bool));
