@@ -113,6 +113,11 @@ public class BridelorDriverDrive1FwdRwd : Form
 		{
 			components.Dispose();
 		}
+		if (disposing && adsControllerDriver != null)
+		{
+			adsControllerDriver.Disconnect();
+			adsControllerDriver = null;
+		}
 		base.Dispose(disposing);
 	}
 
