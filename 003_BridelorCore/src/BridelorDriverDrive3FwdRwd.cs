@@ -158,6 +158,11 @@ namespace Bridelor.Core
             {
                 components.Dispose();
             }
+            if (disposing && adsControllerDriver != null)
+            {
+                adsControllerDriver.Disconnect();
+                adsControllerDriver = null;
+            }
             base.Dispose(disposing);
         }
         
