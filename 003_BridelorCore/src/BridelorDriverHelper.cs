@@ -31,11 +31,13 @@ namespace Bridelor.Core
             {
                 // Matches any name ending in "xml", including names without a dot before it, and
                 // the match is case-sensitive, so ".XML" files are skipped.
-                if (drivers_file.EndsWith("xml"))
+                if (drivers_file.EndsWith("xml", StringComparison.OrdinalIgnoreCase))
                 {
                     // Any parse failure propagates out of this loop, so one bad file stops loading
                     // of every later file in the directory.
-                    PlcOpen.project Project = DeserializeProject(drivers_file);
+                    PlcOpen.project Project;
+                    try { Project = DeserializeProject(drivers_file); }
+                    catch (Exception ex) { Logging.Write(ex); continue; }
 
                     if (Project.types != null)
                     {
@@ -68,11 +70,12 @@ namespace Bridelor.Core
                 // is built to read.
                 XmlSerializer ser = new XmlSerializer(typeof(PlcOpen.project));
 
-                using (Stream reader = new FileStream(filename, FileMode.Open))
+                using (Stream reader = new FileStream(filename, FileMode.Open, FileAccess.Read))
                 {
-                    using (StreamReader sr = new StreamReader(reader))
+                    using (XmlTextReader sr = new XmlTextReader(reader))
                     {
-                        string inputString = sr.ReadToEnd();
+                        sr.XmlResolver = null;
+                        string inputString = XDocument.Load(sr, LoadOptions.PreserveWhitespace).ToString(SaveOptions.DisableFormatting);
 
                         // patch namespace de to us, use this namespace to parse easier
                         var sb = inputString.Replace("http://www.plcopen.org/xml/tc6_0200", "http://www.plcopen.org/xml/tc6_0201");
@@ -122,7 +125,7 @@ namespace Bridelor.Core
         {
             if (!string.IsNullOrEmpty(filePath))
             {
-                if (filePath.EndsWith("xml"))
+                if (filePath.EndsWith("xml", StringComparison.OrdinalIgnoreCase))
                 {
                     List<BridelorCreatorDriver> driversLoaded = new List<BridelorCreatorDriver>();
 
@@ -445,15 +448,14 @@ namespace Bridelor.Core
 
 
         /// <summary>
-        /// Only elements in tc6_0200 that carry attributes are moved to the new namespace; elements
-        /// without attributes keep the old one.
+        /// Every element in tc6_0200 is moved to the new namespace.
         /// </summary>
         public static XDocument SetNamespace(XDocument source, XNamespace xNamespace)
         {
             var elementList = source.Descendants().ToList();
             foreach (var e in elementList)
             {
-                if (e.HasAttributes && e.Name.NamespaceName == "http://www.plcopen.org/xml/tc6_0200")
+                if (e.Name.NamespaceName == "http://www.plcopen.org/xml/tc6_0200")
                 {
                     e.SetAttributeValue("xmlns", xNamespace.NamespaceName);
                     e.Name = xNamespace + e.Name.LocalName;
