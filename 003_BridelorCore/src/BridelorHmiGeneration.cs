@@ -52,10 +52,13 @@ namespace Bridelor.Core
                 {
                     // Copies from the template stream's current position, so a stream already read
                     // to the end produces an empty zip.
-                    TemplateZipStream.CopyTo(templateFileStream);
-                    templateFileStream.Close();
-                    templateFileStream.Dispose();
-                    templateFileStream = null;
+                    using (templateFileStream)
+                    {
+                        TemplateZipStream.CopyTo(templateFileStream);
+                        templateFileStream.Close();
+                        templateFileStream.Dispose();
+                        templateFileStream = null;
+                    }
                 }
 
                 // Extracted entries overwrite existing files. The zip itself sits in the same
