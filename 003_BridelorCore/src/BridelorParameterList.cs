@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
@@ -17,6 +18,7 @@ namespace Bridelor.Core
         private BridelorParameterListType _type;
         private ObservableCollection<BridelorParameterListValue> _values;
         private BridelorCreatorSequence _parentSequence;
+        private readonly List<BridelorParameterListValue> _attachedValues = new List<BridelorParameterListValue>();
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -87,17 +89,37 @@ namespace Bridelor.Core
         /// </summary>
         private void Values_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
+            if ((e.Action == NotifyCollectionChangedAction.Remove || e.Action == NotifyCollectionChangedAction.Replace) && e.OldItems != null)
+            {
+                foreach (BridelorParameterListValue oldItem in e.OldItems)
+                {
+                    oldItem.PropertyChanged -= BridelorParameterList_PropertyChanged;
+                    _attachedValues.Remove(oldItem);
+                }
+            }
+
+            if (e.Action == NotifyCollectionChangedAction.Reset)
+            {
+                foreach (var oldItem in _attachedValues)
+                {
+                    oldItem.PropertyChanged -= BridelorParameterList_PropertyChanged;
+                }
+                _attachedValues.Clear();
+            }
+
             if (e.Action == NotifyCollectionChangedAction.Add)
             {
                 // Subscribe to new items' PropertyChanged event
                 Values[e.NewStartingIndex].PropertyChanged += new PropertyChangedEventHandler(BridelorParameterList_PropertyChanged);
                 Values[e.NewStartingIndex].Parent = this;
+                _attachedValues.Add(Values[e.NewStartingIndex]);
             }
 
             if(e.Action == NotifyCollectionChangedAction.Replace)
             {
                 Values[e.NewStartingIndex].PropertyChanged += new PropertyChangedEventHandler(BridelorParameterList_PropertyChanged);
                 Values[e.NewStartingIndex].Parent = this;   
+                _attachedValues.Add(Values[e.NewStartingIndex]);
                 // A replace is reported as a change of Values, with the collection as sender.
                 PropertyChanged?.Invoke(sender, new PropertyChangedEventArgs("Values"));
             }
