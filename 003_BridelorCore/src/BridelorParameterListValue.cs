@@ -121,6 +121,7 @@ namespace Bridelor.Core
             set
             {
                 if (object.Equals(_step, value)) return;
+                if (_step != null) _step.PropertyChanged -= Step_PropertyChanged;
                 _step = value;
                 OnPropertyChanged(nameof(StepName));
                 OnPropertyChanged(nameof(StepID));
@@ -156,6 +157,7 @@ namespace Bridelor.Core
             set
             {
                 if (object.Equals(_parameter, value)) return;
+                if (_parameter != null) _parameter.PropertyChanged -= Parameter_PropertyChanged;
                 _parameter = value;
                 OnPropertyChanged(nameof(Parameter));
                 if (_parameter != null)
@@ -176,6 +178,7 @@ namespace Bridelor.Core
             set
             {
                 if (object.Equals(_windowPositiveParameter, value)) return;
+                if (_windowPositiveParameter != null) _windowPositiveParameter.PropertyChanged -= WindowPositiveParameter_PropertyChanged;
                 _windowPositiveParameter = value;
                 OnPropertyChanged(nameof(WindowPositiveParameter));
                 if (_windowPositiveParameter != null)
@@ -196,6 +199,7 @@ namespace Bridelor.Core
             set
             {
                 if (object.Equals(_windowNegativeParameter, value)) return;
+                if (_windowNegativeParameter != null) _windowNegativeParameter.PropertyChanged -= WindowNegativeParameter_PropertyChanged;
                 _windowNegativeParameter = value;
                 OnPropertyChanged(nameof(WindowNegativeParameter));
                 if (_windowNegativeParameter != null)
