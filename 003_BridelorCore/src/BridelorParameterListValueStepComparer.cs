@@ -18,11 +18,11 @@ namespace Bridelor.Core
                 return 0;
             }
 
-            if (x.Step.NewID < 0)
+            if (x.Step.NewID < 0 && y.Step.NewID >= 0)
             {
                 return 1;
             }
-            else if(y.Step.NewID < 0)
+            else if(y.Step.NewID < 0 && x.Step.NewID >= 0)
             {
                 return -1;
             }
