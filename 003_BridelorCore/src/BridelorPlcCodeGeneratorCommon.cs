@@ -1398,10 +1398,10 @@ namespace Bridelor.Core
             if (BridelorCreatorGenerationSettings.Current != null && BridelorCreatorGenerationSettings.Current.GenerateCodeForThirdPartyHMI)
             {
                 // Builds an ST array initializer with one quoted text per lamp index
-                // 0..numLamps-1, for example "['Internal: reserved bit 0', 'Internal: Manual
+                // 0..numLamps, for example "['Internal: reserved bit 0', 'Internal: Manual
                 // Operation Complete']".
                 var lampTextContent = "[";
-                for (var i = 0; i < numLamps; i++)
+                for (var i = 0; i <= numLamps; i++)
                 {
                     lampTextContent += "'";
                     switch (i)
@@ -2163,7 +2163,7 @@ namespace Bridelor.Core
                         if (zoneIn.InputAnalogFunction == BridelorCreatorZoneAnalogFunction.Window)
                         {
                             // ((a > (b - x)) AND (a < (b + x)))
-                            return $"({zoneIn.VirtualInputFullyQualified.ToPlcOpenCompliantString()} > ({zoneIn.InputAnalogSetpoint.ToString(CultureInfo.InvariantCulture)} - {zoneIn.WindowNegativeParameter.VariableNameFullyQualified}) AND {zoneIn.VirtualInputFullyQualified.ToPlcOpenCompliantString()} < ({zoneIn.InputAnalogSetpoint.ToString(CultureInfo.InvariantCulture)} + {zoneIn.WindowPositiveParameter.VariableNameFullyQualified}))";
+                            return $"({zoneIn.VirtualInputFullyQualified.ToPlcOpenCompliantString()} > ({zoneIn.InputAnalogSetpoint.ToString(CultureInfo.InvariantCulture)} - {GetParameterWindowNegativeVariableName(zoneIn)}) AND {zoneIn.VirtualInputFullyQualified.ToPlcOpenCompliantString()} < ({zoneIn.InputAnalogSetpoint.ToString(CultureInfo.InvariantCulture)} + {GetParameterWindowPositiveVariableName(zoneIn)}))";
                         }
                         else
                         {
