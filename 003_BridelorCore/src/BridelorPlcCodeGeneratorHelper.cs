@@ -1,5 +1,6 @@
 using Bridelor.Core.PlcOpen;
 using System;
+using System.Globalization;
 using System.Xml.Serialization;
 
 namespace Bridelor.Core
@@ -278,9 +279,8 @@ namespace Bridelor.Core
             v.type = t;
 
             var s = new valueSimpleValue();
-            // The value is written with the current culture's ToString, so a double such as 1.5
-            // can become "1,5" in some cultures.
-            s.value = InitialValue.ToString();
+            // The value is written with the invariant culture, so a double such as 1.5 stays "1.5".
+            s.value = Convert.ToString(InitialValue, CultureInfo.InvariantCulture);
 
             var var = new value();
             var.Item = s;
@@ -335,7 +335,7 @@ namespace Bridelor.Core
             v.type = t;
 
             var s = new valueSimpleValue();
-            s.value = InitialValue.ToString();
+            s.value = Convert.ToString(InitialValue, CultureInfo.InvariantCulture);
 
             var var = new value();
             var.Item = s;
@@ -354,7 +354,7 @@ namespace Bridelor.Core
             v.type = t;
 
             var s = new valueSimpleValue();
-            s.value = InitialValue.ToString();
+            s.value = Convert.ToString(InitialValue, CultureInfo.InvariantCulture);
 
             var var = new value();
             var.Item = s;
@@ -382,8 +382,8 @@ namespace Bridelor.Core
         }
 
         /// <summary>
-        /// Copies only the base type's element kind, dropping any Item such as a derived name or
-        /// string length, so derived-base arrays lose their type name.
+        /// Copies the base type's element kind together with its Item, such as a derived name or
+        /// string length.
         /// </summary>
         internal static varListPlainVariable GetVarListPlainVariable(string Name, dataTypeArray typeArray)
         {
@@ -393,7 +393,7 @@ namespace Bridelor.Core
             t.ItemElementName = ItemChoiceType1.array;
             dataType baseType = new dataType();
             baseType.ItemElementName = typeArray.baseType.ItemElementName;
-            baseType.Item = new object();
+            baseType.Item = typeArray.baseType.Item is Newtonsoft.Json.Linq.JToken ? new object() : typeArray.baseType.Item ?? new object();
             // The dimension array is shared with the source, not copied.
             t.Item = new dataTypeArray() { baseType = baseType, dimension = typeArray.dimension };
             v.type = t;
@@ -426,7 +426,7 @@ namespace Bridelor.Core
             v.type = t;
 
             var s = new valueSimpleValue();
-            s.value = InitialValue.ToString();
+            s.value = Convert.ToString(InitialValue, CultureInfo.InvariantCulture);
 
             var var = new value();
             var.Item = s;
@@ -446,7 +446,7 @@ namespace Bridelor.Core
             v.type = t;
 
             var s = new valueSimpleValue();
-            s.value = InitialValue.ToString();
+            s.value = Convert.ToString(InitialValue, CultureInfo.InvariantCulture);
 
             var var = new value();
             var.Item = s;
@@ -517,7 +517,7 @@ namespace Bridelor.Core
             v.type = t2;
 
             var s = new valueSimpleValue();
-            s.value = InitialValue.ToString();
+            s.value = Convert.ToString(InitialValue, CultureInfo.InvariantCulture);
 
             var var = new value();
             var.Item = s;
@@ -543,7 +543,7 @@ namespace Bridelor.Core
             v.type = t2;
 
             var s = new valueSimpleValue();
-            s.value = InitialValue.ToString();
+            s.value = Convert.ToString(InitialValue, CultureInfo.InvariantCulture);
 
             var var = new value();
             var.Item = s;
