@@ -24,6 +24,7 @@ namespace Bridelor.Core.Controls
             }
 
             AlarmServer.AlarmCollectionChanged += AlarmServer_AlarmCollectionChanged;
+            this.Disposed += AlarmLine_Disposed;
 
             AlarmServer.CheckAlarms();
 
@@ -62,6 +63,11 @@ namespace Bridelor.Core.Controls
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
+        }
+
+        private void AlarmLine_Disposed(object sender, EventArgs e)
+        {
+            AlarmServer.AlarmCollectionChanged -= AlarmServer_AlarmCollectionChanged;
         }
 
         private void AlarmServer_AlarmCollectionChanged(object sender, EventArgs e)
