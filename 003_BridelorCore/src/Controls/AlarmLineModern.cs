@@ -30,6 +30,7 @@ namespace Bridelor.Core.Controls
             // Subscribed before CheckAlarms so that any change event raised during the check
             // already reaches this control.
             AlarmServer.AlarmCollectionChanged += new EventHandler<EventArgs>(AlarmServer_AlarmCollectionChanged);
+            this.Disposed += (s, ev) => AlarmServer.AlarmCollectionChanged -= AlarmServer_AlarmCollectionChanged;
             AlarmServer.CheckAlarms();
 
             this.m_lblAlarmText.Click += new System.EventHandler(this.m_lblAlarmText_Click);
