@@ -88,6 +88,9 @@ namespace Bridelor.Core.Controls
                 return;
             }
 
+            if (queriedAlarms == null)
+                return;
+
             int rowheights = 0;
             foreach (DataGridViewRow a in m_dgvAlarms.Rows)
             {
@@ -107,6 +110,18 @@ namespace Bridelor.Core.Controls
 
         private void WorkerData_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                m_dgvAlarms.Rows.Clear();
+                m_dgvAlarms.Rows.Add(new object[] { "---", "---", "---", "---", "< " + e.Error.Message + " >" });
+                m_dgvAlarms.ClearSelection();
+                queriedAlarms = new List<ItemAlarm>();
+                actRowstoShow = 0;
+                actRowsShowed = 0;
+                m_lblCount.Text = string.Format("alarm count:\n{0} loaded,\n{1} displayed", 0, 0);
+                this.Cursor = Cursors.Default;
+                return;
+            }
             // DoWork reports a null or empty result as -1. A result of 0 gets the same placeholder
             // row.
             if (e.Result is int && ((int)e.Result == -1 || (int)e.Result == 0))
@@ -117,6 +132,9 @@ namespace Bridelor.Core.Controls
                 m_dgvAlarms.ClearSelection();
 
                 this.Cursor = Cursors.Default;
+                queriedAlarms = new List<ItemAlarm>();
+                actRowstoShow = 0;
+                actRowsShowed = 0;
                 m_lblCount.Text = string.Format("alarm count:\n{0} loaded,\n{1} displayed", queriedAlarms?.Count ?? 0, actRowsShowed);
                 return;
             }
@@ -307,6 +325,8 @@ namespace Bridelor.Core.Controls
             this.Cursor = Cursors.WaitCursor;
             // Both filter combos must hold a selection, even for the relative ranges.
             if (m_cbFilterYear.SelectedIndex < 0 || m_cbFilterMonth.SelectedIndex < 0)
+                return;
+            if (workerData.IsBusy)
                 return;
 
             m_dgvAlarms.Rows.Clear();
