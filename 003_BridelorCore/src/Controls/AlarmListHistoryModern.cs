@@ -113,9 +113,21 @@ namespace Bridelor.Core.Controls
 
         private void WorkerData_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // The worker returns -1 when the server gives null or an empty list. queriedAlarms is
-            // only replaced when a list arrives, so the count shown here comes from the previous
-            // load.
+            // The worker returns -1 when the server gives null or an empty list. The previous list
+            // is then discarded, so the count shown here is zero.
+            if (e.Error != null)
+            {
+                this.m_dgvAlarms.Rows.Clear();
+                this.m_dgvAlarms.Rows.Add("---", "---", "---", "< " + e.Error.Message + " >");
+                this.m_dgvAlarms.ClearSelection();
+                this.Cursor = Cursors.Default;
+                this.queriedAlarms = new List<ItemAlarm>();
+                this.actRowstoShow = 0;
+                this.actRowsShowed = 0;
+                m_lblCount.Text = $"{queriedAlarms.Count} loaded\n{this.actRowsShowed} displayed";
+                return;
+            }
+
             if (e.Result is int)
             {
                 if(((int)e.Result == -1) || ((int)e.Result == 0))
@@ -124,6 +136,9 @@ namespace Bridelor.Core.Controls
                     this.m_dgvAlarms.Rows.Add("---", "---", "---", "< no alarms found >");
                     this.m_dgvAlarms.ClearSelection();
                     this.Cursor = Cursors.Default;
+                    this.queriedAlarms = new List<ItemAlarm>();
+                    this.actRowstoShow = 0;
+                    this.actRowsShowed = 0;
                     m_lblCount.Text = $"{queriedAlarms?.Count ?? 0} loaded\n{this.actRowsShowed} displayed";
                     return;
                 }
