@@ -37,6 +37,7 @@ namespace Bridelor.Core.Controls
             menuStrip.Items.Add("Remove");
             // The handler is attached to the only entry, the "Remove" item at index 0.
             menuStrip.Items[0].Click += new EventHandler(contextMenuStrip_ItemClicked);
+            Disposed += (s, e) => menuStrip.Dispose();
         }
 
         /// <summary>
@@ -117,6 +118,7 @@ namespace Bridelor.Core.Controls
         public void ClearItems()
         {
             // No ItemRemoved event is raised for cleared rows.
+            Items.ForEach(item => { item.Cb.Dispose(); item.Pb.Dispose(); });
             Items.Clear();
             PanelArea.Controls.Clear();
         }
