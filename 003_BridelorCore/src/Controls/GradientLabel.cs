@@ -28,7 +28,7 @@ namespace Bridelor.Core.Controls
 
             if (gradientTimer == null)
             {
-                gradientTimer = new Timer();
+                gradientTimer = new Timer(this.components);
                 gradientTimer.Tick += new EventHandler(gradientTimer_Tick);
                 // At 20 ms per tick, a sweep takes 17 ticks, about 340 ms: 16 ticks advance the
                 // step from 0 to 16, and the next one ends it.
@@ -138,6 +138,8 @@ namespace Bridelor.Core.Controls
             {
                 e.Graphics.DrawString(this.Text, this.Font, s, LabelPoint);
             }
+            s.Dispose();
+            brush.Dispose();
         }
 
         protected override void Dispose(bool disposing)
