@@ -31,6 +31,8 @@ namespace Bridelor.Core.Controls
 
             // lets be well behaved...
             this.Disposed += new EventHandler(IconButton_Disposed);
+            this.MouseDown += new MouseEventHandler(IconButton_MouseDown);
+            this.MouseUp += new MouseEventHandler(IconButton_MouseUp);
         }
 
 
