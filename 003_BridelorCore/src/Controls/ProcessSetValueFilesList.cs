@@ -94,8 +94,19 @@ namespace Bridelor.Core.Controls
             this.RefreshData();
 
             MessageBoxInfo mbox = new MessageBoxInfo();
-            // The result is the count returned by SaveAllInputVariables.
-            mbox.Message = string.Format("Successfully saved {0} variables!", (int) e.Result);
+            if (e.Error != null)
+            {
+                mbox.Message = "Error occurred while saving variables! Message: " + e.Error.Message;
+            }
+            else if ((int) e.Result < 0)
+            {
+                mbox.Message = "Error occurred while saving variables!";
+            }
+            else
+            {
+                // The result is the count returned by SaveAllInputVariables.
+                mbox.Message = string.Format("Successfully saved {0} variables!", (int) e.Result);
+            }
             mbox.ShowDialog();
         }
 
@@ -158,6 +169,8 @@ namespace Bridelor.Core.Controls
                 this.m_dgvFiles.Rows.Clear();
                 this.m_dgvFiles.Rows.Add("< No parameter value files found >", "---", "---");
                 this.m_dgvFiles.ClearSelection();
+                this.m_btDelete.Enabled = false;
+                this.m_btLoad.Enabled = false;
 
                 return;
             }
@@ -362,10 +375,13 @@ namespace Bridelor.Core.Controls
             }
 
             //enable buttons
-            this.m_btDelete.Enabled = true;
-            this.m_btLoad.Enabled = true;
-            this.m_btRefresh.Enabled = true;
-            this.m_btSave.Enabled = true;
+            if (!this.workerSave.IsBusy)
+            {
+                this.m_btDelete.Enabled = true;
+                this.m_btLoad.Enabled = true;
+                this.m_btRefresh.Enabled = true;
+                this.m_btSave.Enabled = true;
+            }
         }
 
         /// <summary>
