@@ -198,6 +198,10 @@ namespace Bridelor.Core.Controls
             }
             set
             {
+                if (m_variable != null)
+                {
+                    m_variable.ValueChanged -= new EventHandler<ItemValueChangedEventArgs>(m_variable_ValueChanged);
+                }
                 m_variable = value;
                 // The image is cleared even when the new value is null, so the error image goes
                 // away after any assignment.
@@ -222,6 +226,10 @@ namespace Bridelor.Core.Controls
             }
             set
             {
+                if (m_variable2 != null)
+                {
+                    m_variable2.ValueChanged -= new EventHandler<ItemValueChangedEventArgs>(m_variable2_ValueChanged);
+                }
                 m_variable2 = value;
                 this.BackgroundImage = null;
 
@@ -240,6 +248,10 @@ namespace Bridelor.Core.Controls
             get { return m_variableWatch; }
             set
             {
+                if (m_variableWatch != null)
+                {
+                    m_variableWatch.ValueChanged -= new EventHandler<ItemValueChangedEventArgs>(m_variableWatch_ValueChanged);
+                }
                 m_variableWatch = value;
 
                 // The watch state is seeded only when the variable already holds a non-null value.
@@ -274,6 +286,10 @@ namespace Bridelor.Core.Controls
             get { return m_variableDisable; }
             set
             {
+                if (m_variableDisable != null)
+                {
+                    m_variableDisable.ValueChanged -= new EventHandler<ItemValueChangedEventArgs>(m_variableDisable_ValueChanged);
+                }
                 m_variableDisable = value;
 
                 OnVariableDisableChanged();
@@ -373,7 +389,15 @@ namespace Bridelor.Core.Controls
             }
             set
             {
+                if (usergroups != null)
+                {
+                    usergroups.ItemAdded -= new EventHandler(usergroups_ItemAdded);
+                }
                 usergroups = value;
+                if (usergroups != null)
+                {
+                    usergroups.ItemAdded += new EventHandler(usergroups_ItemAdded);
+                }
             }
         }
 
@@ -558,6 +582,11 @@ namespace Bridelor.Core.Controls
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         void m_variableWatch_ValueChanged(object sender, EventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new EventHandler(m_variableWatch_ValueChanged), new object[] { sender, e });
+                return;
+            }
             // read the current variable value
             if (m_variableWatch != null)
             {
@@ -576,6 +605,11 @@ namespace Bridelor.Core.Controls
         /// <param name="e">The <see cref="ItemValueChangedEventArgs"/> instance containing the event data.</param>
         void m_variableDisable_ValueChanged(object sender, ItemValueChangedEventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new EventHandler<ItemValueChangedEventArgs>(m_variableDisable_ValueChanged), new object[] { sender, e });
+                return;
+            }
             //read the current variable value
             if (m_variableDisable != null)
             {
@@ -832,9 +866,12 @@ namespace Bridelor.Core.Controls
             // authorised groups can be seen while laying out the panel.
             if (this.InDesignTime && !String.IsNullOrEmpty(this.UsergroupsString))
             {
-                System.Drawing.Font drawFont = new System.Drawing.Font("Courier New", 7);
-                System.Drawing.Point temp = new System.Drawing.Point(0, 0);
-                e.Graphics.DrawString(this.UsergroupsString, drawFont, new System.Drawing.SolidBrush(this.ForeColor), temp);
+                using (System.Drawing.Font drawFont = new System.Drawing.Font("Courier New", 7))
+                using (System.Drawing.SolidBrush drawBrush = new System.Drawing.SolidBrush(this.ForeColor))
+                {
+                    System.Drawing.Point temp = new System.Drawing.Point(0, 0);
+                    e.Graphics.DrawString(this.UsergroupsString, drawFont, drawBrush, temp);
+                }
             }
         }
         #endregion
@@ -856,6 +893,26 @@ namespace Bridelor.Core.Controls
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+
+            if (disposing)
+            {
+                if (m_variable != null)
+                {
+                    m_variable.ValueChanged -= new EventHandler<ItemValueChangedEventArgs>(m_variable_ValueChanged);
+                }
+                if (m_variable2 != null)
+                {
+                    m_variable2.ValueChanged -= new EventHandler<ItemValueChangedEventArgs>(m_variable2_ValueChanged);
+                }
+                if (m_variableWatch != null)
+                {
+                    m_variableWatch.ValueChanged -= new EventHandler<ItemValueChangedEventArgs>(m_variableWatch_ValueChanged);
+                }
+                if (m_variableDisable != null)
+                {
+                    m_variableDisable.ValueChanged -= new EventHandler<ItemValueChangedEventArgs>(m_variableDisable_ValueChanged);
+                }
             }
 
             base.Dispose(disposing);
