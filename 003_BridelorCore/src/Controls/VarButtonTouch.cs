@@ -185,6 +185,11 @@ namespace Bridelor.Core.Controls
             }
             set
             {
+                if (m_variable != null)
+                {
+                    m_variable.ValueChanged -= new EventHandler<ItemValueChangedEventArgs>(m_variable_ValueChanged);
+                }
+
                 m_variable = value;
                 // Assigning Variable clears the error image, even when the new value is null.
                 this.BackgroundImage = null;
@@ -222,6 +227,11 @@ namespace Bridelor.Core.Controls
             get { return m_variableWatch; }
             set
             {
+                if (m_variableWatch != null)
+                {
+                    m_variableWatch.ValueChanged -= new EventHandler<ItemValueChangedEventArgs>(m_variableWatch_ValueChanged);
+                }
+
                 m_variableWatch = value;
 
                 // Seeding happens only when the watch variable already holds a non-null value.
@@ -254,6 +264,11 @@ namespace Bridelor.Core.Controls
             get { return m_variableDisable; }
             set
             {
+                if (m_variableDisable != null)
+                {
+                    m_variableDisable.ValueChanged -= new EventHandler<ItemValueChangedEventArgs>(m_variableDisable_ValueChanged);
+                }
+
                 m_variableDisable = value;
 
                 OnVariableDisableChanged();
@@ -352,7 +367,17 @@ namespace Bridelor.Core.Controls
             }
             set
             {
+                if (this.usergroups != null)
+                {
+                    this.usergroups.ItemAdded -= new EventHandler(usergroups_ItemAdded);
+                }
+
                 this.usergroups = value;
+
+                if (this.usergroups != null)
+                {
+                    this.usergroups.ItemAdded += new EventHandler(usergroups_ItemAdded);
+                }
             }
         }
 
@@ -499,6 +524,11 @@ namespace Bridelor.Core.Controls
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         void m_variableWatch_ValueChanged(object sender, EventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new EventHandler(m_variableWatch_ValueChanged), new object[] { sender, e });
+                return;
+            }
             // read the current variable value
             if (m_variableWatch != null)
             {
@@ -517,6 +547,11 @@ namespace Bridelor.Core.Controls
         /// <param name="e">The <see cref="ItemValueChangedEventArgs"/> instance containing the event data.</param>
         void m_variableDisable_ValueChanged(object sender, ItemValueChangedEventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new EventHandler<ItemValueChangedEventArgs>(m_variableDisable_ValueChanged), new object[] { sender, e });
+                return;
+            }
             //read the current variable value
             if (m_variableDisable != null)
             {
@@ -766,9 +801,12 @@ namespace Bridelor.Core.Controls
             // The authorised group IDs are drawn at the top-left only in the designer.
             if (this.InDesignTime && !String.IsNullOrEmpty(this.UsergroupsString))
             {
-                System.Drawing.Font drawFont = new System.Drawing.Font("Courier New", 7);
-                System.Drawing.Point temp = new System.Drawing.Point(0, 0);
-                e.Graphics.DrawString(this.UsergroupsString, drawFont, new System.Drawing.SolidBrush(this.ForeColor), temp);
+                using (System.Drawing.Font drawFont = new System.Drawing.Font("Courier New", 7))
+                using (System.Drawing.SolidBrush drawBrush = new System.Drawing.SolidBrush(this.ForeColor))
+                {
+                    System.Drawing.Point temp = new System.Drawing.Point(0, 0);
+                    e.Graphics.DrawString(this.UsergroupsString, drawFont, drawBrush, temp);
+                }
             }
         }
         #endregion
@@ -787,6 +825,24 @@ namespace Bridelor.Core.Controls
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                if (m_variable != null)
+                {
+                    m_variable.ValueChanged -= new EventHandler<ItemValueChangedEventArgs>(m_variable_ValueChanged);
+                }
+
+                if (m_variableWatch != null)
+                {
+                    m_variableWatch.ValueChanged -= new EventHandler<ItemValueChangedEventArgs>(m_variableWatch_ValueChanged);
+                }
+
+                if (m_variableDisable != null)
+                {
+                    m_variableDisable.ValueChanged -= new EventHandler<ItemValueChangedEventArgs>(m_variableDisable_ValueChanged);
+                }
+            }
+
             if (disposing && (components != null))
             {
                 components.Dispose();
