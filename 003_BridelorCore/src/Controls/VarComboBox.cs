@@ -58,6 +58,8 @@ namespace Bridelor.Core.Controls
             }
             set
             {
+                if (m_variable != null)
+                    m_variable.ValueChanged -= m_variable_ValueChanged;
                 m_variable = value;
 
                 OnVariableChanged();
@@ -75,6 +77,8 @@ namespace Bridelor.Core.Controls
             }
             set
             {
+                if (m_variableDisable != null)
+                    m_variableDisable.ValueChanged -= m_variableDisable_ValueChanged;
                 m_variableDisable = value;
                 OnVariableDisableChanged();
             }
@@ -162,6 +166,11 @@ namespace Bridelor.Core.Controls
         }
         private void m_variableDisable_ValueChanged(object sender, ItemValueChangedEventArgs e)
         {
+            if (this.InvokeRequired == true)
+            {
+                this.Invoke(new VarComboBox.ValueChangedDelegate(this.m_variableDisable_ValueChanged), new object[] { sender, e });
+                return;
+            }
             if (m_variableDisable != null)
                 m_valueDisable = m_variableDisable.Value;
 
@@ -256,6 +265,10 @@ namespace Bridelor.Core.Controls
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (m_variable != null))
+                m_variable.ValueChanged -= m_variable_ValueChanged;
+            if (disposing && (m_variableDisable != null))
+                m_variableDisable.ValueChanged -= m_variableDisable_ValueChanged;
             if (disposing && (components != null))
             {
                 components.Dispose();
