@@ -41,13 +41,17 @@ namespace Bridelor.Core.Controls
             get { return m_variable; }
             set
             {
+                if (m_variable != null)
+                {
+                    m_variable.ValueChanged -= m_variable_ValueChanged;
+                }
                 m_variable = value;
                 OnVariableChanged();
             }
         }
 
         [DefaultValue(UserManagementControlMode.Disable)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public UserManagementControlMode UserManagementControlMode
         {
             get { return userManagementControlMode; }
@@ -61,7 +65,18 @@ namespace Bridelor.Core.Controls
         public ObservableList<string> Usergroups
         {
             get { return usergroups; }
-            set { usergroups = value; }
+            set
+            {
+                if (usergroups != null)
+                {
+                    usergroups.ItemAdded -= usergroups_ItemAdded;
+                }
+                usergroups = value;
+                if (usergroups != null)
+                {
+                    usergroups.ItemAdded += usergroups_ItemAdded;
+                }
+            }
         }
 
         [Description("Contains the ID's of the authorized usergroups")]
@@ -128,6 +143,15 @@ namespace Bridelor.Core.Controls
             }
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (m_variable != null))
+            {
+                m_variable.ValueChanged -= m_variable_ValueChanged;
+            }
+            base.Dispose(disposing);
+        }
+
         private void m_vesEnumSelection_Click(object sender, EventArgs e)
         {
             UserManagementServer.ReportUserIsActive();
@@ -170,6 +194,11 @@ namespace Bridelor.Core.Controls
         }
         private void m_variable_ValueChanged(object sender, ItemValueChangedEventArgs e)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new EventHandler<ItemValueChangedEventArgs>(m_variable_ValueChanged), sender, e);
+                return;
+            }
             // Only short values are matched; any other type, or a value found nowhere in the list,
             // clears the selection.
             if (m_variable != null && m_variable.Value is short)
@@ -190,7 +219,9 @@ namespace Bridelor.Core.Controls
                     }
                 }
             }
+            SelectedValueChanged -= m_vesSelectionChanged;
             SelectedIndex = -1;
+            SelectedValueChanged += m_vesSelectionChanged;
         }
     }
 }
