@@ -159,7 +159,7 @@ namespace Bridelor.Core.Controls
             }
         }
 
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         [DefaultValue(TouchInputType.Automatic)]
         public TouchInputType TouchInput
         {
@@ -175,7 +175,7 @@ namespace Bridelor.Core.Controls
 
         #region //// USERMANAGEMENT ////
 
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         [DefaultValue(UserManagementControlMode.Disable)]
         public UserManagementControlMode UserManagementControlMode
         {
@@ -197,7 +197,11 @@ namespace Bridelor.Core.Controls
         {
             set
             {
+                if (usergroups != null)
+                    usergroups.ItemAdded -= Usergroups_ItemAdded;
                 usergroups = value;
+                if (usergroups != null)
+                    usergroups.ItemAdded += Usergroups_ItemAdded;
             }
             get
             {
@@ -330,6 +334,9 @@ namespace Bridelor.Core.Controls
         {
             set
             {
+                if (m_variableDisable != null)
+                    m_variableDisable.ValueChanged -= m_variableDisable_ValueChanged;
+
                 m_variableDisable = value;
                 OnVariableDisableChanged();
             }
@@ -499,8 +506,16 @@ namespace Bridelor.Core.Controls
                     {
                         // Other values go through decimal and are divided by 10^DecimalPlace only.
                         // TimeFactor is not applied here.
-                        decimal tmpValue = Convert.ToDecimal(m_variable.Value);
-                        double d = Convert.ToDouble(tmpValue);
+                        double d;
+                        try
+                        {
+                            decimal tmpValue = Convert.ToDecimal(m_variable.Value);
+                            d = Convert.ToDouble(tmpValue);
+                        }
+                        catch (OverflowException)
+                        {
+                            d = Convert.ToDouble(m_variable.Value);
+                        }
                         d = d / Math.Pow(10, decimalPlace);
                         m_value = d;
                     }
@@ -512,6 +527,11 @@ namespace Bridelor.Core.Controls
 
         private void m_variableDisable_ValueChanged(object sender, ItemValueChangedEventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new EventHandler<ItemValueChangedEventArgs>(m_variableDisable_ValueChanged), sender, e);
+                return;
+            }
             if (m_variableDisable != null)
                 m_valueDisable = m_variableDisable.Value;
 
@@ -725,11 +745,13 @@ namespace Bridelor.Core.Controls
                 for (int i = 0; i < m_value.ToString().Length; i++)
                     drawValue += m_passwordChar;
 
-                g.DrawString(drawValue, this.Font, new SolidBrush(this.ForeColor), r);
+                using (SolidBrush brush = new SolidBrush(this.ForeColor))
+                    g.DrawString(drawValue, this.Font, brush, r);
             }
             else
             {
-                g.DrawString(drawValue, this.Font, new SolidBrush(this.ForeColor), r);
+                using (SolidBrush brush = new SolidBrush(this.ForeColor))
+                    g.DrawString(drawValue, this.Font, brush, r);
             }
 
             if (!InDesignTime)
@@ -752,10 +774,13 @@ namespace Bridelor.Core.Controls
                 // The designer shows the assigned group IDs in small type at the top left.
                 if (!string.IsNullOrEmpty(UsergroupsString))
                 {
-                    Font drawFont = new Font("Courier New", 7f);
-                    Point drawPoint = new Point(0, 0);
+                    using (Font drawFont = new Font("Courier New", 7f))
+                    using (SolidBrush brush = new SolidBrush(this.ForeColor))
+                    {
+                        Point drawPoint = new Point(0, 0);
 
-                    g.DrawString(UsergroupsString, drawFont, new SolidBrush(this.ForeColor), drawPoint);
+                        g.DrawString(UsergroupsString, drawFont, brush, drawPoint);
+                    }
                 }
             }
         }
@@ -765,6 +790,15 @@ namespace Bridelor.Core.Controls
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                if (m_variable != null)
+                    m_variable.ValueChanged -= m_variable_ValueChanged;
+
+                if (m_variableDisable != null)
+                    m_variableDisable.ValueChanged -= m_variableDisable_ValueChanged;
+            }
+
             if (disposing && (components != null))
             {
                 components.Dispose();
