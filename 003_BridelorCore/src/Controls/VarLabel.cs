@@ -45,6 +45,10 @@ namespace Bridelor.Core.Controls
             }
             set
             {
+                if (m_variable != null)
+                {
+                    m_variable.ValueChanged -= m_variable_ValueChanged;
+                }
                 m_variable = value;
                 OnVariableChanged();
             }
@@ -143,6 +147,10 @@ namespace Bridelor.Core.Controls
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (m_variable != null))
+            {
+                m_variable.ValueChanged -= m_variable_ValueChanged;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
