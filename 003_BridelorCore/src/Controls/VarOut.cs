@@ -293,6 +293,10 @@ namespace Bridelor.Core.Controls
             }
             set
             {
+                if (m_variableWatch != null)
+                {
+                    m_variableWatch.ValueChanged -= new EventHandler<ItemValueChangedEventArgs>(m_variableWatch_ValueChanged);
+                }
                 m_variableWatch = value;
                 OnVariableWatchChanged();
             }
@@ -474,6 +478,11 @@ namespace Bridelor.Core.Controls
 
         private void m_variableWatch_ValueChanged(object sender, EventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new EventHandler(m_variableWatch_ValueChanged), new object[] { sender, e });
+                return;
+            }
             if (m_variableWatch != null)
             {
                 // Re-reads the item instead of using the event args.
@@ -523,9 +532,9 @@ namespace Bridelor.Core.Controls
             
             
             
-            // No variable and no value: the placeholder Text and unit are drawn with the error
+            // No variable: the placeholder Text and unit are drawn with the error
             // icon.
-            if (m_value == null && m_variable == null)
+            if (m_variable == null)
             {
                 if (String.IsNullOrEmpty(m_unit))
                 {
@@ -541,10 +550,11 @@ namespace Bridelor.Core.Controls
                 isError = false;
 
                 // A variable with no value yet is shown as "0" with the error icon. The "0" is
-                // stored in m_value.
-                if (m_value == null)
+                // kept in a local only.
+                Object value = m_value;
+                if (value == null)
                 {
-                    m_value = "0";
+                    value = "0";
                     isError = true;
                 }
 
@@ -555,7 +565,7 @@ namespace Bridelor.Core.Controls
 
                 if (m_variable.Value is Double || m_variable.Value is float)
                 {
-                    double val = Convert.ToDouble(m_value);
+                    double val = Convert.ToDouble(value);
                     val *= factorValue;
                     val /= timeFactor;
                     // Order is multiply, then divide. E.g. raw 1500, ValueFactor 2, TimeFactor
@@ -586,7 +596,7 @@ namespace Bridelor.Core.Controls
                 else if (m_variable.Value is Boolean)
                 {
                     // Booleans ignore unit and scaling.
-                    bool val = Convert.ToBoolean(m_value);
+                    bool val = Convert.ToBoolean(value);
 
                     if (val == true)
                     {
@@ -613,7 +623,7 @@ namespace Bridelor.Core.Controls
                            m_variable.Value is uint || m_variable.Value is ulong || m_variable.Value is long ||
                            m_variable.Value is sbyte)
                 {
-                    double val = Convert.ToDouble(m_value);
+                    double val = Convert.ToDouble(value);
                     val *= factorValue;
                     val /= timeFactor;
                     val /= Math.Pow(10, (double)decimalPlace);
@@ -635,7 +645,7 @@ namespace Bridelor.Core.Controls
                             {
                                 // A failing format shows the raw value and the pattern instead of
                                 // throwing out of OnPaint.
-                                text = $"f.err ({m_value}, {format})";
+                                text = $"f.err ({value}, {format})";
                             }
                         }
                     }
@@ -647,7 +657,7 @@ namespace Bridelor.Core.Controls
                 else if (m_variable.Value is String)
                 {
                     // Strings are shown without unit or scaling.
-                    text = m_value.ToString();
+                    text = value.ToString();
                 }
                 else
                 {
@@ -655,7 +665,7 @@ namespace Bridelor.Core.Controls
                     // values show "c.err".
                     try
                     {
-                        double val = Convert.ToDouble(m_value);
+                        double val = Convert.ToDouble(value);
                         val *= factorValue;
                         val /= timeFactor;
                         val /= Math.Pow(10, (double)decimalPlace);
@@ -663,7 +673,7 @@ namespace Bridelor.Core.Controls
                     }
                     catch (Exception)
                     {
-                        text = $"c.err ({m_value})";
+                        text = $"c.err ({value})";
 
                     }
                     
@@ -719,7 +729,7 @@ namespace Bridelor.Core.Controls
 
             // Y is clamped at 0 when the text is taller than the control. X is not clamped.
             RectangleF rect = new RectangleF(pntValue.X, pntValue.Y < 0 ? 0 : pntValue.Y, width, height);
-            g.DrawString(text, this.Font, new SolidBrush(this.ForeColor), rect);
+            using (SolidBrush brush = new SolidBrush(this.ForeColor)) g.DrawString(text, this.Font, brush, rect);
 
             // 7pt timestamp at the bottom-right. With BottomRight value alignment it moves to the
             // top-left to avoid overlapping the value.
@@ -759,7 +769,8 @@ namespace Bridelor.Core.Controls
                         break;
                 }
 
-                g.DrawString(sTime, fnt, new SolidBrush(this.ForeColor), pnt);
+                using (SolidBrush brush = new SolidBrush(this.ForeColor)) g.DrawString(sTime, fnt, brush, pnt);
+                fnt.Dispose();
             }
 
             // Square icon of side Height-6, inset 3 px from the left. It is hidden in the
@@ -775,6 +786,11 @@ namespace Bridelor.Core.Controls
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                if (m_variable != null) m_variable.ValueChanged -= new EventHandler<ItemValueChangedEventArgs>(m_variable_ValueChanged);
+                if (m_variableWatch != null) m_variableWatch.ValueChanged -= new EventHandler<ItemValueChangedEventArgs>(m_variableWatch_ValueChanged);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
