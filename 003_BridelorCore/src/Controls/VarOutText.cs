@@ -31,6 +31,9 @@ namespace Bridelor.Core.Controls {
             set {
                 // A null assignment is ignored, so the last variable keeps driving the text.
                 if (value != null) {
+                    if (m_variable != null) {
+                        m_variable.ValueChanged -= new EventHandler<ItemValueChangedEventArgs>(m_variable_ValueChanged);
+                    }
                     m_variable = value;
                     OnVariableChanged();
                 }
@@ -111,6 +114,9 @@ namespace Bridelor.Core.Controls {
         protected override void Dispose(bool disposing) {
             if(disposing && (components != null)) {
                 components.Dispose();
+            }
+            if(disposing && (m_variable != null)) {
+                m_variable.ValueChanged -= new EventHandler<ItemValueChangedEventArgs>(m_variable_ValueChanged);
             }
             base.Dispose(disposing);
         }
