@@ -27,6 +27,7 @@ namespace Bridelor.Core.Controls
         private int onValue2 = 1;
         private Image imageOn;
         private Image imageOff;
+        private Bitmap m_shownImage;
         private IContainer components;
 
         public VarPicture() {
@@ -40,6 +41,9 @@ namespace Bridelor.Core.Controls
             }
 
             set {
+                if (m_variable != null) {
+                    m_variable.ValueChanged -= new EventHandler<ItemValueChangedEventArgs>(m_variable_ValueChanged);
+                }
                 m_variable = value;
                 OnVariableChanged();
             }
@@ -132,23 +136,34 @@ namespace Bridelor.Core.Controls
                 {
                     if ((bool)m_value)
                     {
-                        BackgroundImage = ResizePicByWidth(imageOn, this.Width);
+                        SetShownImage(ResizePicByWidth(imageOn, this.Width));
                     }
-                    else { BackgroundImage = ResizePicByWidth(imageOff, this.Width); }
+                    else { SetShownImage(ResizePicByWidth(imageOff, this.Width)); }
                 }
                 else if (m_value is short || m_value is int || m_value is ushort ||
-                           m_value is uint || m_variable.Value is sbyte || m_variable.Value is ulong || m_variable.Value is long)
+                           m_value is uint || m_value is sbyte || m_value is ulong || m_value is long)
                 {
-                    if (Convert.ToInt32(m_value) == onValue1 || Convert.ToInt32(m_value) == onValue2)
+                    if (Convert.ToDecimal(m_value) == onValue1 || Convert.ToDecimal(m_value) == onValue2)
                     {
-                        BackgroundImage = ResizePicByWidth(imageOn, this.Width);
+                        SetShownImage(ResizePicByWidth(imageOn, this.Width));
                     }
                     else
                     {
-                        BackgroundImage = ResizePicByWidth(imageOff, this.Width);
+                        SetShownImage(ResizePicByWidth(imageOff, this.Width));
                     }
                 }
                 this.Invalidate();
+        }
+
+        private void SetShownImage(Bitmap bmp)
+        {
+            Bitmap previous = m_shownImage;
+            BackgroundImage = bmp;
+            m_shownImage = bmp;
+            if (previous != null)
+            {
+                previous.Dispose();
+            }
         }
         /// <summary>
         /// Keeps the aspect ratio. E.g. a 200x100 image at width 110 gives scale 0.55 and a 110x55
@@ -175,6 +190,9 @@ namespace Bridelor.Core.Controls
             return bmp;
         }
         protected override void Dispose(bool disposing) {
+            if(disposing && (m_variable != null)) {
+                m_variable.ValueChanged -= new EventHandler<ItemValueChangedEventArgs>(m_variable_ValueChanged);
+            }
             if(disposing && (components != null)) {
                 components.Dispose();
             }
