@@ -48,6 +48,9 @@ namespace Bridelor.Core.Controls
             set {
                 // A null assignment is ignored and keeps the last variable.
                 if (value != null) {
+                    if (m_variable != null) {
+                        m_variable.ValueChanged -= m_variableValueChanged;
+                    }
                     m_variable = value;
                     OnVariableChanged();
                 }
@@ -119,6 +122,10 @@ namespace Bridelor.Core.Controls
         }
       
         private void m_variableValueChanged(object sender, ItemValueChangedEventArgs e) {
+            if (this.InvokeRequired) {
+                this.BeginInvoke(new Action(() => m_variableValueChanged(sender, e)));
+                return;
+            }
             this.Value = m_variable.Value;             
         }
 
@@ -143,6 +150,10 @@ namespace Bridelor.Core.Controls
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (m_variable != null))
+            {
+                m_variable.ValueChanged -= m_variableValueChanged;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
