@@ -89,6 +89,9 @@ namespace Bridelor.Core.Controls
             get { return m_variable; }
             set
             { 
+                if (m_variable != null)
+                    m_variable.ValueChanged -= m_variable_ValueChanged;
+
                 m_variable = value;
 
                 // The error picture is hidden on every assignment, also when null is assigned, and
@@ -121,6 +124,9 @@ namespace Bridelor.Core.Controls
             get { return m_variableDisable; }
             set 
             { 
+                if (m_variableDisable != null)
+                    m_variableDisable.ValueChanged -= m_variableDisable_ValueChanged;
+
                 m_variableDisable = value;
 
                 OnVariableDisableChanged();
@@ -142,7 +148,7 @@ namespace Bridelor.Core.Controls
         /// Legt die Art der Touch-Tastatur fest.
         /// </summary>
         [DefaultValue(Bridelor.Core.TouchInputType.Automatic)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public Core.TouchInputType TouchInput
         {
             get { return touchInput; }
@@ -154,7 +160,7 @@ namespace Bridelor.Core.Controls
         /// Legt fest, was am Control geändert wird: Read-Only. Visible oder Enabled
         /// </summary>
         [DefaultValue(Core.UserManagementControlMode.Disable)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public UserManagementControlMode UserManagementControlMode
         {
             get { return userManagementControlMode; }
@@ -173,7 +179,14 @@ namespace Bridelor.Core.Controls
         public ObservableList<string> Usergroups
         {
             get { return usergroups; }
-            set { usergroups = value; }
+            set
+            {
+                if (usergroups != null)
+                    usergroups.ItemAdded -= usergroups_ItemAdded;
+                usergroups = value;
+                if (usergroups != null)
+                    usergroups.ItemAdded += usergroups_ItemAdded;
+            }
         }
         /// <summary>
         /// Usergroup, die im UsermanagementServer ausgewählt wurde, setzt man hier.
@@ -305,7 +318,7 @@ namespace Bridelor.Core.Controls
                     // value becomes 1. The result is always a boxed Int32 whatever the variable
                     // held, e.g. a UInt16 holding 5 is replaced by Int32 0. Values of other types,
                     // such as float or string, are left unchanged.
-                    if (Convert.ToInt32(m_variable.Value) > 0)
+                    if (Convert.ToDecimal(m_variable.Value) > 0)
                         m_variable.Value = 0;
                     else
                         m_variable.Value = 1;
@@ -321,9 +334,12 @@ namespace Bridelor.Core.Controls
             {
                 if (string.IsNullOrEmpty(this.UsergroupsString) == false)
                 {
-                    Font f = new Font("Courier New", 7.0f);
-                    Point p = new Point(0, 0);
-                    e.Graphics.DrawString(this.UsergroupsString, f, new SolidBrush(Color.Black), p);
+                    using (Font f = new Font("Courier New", 7.0f))
+                    using (SolidBrush b = new SolidBrush(Color.Black))
+                    {
+                        Point p = new Point(0, 0);
+                        e.Graphics.DrawString(this.UsergroupsString, f, b, p);
+                    }
                 }
             }
         }
@@ -364,6 +380,11 @@ namespace Bridelor.Core.Controls
         /// </summary>
         void m_variableDisable_ValueChanged(object sender, ItemValueChangedEventArgs e)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new ValueChangedDelegate(m_variableDisable_ValueChanged), new object[] { sender, e });
+                return;
+            }
             if (m_variableDisable != null)
             {
                 m_valueDisable = m_variableDisable.Value;
@@ -440,22 +461,22 @@ namespace Bridelor.Core.Controls
                         m_value is System.Int32 ||
                         m_value is System.UInt16 ||
                         m_value is System.UInt32 ||
-                        m_variable.Value is System.SByte ||
-                        m_variable.Value is System.UInt64 ||
-                        m_variable.Value is System.Int64)
+                        m_value is System.SByte ||
+                        m_value is System.UInt64 ||
+                        m_value is System.Int64)
                 {
                     if (m_inverting == true)
                     {
                         // Same rule as the click: above zero is on, zero or negative is off, and
                         // Inverting swaps only which image is shown.
-                        if (Convert.ToInt32(m_value) > 0)
+                        if (Convert.ToDecimal(m_value) > 0)
                             m_btMain.Image = imageOff;
                         else
                             m_btMain.Image = imageOn;
                     }
                     else
                     {
-                        if (Convert.ToInt32(m_value) > 0)
+                        if (Convert.ToDecimal(m_value) > 0)
                             m_btMain.Image = imageOn;
                         else
                             m_btMain.Image = imageOff;
@@ -487,6 +508,13 @@ namespace Bridelor.Core.Controls
     /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
     protected override void Dispose(bool disposing)
     {
+      if (disposing)
+      {
+        if (m_variable != null)
+          m_variable.ValueChanged -= m_variable_ValueChanged;
+        if (m_variableDisable != null)
+          m_variableDisable.ValueChanged -= m_variableDisable_ValueChanged;
+      }
       if (disposing && (components != null))
         components.Dispose();
       base.Dispose(disposing);
