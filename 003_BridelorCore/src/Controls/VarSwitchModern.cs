@@ -112,6 +112,8 @@ namespace Bridelor.Core.Controls
             }
             set
             {
+                if (m_variable != null)
+                    m_variable.ValueChanged -= m_variable_ValueChanged;
                 m_variable = value;
 
                 // The error picture is hidden on every assignment, also for null, and the control
@@ -145,6 +147,8 @@ namespace Bridelor.Core.Controls
             }
             set
             {
+                if (m_variableDisable != null)
+                    m_variableDisable.ValueChanged -= m_variableDisable_ValueChanged;
                 m_variableDisable = value;
 
                 OnVariableDisableChanged();
@@ -301,7 +305,7 @@ namespace Bridelor.Core.Controls
         /// Legt die Art der Touch-Tastatur fest.
         /// </summary>
         [DefaultValue(Bridelor.Core.TouchInputType.Automatic)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public Core.TouchInputType TouchInput
         {
             get { return touchInput; }
@@ -313,7 +317,7 @@ namespace Bridelor.Core.Controls
         /// Legt fest, was am Control geändert wird: Read-Only. Visible oder Enabled
         /// </summary>
         [DefaultValue(Core.UserManagementControlMode.Disable)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public UserManagementControlMode UserManagementControlMode
         {
             get { return userManagementControlMode; }
@@ -332,7 +336,14 @@ namespace Bridelor.Core.Controls
         public ObservableList<string> Usergroups
         {
             get { return usergroups; }
-            set { usergroups = value; }
+            set
+            {
+                if (usergroups != null)
+                    usergroups.ItemAdded -= usergroups_ItemAdded;
+                usergroups = value;
+                if (usergroups != null)
+                    usergroups.ItemAdded += usergroups_ItemAdded;
+            }
         }
         /// <summary>
         /// Usergroup, die im UsermanagementServer ausgewählt wurde, setzt man hier.
@@ -461,10 +472,11 @@ namespace Bridelor.Core.Controls
                         m_variable.Value is System.UInt16 ||
                         m_variable.Value is System.UInt32 ||
                         m_variable.Value is System.SByte ||
+                        m_variable.Value is System.Byte ||
                         m_variable.Value is System.UInt64 ||
                         m_variable.Value is System.Int64)
                 {
-                    if (Convert.ToInt32(m_variable.Value) > 0)
+                    if (Convert.ToDecimal(m_variable.Value) > 0)
                         m_variable.Value = 0;
                     else
                         m_variable.Value = 1;
@@ -554,6 +566,11 @@ namespace Bridelor.Core.Controls
         /// </summary>
         void m_variableDisable_ValueChanged(object sender, ItemValueChangedEventArgs e)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new ValueChangedDelegate(m_variableDisable_ValueChanged), new object[] { sender, e });
+                return;
+            }
             if (m_variableDisable != null)
             {
                 m_valueDisable = m_variableDisable.Value;
@@ -641,22 +658,23 @@ namespace Bridelor.Core.Controls
                             m_value is System.Int32 ||
                             m_value is System.UInt16 ||
                             m_value is System.UInt32 ||
-                            m_variable.Value is System.SByte ||
-                            m_variable.Value is System.UInt64 ||
-                            m_variable.Value is System.Int64)
+                            m_value is System.SByte ||
+                            m_value is System.Byte ||
+                            m_value is System.UInt64 ||
+                            m_value is System.Int64)
                     {
                         if (m_inverting == true)
                         {
                             // Above zero is on, zero or a negative value is off, before inversion
                             // is applied.
-                            if (Convert.ToInt32(m_value) > 0)
+                            if (Convert.ToDecimal(m_value) > 0)
                                 this.Checked = false;
                             else
                                 this.Checked = true;
                         }
                         else
                         {
-                            if (Convert.ToInt32(m_value) > 0)
+                            if (Convert.ToDecimal(m_value) > 0)
                                 this.Checked = true;
                             else
                                 this.Checked = false;
@@ -693,7 +711,8 @@ namespace Bridelor.Core.Controls
             RectangleF standRectF = new RectangleF(m_borderControl, m_borderControl, Width - m_borderControl * 2, Height - m_borderControl * 2);
             // The pen is centered on the rectangle edge, so a 4 px border reaches 2 px inside and
             // 2 px outside the BorderControl inset.
-            g.DrawRectangle(new Pen(new SolidBrush(m_borderColor), m_borderWidth), standRectF.X, standRectF.Y, standRectF.Width, standRectF.Height);
+            using (Pen borderPen = new Pen(m_borderColor, m_borderWidth))
+                g.DrawRectangle(borderPen, standRectF.X, standRectF.Y, standRectF.Width, standRectF.Height);
 
             // calculate the rectangle
             float factor = 100.0f / m_switchSizePercentage;
@@ -721,15 +740,15 @@ namespace Bridelor.Core.Controls
                 switchRectF.X = Width - switchSizeF.Width - m_borderControl - 1 - a;
                 if (this.Enabled)
                 {
-                    g.FillRectangle(new SolidBrush(this.OnColor), switchBgRectF);
-                    g.FillRectangle(new SolidBrush(m_switchColor), switchRectF);
+                    FillRect(g, this.OnColor, switchBgRectF);
+                    FillRect(g, m_switchColor, switchRectF);
                 }
                 else
                 {
                     // When disabled, the on color is drawn at alpha 128 and the switch at 160; the
                     // off background keeps its full color.
-                    g.FillRectangle(new SolidBrush(Color.FromArgb(128, OnColor)), switchBgRectF);
-                    g.FillRectangle(new SolidBrush(Color.FromArgb(160, m_switchColor)), switchRectF);
+                    FillRect(g, Color.FromArgb(128, OnColor), switchBgRectF);
+                    FillRect(g, Color.FromArgb(160, m_switchColor), switchRectF);
                 }
             }
             else
@@ -738,13 +757,13 @@ namespace Bridelor.Core.Controls
                 switchRectF.X = m_borderControl - 1 + a;
                 if (this.Enabled)
                 {
-                    g.FillRectangle(new SolidBrush(this.OffColor), switchBgRectF);
-                    g.FillRectangle(new SolidBrush(m_switchColor), switchRectF);
+                    FillRect(g, this.OffColor, switchBgRectF);
+                    FillRect(g, m_switchColor, switchRectF);
                 }
                 else
                 {
-                    g.FillRectangle(new SolidBrush(this.OffColor), switchBgRectF);
-                    g.FillRectangle(new SolidBrush(Color.FromArgb(160, m_switchColor)), switchRectF);
+                    FillRect(g, this.OffColor, switchBgRectF);
+                    FillRect(g, Color.FromArgb(160, m_switchColor), switchRectF);
                 }
             }
 
@@ -759,11 +778,19 @@ namespace Bridelor.Core.Controls
                     // BorderWidth - BorderSpace - 3, and y = 4 + 1 + 3 = 8 with the defaults.
                     Point p = new Point(Convert.ToInt32(Convert.ToSingle(this.Width) - sz.Width) - Convert.ToInt32(this.BorderWidth) - Convert.ToInt32(this.BorderSpace) - 3,
                                         Convert.ToInt32(this.BorderWidth) + Convert.ToInt32(this.BorderSpace) + 3);
-                    g.DrawString(this.UsergroupsString, f, new SolidBrush(this.ForeColor), p);
+                    using (SolidBrush textBrush = new SolidBrush(this.ForeColor))
+                        g.DrawString(this.UsergroupsString, f, textBrush, p);
+                    f.Dispose();
                 }
             }
         }
 
+
+        private static void FillRect(Graphics g, Color color, RectangleF rect)
+        {
+            using (SolidBrush brush = new SolidBrush(color))
+                g.FillRectangle(brush, rect);
+        }
 
     /// <summary>
     /// Freigabe der Komponenten
@@ -771,6 +798,13 @@ namespace Bridelor.Core.Controls
     /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
     protected override void Dispose(bool disposing)
     {
+      if (disposing)
+      {
+        if (m_variable != null)
+          m_variable.ValueChanged -= m_variable_ValueChanged;
+        if (m_variableDisable != null)
+          m_variableDisable.ValueChanged -= m_variableDisable_ValueChanged;
+      }
       if (disposing && (components != null))
         components.Dispose();
       base.Dispose(disposing);
