@@ -23,7 +23,7 @@ namespace Bridelor.Core.DataCollector
         public SqlDataAdapter daSqlData;
         private SqlCommandBuilder scbProcValues;
         public BackgroundWorker workerWriteSqlData;
-        private List<DataRow> cacheListRows;
+        private List<Dictionary<string, object>> cacheListRows;
         private Stopwatch stopWatchSqlWrite;
         private int interval;
         private Timer timerSqlData, timerSqlDataEnergyMeter;
@@ -39,6 +39,9 @@ namespace Bridelor.Core.DataCollector
 
         // Prevent a "flood" of the alarms
         private bool errorWritten;
+
+        // Guards cacheListRows and the worker start; only the worker touches dtLocalSqlData
+        private readonly object syncRoot = new object();
 
         #endregion
 
@@ -99,7 +102,7 @@ namespace Bridelor.Core.DataCollector
             }
 
             if (cacheListRows == null)
-                cacheListRows = new List<DataRow>();
+                cacheListRows = new List<Dictionary<string, object>>();
 
             if (stopWatchSqlWrite == null)
                 stopWatchSqlWrite = new Stopwatch();
@@ -121,12 +124,13 @@ namespace Bridelor.Core.DataCollector
                     catch (Exception ex)
                     {
                         // A cache file that cannot be read is only logged and alarmed. The
-                        // constructor carries on with whatever the table holds.
+                        // constructor carries on with an empty table built from DataColumns.
                         Logging.Write(ex);
                         AlarmServer.AddSystemAlarm($"SqlDataCollector: Error while reading the local saved files!");
+                        dtLocalSqlData = new DataTable(this.TableName);
                     }
                 }
-                else
+                if (dtLocalSqlData.Columns.Count == 0)
                 {
                     // Column types must match what WriteSqlData assigns: DateTime for Timestamp
                     // and float for Data. WriteSqlData never fills ID, so new rows leave it
@@ -223,13 +227,13 @@ namespace Bridelor.Core.DataCollector
             {
                 interval = value;
 
-                if (timerSqlData != null)
+                if ((timerSqlData != null) && (interval > 0))
                 {
                     // Elapsed Interval anpassen falls der Timer schon initialisiert wurde
                     timerSqlData.Interval = interval;
                 }
 
-                if (timerSqlDataEnergyMeter != null)
+                if ((timerSqlDataEnergyMeter != null) && (interval > 0))
                 {
                     // Elapsed Interval anpassen falls der Timer schon initialisiert wurde
                     timerSqlDataEnergyMeter.Interval = interval;
@@ -320,49 +324,51 @@ namespace Bridelor.Core.DataCollector
         /// </summary>
         internal void WriteSqlData()
         {
-            // zeile in der lokalen tabelle
-            DataRow newRow = dtLocalSqlData.NewRow();
-
-            foreach (DataColumn dc in DataColumns)
+            lock (syncRoot)
             {
-                switch (dc.DataColumnType)
+                // zeile in der lokalen tabelle
+                Dictionary<string, object> newRow = new Dictionary<string, object>();
+
+                foreach (DataColumn dc in DataColumns)
                 {
-                    case DataColumnType.Timestamp:
-                        newRow[dc.ColumnName] = DateTime.Now;
-                        break;
+                    switch (dc.DataColumnType)
+                    {
+                        case DataColumnType.Timestamp:
+                            newRow[dc.ColumnName] = DateTime.Now;
+                            break;
 
-                    case DataColumnType.Data:
-                        if (dc.Variable == null)
-                        {
-                            // A Data column without a variable is written as 0.
-                            newRow[dc.ColumnName] = 0.0f;
-                        }
-                        else
-                        {
-                            float finalValue = CalculateFinalValue(dc.Variable,
-                            dc.VariableArithmeticValue, 
-                            dc.Arithmetic, 
-                            dc.FactorValue);
+                        case DataColumnType.Data:
+                            if (dc.Variable == null)
+                            {
+                                // A Data column without a variable is written as 0.
+                                newRow[dc.ColumnName] = 0.0f;
+                            }
+                            else
+                            {
+                                float finalValue = CalculateFinalValue(dc.Variable,
+                                dc.VariableArithmeticValue, 
+                                dc.Arithmetic, 
+                                dc.FactorValue);
 
-                            newRow[dc.ColumnName] = finalValue;
-                        }
-                        break;
+                                newRow[dc.ColumnName] = finalValue;
+                            }
+                            break;
+                    }
                 }
-            }
 
-            // NewRow does not add the row to the table. The worker adds it.
-            cacheListRows.Add(newRow);
+                // NewRow does not add the row to the table. The worker adds it.
+                cacheListRows.Add(newRow);
 
-            if (!workerWriteSqlData.IsBusy)
-            {
-                stopWatchSqlWrite.Restart();
+                if (!workerWriteSqlData.IsBusy)
+                {
+                    stopWatchSqlWrite.Restart();
 
-                // Snapshot and clear, so rows arriving during this write start a new batch.
-                DataRow[] data = new DataRow[cacheListRows.Count];
-                cacheListRows.CopyTo(data);
-                cacheListRows.Clear();
+                    // Snapshot and clear, so rows arriving during this write start a new batch.
+                    Dictionary<string, object>[] data = cacheListRows.ToArray();
+                    cacheListRows.Clear();
 
-                workerWriteSqlData.RunWorkerAsync(data);
+                    workerWriteSqlData.RunWorkerAsync(data);
+                }
             }
         }
 
@@ -467,11 +473,15 @@ namespace Bridelor.Core.DataCollector
                 return;
             }
 
-            DataRow[] rows = (DataRow[])e.Argument;
+            Dictionary<string, object>[] rows = (Dictionary<string, object>[])e.Argument;
 
-            foreach (DataRow row in rows)
+            // Only this worker touches dtLocalSqlData, so the database write needs no lock.
+            foreach (Dictionary<string, object> values in rows)
             {
                 // rows schreiben
+                DataRow row = dtLocalSqlData.NewRow();
+                foreach (KeyValuePair<string, object> value in values)
+                    row[value.Key] = value.Value;
                 dtLocalSqlData.Rows.Add(row);
             }
 
@@ -500,9 +510,13 @@ namespace Bridelor.Core.DataCollector
                 {
                     SqlCommand cmd = new SqlCommand(strSqlCmd, connection);
 
+                    if (daSqlData.SelectCommand != null)
+                        daSqlData.SelectCommand.Dispose();
                     daSqlData.SelectCommand = cmd;
                     // The builder attaches to the adapter and supplies the insert command from the
                     // select's schema when Update runs.
+                    if (scbProcValues != null)
+                        scbProcValues.Dispose();
                     scbProcValues = new SqlCommandBuilder(daSqlData);
 
                     // Update opens and closes the connection itself.
