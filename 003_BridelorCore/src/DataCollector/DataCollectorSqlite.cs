@@ -22,7 +22,9 @@ namespace Bridelor.Core.DataCollector
         public SQLiteDataAdapter daSqlData;
         private SQLiteCommandBuilder scbProcValues;
         public BackgroundWorker workerWriteSqlData;
-        private List<DataRow> cacheListRows;
+        private List<Dictionary<string, object>> cacheListRows;
+        // Guards cacheListRows and the worker start; only the worker touches dtLocalSqlData
+        private readonly object syncRoot = new object();
         private Stopwatch stopWatchSqlWrite;
         private int interval;
         private Timer timerSqlData, timerSqlDataEnergyMeter;
@@ -97,7 +99,7 @@ namespace Bridelor.Core.DataCollector
             }
 
             if (cacheListRows == null)
-                cacheListRows = new List<DataRow>();
+                cacheListRows = new List<Dictionary<string, object>>();
 
             if (stopWatchSqlWrite == null)
                 stopWatchSqlWrite = new Stopwatch();
@@ -200,13 +202,13 @@ namespace Bridelor.Core.DataCollector
             {
                 interval = value;
 
-                if (timerSqlData != null)
+                if ((timerSqlData != null) && (interval > 0))
                 {
                     // Elapsed Interval anpassen falls der Timer schon initialisiert wurde
                     timerSqlData.Interval = interval;
                 }
 
-                if (timerSqlDataEnergyMeter != null)
+                if ((timerSqlDataEnergyMeter != null) && (interval > 0))
                 {
                     // Elapsed Interval anpassen falls der Timer schon initialisiert wurde
                     timerSqlDataEnergyMeter.Interval = interval;
@@ -337,51 +339,53 @@ namespace Bridelor.Core.DataCollector
         /// </summary>
         internal void WriteSqlData()
         {
-            // zeile in der lokalen tabelle
-            DataRow newRow = dtLocalSqlData.NewRow();
-
-            foreach (DataColumn dc in DataColumns)
+            lock (syncRoot)
             {
-                switch (dc.DataColumnType)
+                // zeile in der lokalen tabelle
+                Dictionary<string, object> newRow = new Dictionary<string, object>();
+
+                foreach (DataColumn dc in DataColumns)
                 {
-                    case DataColumnType.Timestamp:
-                        newRow[dc.ColumnName] = DateTime.Now;
-                        break;
+                    switch (dc.DataColumnType)
+                    {
+                        case DataColumnType.Timestamp:
+                            newRow[dc.ColumnName] = DateTime.Now;
+                            break;
 
-                    case DataColumnType.Data:
-                        if (dc.Variable == null)
-                        {
-                            // A Data column without a variable is written as 0.
-                            newRow[dc.ColumnName] = 0.0f;
-                        }
-                        else
-                        {
-                            // the final value
-                            float finalValue = CalculateFinalValue(dc.Variable, 
-                            dc.VariableArithmeticValue, 
-                            dc.Arithmetic, 
-                            dc.FactorValue);
+                        case DataColumnType.Data:
+                            if (dc.Variable == null)
+                            {
+                                // A Data column without a variable is written as 0.
+                                newRow[dc.ColumnName] = 0.0f;
+                            }
+                            else
+                            {
+                                // the final value
+                                float finalValue = CalculateFinalValue(dc.Variable, 
+                                dc.VariableArithmeticValue, 
+                                dc.Arithmetic, 
+                                dc.FactorValue);
 
-                            // Wert ins neueste DataRow setzen
-                            newRow[dc.ColumnName] = finalValue;
-                        }
-                        break;
+                                // Wert ins neueste DataRow setzen
+                                newRow[dc.ColumnName] = finalValue;
+                            }
+                            break;
+                    }
                 }
-            }
 
-            // NewRow does not add the row to the table. The worker adds it.
-            cacheListRows.Add(newRow);
+                // NewRow does not add the row to the table. The worker adds it.
+                cacheListRows.Add(newRow);
 
-            if (!workerWriteSqlData.IsBusy)
-            {
-                stopWatchSqlWrite.Restart();
+                if (!workerWriteSqlData.IsBusy)
+                {
+                    stopWatchSqlWrite.Restart();
 
-                // Snapshot and clear, so rows arriving during this write start a new batch.
-                DataRow[] data = new DataRow[cacheListRows.Count];
-                cacheListRows.CopyTo(data);
-                cacheListRows.Clear();
+                    // Snapshot and clear, so rows arriving during this write start a new batch.
+                    Dictionary<string, object>[] data = cacheListRows.ToArray();
+                    cacheListRows.Clear();
 
-                workerWriteSqlData.RunWorkerAsync(data);
+                    workerWriteSqlData.RunWorkerAsync(data);
+                }
             }
         }
 
@@ -484,11 +488,15 @@ namespace Bridelor.Core.DataCollector
                 return;
             }
 
-            DataRow[] rows = (DataRow[])e.Argument;
+            Dictionary<string, object>[] rows = (Dictionary<string, object>[])e.Argument;
 
-            foreach (DataRow row in rows)
+            // Only this worker touches dtLocalSqlData, so the database write needs no lock.
+            foreach (Dictionary<string, object> values in rows)
             {
                 // rows schreiben
+                DataRow row = dtLocalSqlData.NewRow();
+                foreach (KeyValuePair<string, object> value in values)
+                    row[value.Key] = value.Value;
                 dtLocalSqlData.Rows.Add(row);
             }
 
@@ -516,9 +524,13 @@ namespace Bridelor.Core.DataCollector
                 {
                     SQLiteCommand cmd = new SQLiteCommand(strSqlCmd, connection);
 
+                    if (daSqlData.SelectCommand != null)
+                        daSqlData.SelectCommand.Dispose();
                     daSqlData.SelectCommand = cmd;
                     // The builder supplies the insert command from the select's schema when Update
                     // runs.
+                    if (scbProcValues != null)
+                        scbProcValues.Dispose();
                     scbProcValues = new SQLiteCommandBuilder(daSqlData);
 
                     daSqlData.Update(Rows);
