@@ -40,7 +40,7 @@ namespace Bridelor.Core.DataCollector
         {
             get
             {
-                return "write sql data successful: " + Timestamp.ToString() + " (" + Period.ToString() + "ms)";
+                return "write sql data " + (Successful ? "successful" : "failed") + ": " + Timestamp.ToString() + " (" + Period.ToString() + "ms)";
             }
         }
     }
