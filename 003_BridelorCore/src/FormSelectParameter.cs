@@ -79,10 +79,7 @@ namespace Bridelor.Core
         {
             if (m_dgvMain.SelectedRows != null)
             {
-                if (m_dgvMain.SelectedRows.Count == 1)
-                {
-                    m_btSelect.Enabled = true;
-                }
+                m_btSelect.Enabled = m_dgvMain.SelectedRows.Count == 1;
             }
         }
 
