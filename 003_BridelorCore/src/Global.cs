@@ -11,7 +11,7 @@ namespace Bridelor.Core
         {
             get
             {
-                return CultureInfo.CurrentUICulture.Name.ToLower().Contains("de");
+                return CultureInfo.CurrentUICulture.TwoLetterISOLanguageName.ToLower() == "de";
             }
         }
 
