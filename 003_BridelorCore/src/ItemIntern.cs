@@ -130,9 +130,12 @@ namespace Bridelor.Core
             }
             set
             {
-                // A null value only raises a system alarm, and the assignment still goes ahead.
+                // A null value only raises a system alarm, and the assignment is skipped.
                 if (value == null)
+                {
                     AlarmServer.AddSystemAlarm("ItemIntern.Value set: value cannot be null (" + Name + ")");
+                    return;
+                }
 
                 this.m_ValueTimeStamp = DateTime.Now;
                 object oldValue = m_value;
