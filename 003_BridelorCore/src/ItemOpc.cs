@@ -456,8 +456,11 @@ namespace Bridelor.Core
             }
             set
             {
-                // Assigning the controller again adds this item to that controller's list a second
-                // time.
+                // Assigning the same controller again keeps the existing registration.
+                if (value == controller)
+                    return;
+                if (controller != null && controller.OpcItems != null)
+                    controller.OpcItems.Remove(this);
                 controller = value;
                 AddToInternalVariableList();
             }
