@@ -261,12 +261,14 @@ namespace Bridelor.Core
                         });
                         StatusCodeCollection statusCodes;
                         DiagnosticInfoCollection diagnosticInfos;
-                        // The status codes are not checked, so a rejected write goes unreported.
+                        // A rejected write is reported as a system alarm.
                         var response = controller._session.Write(
                             null,
                             nodesToWrite,
                             out statusCodes,
                             out diagnosticInfos);
+                        if (statusCodes != null && statusCodes.Count > 0 && StatusCode.IsBad(statusCodes[0]))
+                            AlarmServer.AddSystemAlarm("ItemOpc: Write rejected, status " + statusCodes[0] + ". (Variable: " + RelativePath + ")", false);
                     }
                 }
                 else
