@@ -311,6 +311,11 @@ public static class LanguageServer
     /// </summary>
     public static void AddCMZLanguageItems(BridelorCreatorSequence seq, BridelorCreatorCMZ cmz)
     {
+        if (seq.ParentHwZone == null)
+        {
+            return;
+        }
+
         foreach (var id in ProjectSettings.Languages)
         {
             if (cmz.LanguageItems.FirstOrDefault(x => x.ID == id) == null)
