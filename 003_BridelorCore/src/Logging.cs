@@ -63,15 +63,16 @@ namespace Bridelor.Core
                 {
                     // The prefix is year.month.day hour:minute:second.millisecond followed by a
                     // space; month 3 prints as "03", and the year always takes four digits.
+                    DateTime now = DateTime.Now;
                     logWriter.Write(
                         string.Format("{0}.{1}.{2} {3}:{4}:{5}.{6} ",
-                        DateTime.Now.Year.ToString("0000"),
-                        DateTime.Now.Month.ToString("00"),
-                        DateTime.Now.Day.ToString("00"),
-                        DateTime.Now.Hour.ToString("00"),
-                        DateTime.Now.Minute.ToString("00"),
-                        DateTime.Now.Second.ToString("00"),
-                        DateTime.Now.Millisecond.ToString("00")));
+                        now.Year.ToString("0000"),
+                        now.Month.ToString("00"),
+                        now.Day.ToString("00"),
+                        now.Hour.ToString("00"),
+                        now.Minute.ToString("00"),
+                        now.Second.ToString("00"),
+                        now.Millisecond.ToString("000")));
                     logWriter.WriteLine(Message);
                 }
             }
@@ -99,15 +100,16 @@ namespace Bridelor.Core
 
                 if (logWriter != null)
                 {
+                    DateTime now = DateTime.Now;
                     logWriter.Write(
                         string.Format("{0}.{1}.{2} {3}:{4}:{5}.{6} ",
-                        DateTime.Now.Year.ToString("0000"),
-                        DateTime.Now.Month.ToString("00"),
-                        DateTime.Now.Day.ToString("00"),
-                        DateTime.Now.Hour.ToString("00"),
-                        DateTime.Now.Minute.ToString("00"),
-                        DateTime.Now.Second.ToString("00"),
-                        DateTime.Now.Millisecond.ToString("00")));
+                        now.Year.ToString("0000"),
+                        now.Month.ToString("00"),
+                        now.Day.ToString("00"),
+                        now.Hour.ToString("00"),
+                        now.Minute.ToString("00"),
+                        now.Second.ToString("00"),
+                        now.Millisecond.ToString("000")));
                     logWriter.WriteLine(ex.Message);
                     logWriter.WriteLine(ex.StackTrace);
 
@@ -115,7 +117,7 @@ namespace Bridelor.Core
                     if (ex.InnerException != null)
                     {
                         logWriter.WriteLine("INNER EXCEPTION:");
-                        logWriter.Write(DateTime.Now.ToString());
+                        logWriter.Write(DateTime.Now.ToString() + " ");
                         logWriter.WriteLine(ex.InnerException.Message);
                         logWriter.WriteLine(ex.InnerException.StackTrace);
                     }
