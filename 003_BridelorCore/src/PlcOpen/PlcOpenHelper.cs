@@ -51,11 +51,12 @@ namespace Bridelor.Core.PlcOpen
             proj = null;
             try
             {
-                using (Stream file = new FileStream(filePath, FileMode.Open))
+                using (Stream file = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
-                    using (StreamReader reader = new StreamReader(file))
+                    using (XmlTextReader reader = new XmlTextReader(file))
                     {
-                        string fileContent = reader.ReadToEnd();
+                        reader.XmlResolver = null;
+                        string fileContent = System.Xml.Linq.XDocument.Load(reader, System.Xml.Linq.LoadOptions.PreserveWhitespace).ToString(System.Xml.Linq.SaveOptions.DisableFormatting);
                         return TryDeserialize(fileContent, out proj);
                     }
                 }                
@@ -89,8 +90,8 @@ namespace Bridelor.Core.PlcOpen
 
         public static bool IsPlcOpenFormat(string filepath)
         {
-            // Case-sensitive suffix test without a dot: "a.XML" fails, "dataxml" passes.
-            return !string.IsNullOrEmpty(filepath) && filepath.EndsWith("xml");
+            // Case-insensitive test for the ".xml" extension: "a.XML" passes, "dataxml" fails.
+            return !string.IsNullOrEmpty(filepath) && filepath.EndsWith(".xml", StringComparison.OrdinalIgnoreCase);
         }
 
         public static List<string> GetPlcOpenFilePaths(string directory)
