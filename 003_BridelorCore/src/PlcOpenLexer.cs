@@ -624,13 +624,13 @@ namespace Bridelor.Core
                 if (Pos < S.Length - 1 && S[Pos] == '/' && S[Pos + 1] == '/')
                 {
                     Pos += 2;
-                    // A line comment ends only at a CR LF pair. Pos += 2 then steps past that
-                    // pair.
-                    while (Pos < S.Length - 1 && (S[Pos] != '\r' || S[Pos + 1] != '\n'))
+                    // A line comment ends at a line feed, with or without a preceding CR. Pos++
+                    // then steps past it.
+                    while (Pos < S.Length && S[Pos] != '\n')
                     {
                         Pos++;
                     }
-                    Pos += 2;
+                    Pos++;
                     SpaceSkip();
                 }
                 if (Pos < S.Length - 1 && S[Pos] == '(' && S[Pos + 1] == '*')
