@@ -116,6 +116,8 @@ namespace Bridelor.Core
 				{
 					if (file.Contains("ProcessSetValues") && file.Contains(".json"))
 					{
+						try
+						{
 						ProcessSetValuesFile processSetValuesFile = new ProcessSetValuesFile();
 						using (var fileSubset = new StreamReader(file))
 						{
@@ -130,6 +132,12 @@ namespace Bridelor.Core
 						{
 							processSetValuesFile.File = file;
 							sets.Add(processSetValuesFile);
+						}
+						}
+						catch (Exception ex)
+						{
+							AlarmServer.AddSystemAlarm("Error during loading process set value file " + file + ": " + ex.Message);
+							Logging.Write(ex);
 						}
 					}
 				}
@@ -264,7 +272,7 @@ namespace Bridelor.Core
                     processSetValue.VarControlName = parameter.Name;
 					if (parameter.Variable == null)
 					{
-						if (AdsController != null && OpcController == null)
+						if (ads == null && AdsController != null && OpcController == null)
 						{
 							if (string.IsNullOrEmpty(AdsController.DeviceAdress))
 							{
