@@ -205,12 +205,14 @@ namespace Bridelor.Core
                     row.ProcessValue = Value;
                     row.ProcessValueOld = ValueOld;
                     row.ProcessValueType = ProcessValueType;
-                    cacheListRows.Add(row);
+                    lock (cacheListRows)
+                        cacheListRows.Add(row);
                 }
 
                 // if worker is busy
                 // save row in cache list
                 // after worker is completed, worker is called again (this method is called)
+                lock (cacheListRows)
                 if (!workerSaveProcessValueHistory.IsBusy)
                 {
                     var rows = new ProcessValueHistoryRow[cacheListRows.Count];
@@ -222,7 +224,8 @@ namespace Bridelor.Core
                     workerSaveProcessValueHistory.RunWorkerAsync(rows);
                 }
                 // add to history
-                AlarmServer.AddInformationToHistory($"Set value changed: variable name: {VariableName}, value new: {Value}, value old: {ValueOld}");
+                if (Value != double.MinValue)
+                    AlarmServer.AddInformationToHistory($"Set value changed: variable name: {VariableName}, value new: {Value}, value old: {ValueOld}");
                 return true;
             }
             catch (Exception ex)
@@ -441,12 +444,14 @@ namespace Bridelor.Core
                     row.ProcessValue = Value;
                     row.ProcessValueOld = ValueOld;
                     row.ProcessValueType = ProcessValueType;
-                    cacheListRows.Add(row);
+                    lock (cacheListRows)
+                        cacheListRows.Add(row);
                 }
 
                 // if worker is busy
                 // save row in cache list
                 // after worker is completed, worker is called again (this method is called)
+                lock (cacheListRows)
                 if (!workerSaveProcessValueHistory.IsBusy)
                 {
                     var rows = new ProcessValueHistoryRow[cacheListRows.Count];
@@ -458,7 +463,8 @@ namespace Bridelor.Core
                     workerSaveProcessValueHistory.RunWorkerAsync(rows);
                 }
                 // add to history
-                AlarmServer.AddInformationToHistory($"Set value changed: variable name: {VariableName}, value new: {Value}, value old: {ValueOld}");
+                if (Value != double.MinValue)
+                    AlarmServer.AddInformationToHistory($"Set value changed: variable name: {VariableName}, value new: {Value}, value old: {ValueOld}");
                 return true;
             }
             catch (Exception ex)
