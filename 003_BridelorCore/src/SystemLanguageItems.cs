@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
@@ -20,6 +21,8 @@ namespace Bridelor.Core
         #endregion public members
 
         #region constructor
+        private readonly List<LanguageItem> subscribedItems = new List<LanguageItem>();
+
         public SystemLanguageItems()
         {
             ListOfSystemItems = new ObservableCollection<LanguageItem>();
@@ -42,22 +45,37 @@ namespace Bridelor.Core
 
             // Removed entries are unsubscribed so that edits to an entry no longer in the list
             // stop raising this object's event.
-            if (e.Action == NotifyCollectionChangedAction.Remove)
+            if (e.Action == NotifyCollectionChangedAction.Remove || e.Action == NotifyCollectionChangedAction.Replace)
             {
                 foreach (LanguageItem item in e.OldItems)
                 {
                     item.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(this.EntityPropertyChanged);
+                    subscribedItems.Remove(item);
+                }
+            }
+            if (e.Action == NotifyCollectionChangedAction.Reset)
+            {
+                foreach (LanguageItem item in subscribedItems)
+                {
+                    item.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(this.EntityPropertyChanged);
+                }
+                subscribedItems.Clear();
+                foreach (LanguageItem item in (ObservableCollection<LanguageItem>)sender)
+                {
+                    item.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this.EntityPropertyChanged);
+                    subscribedItems.Add(item);
                 }
             }
             // Each Add subscribes the added instance once. If the same LanguageItem instance is
             // added twice, it is subscribed twice, and one edit to it is then reported twice.
-            if (e.Action == NotifyCollectionChangedAction.Add)
+            if (e.Action == NotifyCollectionChangedAction.Add || e.Action == NotifyCollectionChangedAction.Replace)
             {
                 foreach (LanguageItem item in e.NewItems)
                 {
                     // Item edits are reported only if LanguageItem raises its own PropertyChanged
                     // when a field changes.
                     item.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this.EntityPropertyChanged);
+                    subscribedItems.Add(item);
                 }
             }
         }
