@@ -217,7 +217,7 @@ namespace Bridelor.Core
 			m_wbMain.Enabled = true;
 			Refresh();
 
-			workerLogin.RunWorkerAsync(loginWithoutPassword);
+			workerLogin.RunWorkerAsync(new object[] { loginWithoutPassword, m_viPersonnelNumber.Text, m_viPassword.Text });
 			loginWithoutPassword = false;
 		}
 
@@ -241,8 +241,10 @@ namespace Bridelor.Core
 		{
 			bool loginWithoutPasswordArg = false;
 
-			if (e.Argument is bool)
-				loginWithoutPasswordArg = (bool)e.Argument;
+			object[] args = (object[])e.Argument;
+
+			if (args[0] is bool)
+				loginWithoutPasswordArg = (bool)args[0];
 
 			int iResult;
 			Employee employee;
@@ -251,8 +253,15 @@ namespace Bridelor.Core
 
 			try
 			{
-				int iPersonnelNumber = Convert.ToInt32(m_viPersonnelNumber.Text);
-				UserManagementServer.ProcessLogin(loginWithoutPasswordArg, iPersonnelNumber, m_viPassword.Text, out iResult, out employee);
+				int iPersonnelNumber;
+				if (!int.TryParse((string)args[1], out iPersonnelNumber))
+				{
+					res[0] = 0;
+					res[1] = null;
+					e.Result = res;
+					return;
+				}
+				UserManagementServer.ProcessLogin(loginWithoutPasswordArg, iPersonnelNumber, (string)args[2], out iResult, out employee);
 				res[0] = iResult;
 				res[1] = employee;
 				e.Result = res;
@@ -304,7 +313,18 @@ namespace Bridelor.Core
 							employee.LastLogin = DateTime.Now;
 							UserManagementServer.MachineDatabase.UpdateEmployee(employee);
 						}
-						catch { }
+						catch
+						{
+							MessageBoxError.Show("Es ist ein Fehler beim Login-Vorgang aufgetreten! Bitte wiederholen Sie den Vorgang!", "Systemfehler");
+							foreach (Control cLibValTemp in Controls)
+							{
+								cLibValTemp.Enabled = true;
+							}
+							m_wbMain.Visible = false;
+							m_viPassword.Text = string.Empty;
+							dlgNewPassword.Dispose();
+							break;
+						}
 
 						UserManagementServer.LoggedEmployee = employee;
 
@@ -320,6 +340,7 @@ namespace Bridelor.Core
 						m_wbMain.Visible = false;
 						m_viPassword.Text = string.Empty;
 					}
+					dlgNewPassword.Dispose();
 					break;
 
 				case 3:
