@@ -216,7 +216,7 @@ namespace Bridelor.Core
             m_wbMain.Enabled = true;
             Refresh();
 
-            workerLogin.RunWorkerAsync(loginWithoutPassword);
+            workerLogin.RunWorkerAsync(new object[] { loginWithoutPassword, m_viPersonnelNumber.Text, m_viPassword.Text });
             loginWithoutPassword = false;
         }
 
@@ -239,9 +239,16 @@ namespace Bridelor.Core
         private void workerLogin_DoWork(object sender, DoWorkEventArgs e)
         {
             bool loginWithoutPasswordArg = false;
+            string personnelNumberText = string.Empty;
+            string passwordText = string.Empty;
 
-            if (e.Argument is bool)
-                loginWithoutPasswordArg = (bool)e.Argument;
+            object[] args = e.Argument as object[];
+            if (args != null)
+            {
+                loginWithoutPasswordArg = (bool)args[0];
+                personnelNumberText = (string)args[1];
+                passwordText = (string)args[2];
+            }
 
             int iResult;
             Employee employee;
@@ -250,8 +257,15 @@ namespace Bridelor.Core
 
             try
             {
-                int iPersonnelNumber = Convert.ToInt32(m_viPersonnelNumber.Text);
-                UserManagementServer.ProcessLogin(loginWithoutPasswordArg, iPersonnelNumber, m_viPassword.Text, out iResult, out employee);
+                int iPersonnelNumber;
+                if (!int.TryParse(personnelNumberText, out iPersonnelNumber))
+                {
+                    res[0] = 0;
+                    res[1] = null;
+                    e.Result = res;
+                    return;
+                }
+                UserManagementServer.ProcessLogin(loginWithoutPasswordArg, iPersonnelNumber, passwordText, out iResult, out employee);
                 res[0] = iResult;
                 res[1] = employee;
                 e.Result = res;
@@ -303,7 +317,18 @@ namespace Bridelor.Core
                             employee.LastLogin = DateTime.Now;
                             UserManagementServer.MachineDatabase.UpdateEmployee(employee);
                         }
-                        catch { }
+                        catch
+                        {
+                            MessageBoxError.Show("Errors occurred while saving the new password! Please try again.", "System error");
+                            foreach (Control cLibValTemp in Controls)
+                            {
+                                cLibValTemp.Enabled = true;
+                            }
+                            m_wbMain.Visible = false;
+                            m_viPassword.Text = string.Empty;
+                            dlgNewPassword.Dispose();
+                            break;
+                        }
 
                         UserManagementServer.LoggedEmployee = employee;
 
@@ -319,6 +344,7 @@ namespace Bridelor.Core
                         m_wbMain.Visible = false;
                         m_viPassword.Text = string.Empty;
                     }
+                    dlgNewPassword.Dispose();
                     break;
 
                 case 3:
