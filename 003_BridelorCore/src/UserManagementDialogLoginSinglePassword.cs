@@ -141,7 +141,7 @@ namespace Bridelor.Core
             m_wbMain.Enabled = true;
             Refresh();
            
-            workerLogin.RunWorkerAsync(loginWithoutPassword);
+            workerLogin.RunWorkerAsync(new object[] { loginWithoutPassword, m_viPassword.Text });
 
             loginWithoutPassword = false;
 
@@ -160,11 +160,8 @@ namespace Bridelor.Core
 
         void workerLogin_DoWork(object sender, DoWorkEventArgs e)
         {
-            bool loginWithoutPassword = false;
-            if(e.Argument is bool)
-            {
-                loginWithoutPassword = (bool)e.Argument;
-            }
+            object[] args = (object[])e.Argument;
+            bool loginWithoutPassword = (bool)args[0];
 
             int loginResult;
             Employee e2;
@@ -173,7 +170,7 @@ namespace Bridelor.Core
             try
             {
                 int id = loginWithoutPassword ? Convert.ToInt32(varPersonnelNumber.Value) : 1000;
-                UserManagementServer.ProcessLogin(loginWithoutPassword, id, m_viPassword.Text, out loginResult, out e2);
+                UserManagementServer.ProcessLogin(loginWithoutPassword, id, (string)args[1], out loginResult, out e2);
                 result[0] = loginResult;
                 result[1] = e2;
                 e.Result = result;
@@ -219,7 +216,14 @@ namespace Bridelor.Core
                             UserManagementServer.MachineDatabase.UpdateEmployee(e2);
                         }
                         catch 
-                        {}
+                        {
+                            MessageBoxError.Show("The new password could not be saved! Please try again.");
+                            foreach (Control c in Controls) c.Enabled = true;
+                            m_wbMain.Visible = false;
+                            m_viPassword.Text = string.Empty;
+                            unewpass.Dispose();
+                            break;
+                        }
                         UserManagementServer.LoggedEmployee = e2;
                         DialogResult = DialogResult.OK;
                         Close();
@@ -230,6 +234,7 @@ namespace Bridelor.Core
                         m_wbMain.Visible = false;
                         m_viPassword.Text = string.Empty;
                     }
+                    unewpass.Dispose();
                     break;
                 case 3:
                     MessageBoxError.Show("The entered ID number was not found or is not configured yet!");
