@@ -15,14 +15,14 @@ namespace Bridelor.Core.Utility
             // The copy reads pixels from the form's on-screen device context, so any window
             // overlapping the client area or off-screen parts end up in the image as they appear
             // on screen.
-            System.Drawing.Graphics dfPhotoScreen = form.CreateGraphics();
+            using System.Drawing.Graphics dfPhotoScreen = form.CreateGraphics();
             // Зробити зображення розмірами форми
             System.Drawing.Image bmResultBitmap = new System.Drawing.Bitmap(
                 form.ClientRectangle.Width,
                 form.ClientRectangle.Height, 
                 dfPhotoScreen);
             // Створити пам'ять
-            System.Drawing.Graphics dfMemoryGraphics = System.Drawing.Graphics.FromImage(bmResultBitmap);
+            using System.Drawing.Graphics dfMemoryGraphics = System.Drawing.Graphics.FromImage(bmResultBitmap);
             // Both device contexts must be released before the graphics objects are used again; no
             // GDI+ drawing is valid while an HDC is held.
             nint intPhotoScreenPointer = dfPhotoScreen.GetHdc();
@@ -31,7 +31,7 @@ namespace Bridelor.Core.Utility
                 form.ClientRectangle.Height, intPhotoScreenPointer, 0, 0, (int)System.Drawing.CopyPixelOperation.SourceCopy);
             // Вітдати пам'ять
             dfPhotoScreen.ReleaseHdc(intPhotoScreenPointer);
-            // Only the HDCs are released here; the two Graphics objects are not disposed, and the
+            // The HDCs are released here and the two Graphics objects are disposed on return; the
             // caller owns the returned bitmap.
             dfMemoryGraphics.ReleaseHdc(intMemoryPointer);
             return bmResultBitmap;
