@@ -63,12 +63,35 @@ namespace GarreZa.HMI.BridelorControls
             get { return this.automaticReleased; }
             internal set
             {
+                if (this.automaticReleased != null)
+                {
+                    this.automaticReleased.ValueChanged -= AutomaticReleased_ValueChanged;
+                }
                 this.automaticReleased = value;
                 if (this.automaticReleased != null)
                 {
                     this.automaticReleased.ValueChanged += AutomaticReleased_ValueChanged;
                 }
             }
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (this.Visible && this.automaticReleased != null)
+            {
+                this.automaticReleased.ValueChanged -= AutomaticReleased_ValueChanged;
+                this.automaticReleased.ValueChanged += AutomaticReleased_ValueChanged;
+            }
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (this.automaticReleased != null)
+            {
+                this.automaticReleased.ValueChanged -= AutomaticReleased_ValueChanged;
+            }
+            base.OnFormClosed(e);
         }
 
         private void AutomaticReleased_ValueChanged(object sender, ItemValueChangedEventArgs e)
