@@ -119,8 +119,8 @@ namespace GarreZa.HMI
                         // remaining alarms and the zone's other sequences still run.
                         try
                         {
-                            // Sequences with two or fewer CMZ entries get no alarms.
-                            if (seqx.CMZ != null && seqx.CMZ.Count > 2)
+                            // Sequences with a null or empty CMZ list get no alarms.
+                            if (seqx.CMZ != null && seqx.CMZ.Count > 0)
                             {
                                 foreach (var cmz in seqx.CMZ)
                                 {
@@ -246,7 +246,7 @@ namespace GarreZa.HMI
                     {
                         try
                         {
-                            if (seqx.CMZ != null && seqx.CMZ.Count > 2)
+                            if (seqx.CMZ != null && seqx.CMZ.Count > 0)
                             {
                                 foreach (var cmz in seqx.CMZ)
                                 {
