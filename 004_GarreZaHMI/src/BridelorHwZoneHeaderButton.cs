@@ -154,6 +154,8 @@ namespace GarreZa.HMI
                     // Item creation is batched between SuspendApplyChanges and
                     // RestoreApplyChanges, so the eight subscriptions are applied together.
                     opcController.SuspendApplyChanges();
+                    try
+                    {
 
                     xTcmzFault = new ItemOpc(opcController, "GVL_" + _hwZone.NamePlcOpenCompliant + ".stHwzIf.xTcmzFault");
                     xTcmzFault.ValueChanged += Bit_ValueChanged;
@@ -180,7 +182,11 @@ namespace GarreZa.HMI
                     xHmiGhostMode = new ItemOpc(opcController, "GVL_" + _hwZone.NamePlcOpenCompliant + ".stHwzIf.xAnySeqGhostModeOn");
                     xHmiGhostMode.ValueChanged += WarningBit_ValueChanged;
 
-                    opcController.RestoreApplyChanges();
+                    }
+                    finally
+                    {
+                        opcController.RestoreApplyChanges();
+                    }
 
 
                     // init it
