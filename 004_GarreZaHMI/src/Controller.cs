@@ -94,7 +94,7 @@ namespace GarreZa.HMI
         }
 
         /// <summary>
-        /// Disconnects only the ADS controller. plcMainOpc stays set.
+        /// Disconnects the ADS and OPC controllers and clears both fields.
         /// </summary>
         public static void Close()
         {
@@ -102,6 +102,12 @@ namespace GarreZa.HMI
             {
                 plcMainAds.Disconnect();
                 plcMainAds = null;
+            }
+
+            if (plcMainOpc != null)
+            {
+                plcMainOpc.Disconnect();
+                plcMainOpc = null;
             }
         }
 
