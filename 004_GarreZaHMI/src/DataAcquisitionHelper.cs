@@ -165,11 +165,11 @@ namespace GarreZa.HMI
 
                 System.Collections.Generic.List<string> chargen = null;
 
-                using (var conn = new System.Data.SqlClient.SqlConnection(MachineDB.MDB.ConnectionString))
+                using (var conn = new System.Data.SQLite.SQLiteConnection(MachineDB.MDB.ConnectionString))
                 {
                     conn.Open();
 
-                    var command = new System.Data.SqlClient.SqlCommand(sqlString, conn);
+                    var command = new System.Data.SQLite.SQLiteCommand(sqlString, conn);
                     var reader = command.ExecuteReader();
                     chargen = new System.Collections.Generic.List<string>();
 
