@@ -225,8 +225,13 @@ namespace GarreZa.HMI {
       this.Cursor = Cursors.WaitCursor;
 
       if (m_cbShowMinMaxValues.Checked) {
-        maxPoint = Serie.Points.FindMaxByValue("Y");
-        minPoint = Serie.Points.FindMinByValue("Y");
+        maxPoint = Serie.Points.Count > 0 ? Serie.Points.FindMaxByValue("Y") : null;
+        minPoint = Serie.Points.Count > 0 ? Serie.Points.FindMinByValue("Y") : null;
+
+        if (maxPoint == null || minPoint == null) {
+          this.Cursor = Cursors.Default;
+          return;
+        }
 
         Serie.SmartLabelStyle.Enabled = true;
 
@@ -293,6 +298,7 @@ namespace GarreZa.HMI {
           RemoveAlarmAnnotations();
 
           if (alarms != null && alarms.Count > 0) {
+            int shownCount = 0;
             for (int i = 0; i < alarms.Count; i++) {
               if (string.IsNullOrEmpty(m_tbFilterAlarms.Text) || alarms[i].AlarmText.ToLower().Contains(m_tbFilterAlarms.Text.ToLower())) {
                 try {
@@ -314,6 +320,7 @@ namespace GarreZa.HMI {
                   annotation.AnchorDataPoint = nearestPoint;
 
                   Chart.Annotations.Add(annotation);
+                  shownCount++;
                 } catch {
 
                 }
@@ -324,7 +331,7 @@ namespace GarreZa.HMI {
             m_tbFilterAlarms.Enabled = true;
             m_btDeleteAlarmAnnos.Enabled = true;
 
-            m_lblAlarmsResult.Text = string.Format("Es wurden {0} Störungen gefunden", alarms.Count);
+            m_lblAlarmsResult.Text = string.Format("Es wurden {0} Störungen gefunden", shownCount);
           } else {
             m_btFilterAlarms.Enabled = false;
             m_tbFilterAlarms.Enabled = false;
@@ -332,6 +339,7 @@ namespace GarreZa.HMI {
             m_lblAlarmsResult.Text = string.Format("Es wurden keine Störungen gefunden");
           }
         } catch (Exception exp) {
+          m_lblAlarmsResult.Text = exp.Message;
 #if DEBUG
           Console.WriteLine(exp.Message);
 #endif
@@ -406,8 +414,8 @@ namespace GarreZa.HMI {
             m_btDeleteProcessValueAnnos.Enabled = false;
             m_lblSetValuesResult.Text = string.Format("Es wurden keine Sollwertänderungen gefunden");
           }
-        } catch {
-
+        } catch (Exception exp) {
+          m_lblSetValuesResult.Text = exp.Message;
         }
 
         Application.UseWaitCursor = false;
