@@ -105,7 +105,7 @@ namespace GarreZa.HMI
         {
             // Keeps the minimum strictly below the current maximum. Otherwise the input is ignored
             // and the axis keeps its previous minimum.
-            if (m_nudY1AxisMin.Value < (decimal)m_chartArea.AxisY.Maximum)
+            if (double.IsNaN(m_chartArea.AxisY.Maximum) || m_nudY1AxisMin.Value < (decimal)m_chartArea.AxisY.Maximum)
             {
                 m_chartArea.AxisY.Minimum = (double)m_nudY1AxisMin.Value;
                 this.CalcGrid();
@@ -114,7 +114,7 @@ namespace GarreZa.HMI
 
         private void m_nudY1AxisMax_ValueChanged(object sender, EventArgs e)
         {
-            if (m_nudY1AxisMax.Value > (decimal)m_chartArea.AxisY.Minimum)
+            if (double.IsNaN(m_chartArea.AxisY.Minimum) || m_nudY1AxisMax.Value > (decimal)m_chartArea.AxisY.Minimum)
             {
                 m_chartArea.AxisY.Maximum = (double)m_nudY1AxisMax.Value;
                 this.CalcGrid();
@@ -123,7 +123,7 @@ namespace GarreZa.HMI
 
         private void m_nudY2AxisMin_ValueChanged(object sender, EventArgs e)
         {
-            if (m_nudY2AxisMin.Value < (decimal)m_chartArea.AxisY2.Maximum)
+            if (double.IsNaN(m_chartArea.AxisY2.Maximum) || m_nudY2AxisMin.Value < (decimal)m_chartArea.AxisY2.Maximum)
             {
                 m_chartArea.AxisY2.Minimum = (double)m_nudY2AxisMin.Value;
                 this.CalcGrid();
@@ -132,7 +132,7 @@ namespace GarreZa.HMI
 
         private void m_nudY2AxisMax_ValueChanged(object sender, EventArgs e)
         {
-            if (m_nudY2AxisMax.Value > (decimal)m_chartArea.AxisY2.Minimum)
+            if (double.IsNaN(m_chartArea.AxisY2.Minimum) || m_nudY2AxisMax.Value > (decimal)m_chartArea.AxisY2.Minimum)
             {
                 m_chartArea.AxisY2.Maximum = (double)m_nudY2AxisMax.Value;
                 this.CalcGrid();
