@@ -38,6 +38,7 @@ namespace GarreZa.HMI
             m_tbGranularity.DeselectAll();
             m_cbOptimize.Checked = OptionOptimize;
             m_cbPointsYOnly.Checked = PointsYOnly;
+            m_cbPdaOnlyExport.Checked = OnlyExport;
             m_cbNoAnomaly.Checked = NoAnomaly;
         }
 
