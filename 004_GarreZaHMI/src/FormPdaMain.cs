@@ -364,10 +364,13 @@ namespace GarreZa.HMI
         /// </summary>
         private void workerDb_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            m_treeView.Nodes.Clear();
+            machineDataColumns.Clear();
+
             // Plant aufbauen
             try
             {
-                if(BridelorCreatorProjectHandler.LoadedProject.BridelorCreatorPlants[0].Parameters.Any(p => p.IsHistorySet))
+                if(BridelorCreatorProjectHandler.LoadedProject.BridelorCreatorPlants[0].Parameters.Any(p => p.IsHistorySet && MatchesTreeViewSearch(p.Name)))
 				{
                     var pTn = new TreeNode
                     {
@@ -381,7 +384,7 @@ namespace GarreZa.HMI
                     m_treeView.Nodes.Add(pTn);
                     foreach (var plantPara in BridelorCreatorProjectHandler.LoadedProject.BridelorCreatorPlants[0].Parameters)
                     {
-                        if (plantPara.IsHistorySet == true)
+                        if (plantPara.IsHistorySet == true && MatchesTreeViewSearch(plantPara.Name))
                         {
                             var pTn2 = new TreeNode
                             {
@@ -403,7 +406,7 @@ namespace GarreZa.HMI
 
                 foreach (var hwZone in BridelorCreatorProjectHandler.LoadedProject.BridelorCreatorPlants[0].HwZones)
                 {
-                    if (hwZone.AllParametersHwZoneAndSequences.Any(p => p.IsHistorySet))
+                    if (hwZone.AllParametersHwZoneAndSequences.Any(p => p.IsHistorySet && MatchesTreeViewSearch(p.Name)))
                     {
                         var hwZoneTreeNode = new TreeNode
                         {
@@ -417,7 +420,7 @@ namespace GarreZa.HMI
                         m_treeView.Nodes.Add(hwZoneTreeNode);
                         foreach (var hwZonePara in hwZone.Parameters)
                         {
-                            if (hwZonePara.IsHistorySet == true)
+                            if (hwZonePara.IsHistorySet == true && MatchesTreeViewSearch(hwZonePara.Name))
                             {
                                 var hwZoneParaTreeNode = new TreeNode
                                 {
@@ -436,7 +439,7 @@ namespace GarreZa.HMI
 
                         foreach (var seq in hwZone.Sequences)
                         {
-                            if (seq.Parameters.Any(p => p.IsHistorySet))
+                            if (seq.Parameters.Any(p => p.IsHistorySet && MatchesTreeViewSearch(p.Name)))
                             {
                                 var sTn = new TreeNode
                                 {
@@ -450,7 +453,7 @@ namespace GarreZa.HMI
                                 hwZoneTreeNode.Nodes.Add(sTn);
                                 foreach (var seqPara in seq.Parameters)
                                 {
-                                    if (seqPara.IsHistorySet == true)
+                                    if (seqPara.IsHistorySet == true && MatchesTreeViewSearch(seqPara.Name))
                                     {
                                         var sTn2 = new TreeNode
                                         {
@@ -569,6 +572,12 @@ namespace GarreZa.HMI
 
             m_chart.SuspendLayout();
 
+            foreach (var serie in m_chart.Series)
+				((((serie.Tag as MachineDataColumn).DataAnalysisControl as DataAnalysisSelected)!).m_lblCursorValue!).Visible = false;
+
+            foreach (var serie in m_chart.Series)
+                ((((serie.Tag as MachineDataColumn).DataAnalysisControl as DataAnalysisSelected)!).m_lblCursorValue!).Text = StringResources.Value0;
+
             m_chart.Series.Clear();
             m_chart.ChartAreas.Clear();
             m_chart.Annotations.Clear();
@@ -596,13 +605,6 @@ namespace GarreZa.HMI
 
             tooltip.Hide(m_chart);
             chartSettings = null;
-
-            foreach (var serie in m_chart.Series)
-				((((serie.Tag as MachineDataColumn).DataAnalysisControl as DataAnalysisSelected)!).m_lblCursorValue!).Visible = false;
-
-            foreach (var serie in m_chart.Series)
-                ((((serie.Tag as MachineDataColumn).DataAnalysisControl as DataAnalysisSelected)!).m_lblCursorValue!).Text = StringResources.Value0;
-
 
             // chart aktualiseren
             selectedDataColumns = null;
@@ -638,6 +640,7 @@ namespace GarreZa.HMI
 
             dataPointsCount = 0;
             dataPointsShowed = 0;
+            dataPointsAnomalyCount = 0;
 
             dataSetsCount = 0;
 
@@ -1981,6 +1984,8 @@ namespace GarreZa.HMI
                 dialogMoreOptions.OptionGranularity = optionGranularity;
                 dialogMoreOptions.OptionOptimize = optionOptimize;
                 dialogMoreOptions.PointsYOnly = this.optionPointsYOnly;
+                dialogMoreOptions.OnlyExport = this.optionExportOnly;
+                dialogMoreOptions.NoAnomaly = this.optionNoAnomaly;
 
                 if (dialogMoreOptions.ShowDialog() == DialogResult.OK)
                 {
@@ -2115,6 +2120,14 @@ namespace GarreZa.HMI
                         tooltip.Hide(m_chart);
                 }
             }
+        }
+
+        private bool MatchesTreeViewSearch(string name)
+        {
+            if (string.IsNullOrEmpty(sTreeViewSearch))
+                return true;
+
+            return name != null && name.IndexOf(sTreeViewSearch, StringComparison.OrdinalIgnoreCase) >= 0;
         }
 
         private void m_btTreeviewSearch_Click(object sender, EventArgs e)
