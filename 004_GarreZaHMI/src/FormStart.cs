@@ -157,6 +157,8 @@ namespace GarreZa.HMI
             {
                 Logging.Write(ex);
                 new MessageBoxError { Message = "An error occured in FormStart.OnStartUpFinished()!" + Environment.NewLine + Environment.NewLine + ex.Message }.ShowDialog();
+                System.Windows.Forms.Application.Exit();
+                return;
             }
 
             WriteStatus("Initialize main formular...");
