@@ -171,9 +171,9 @@ namespace GarreZa.HMI
                 series[i].EmptyPointStyle.BorderDashStyle = ChartDashStyle.Dot;
                 series[i].EmptyPointStyle.BorderWidth = series[i].BorderWidth;
                 series[i].EmptyPointStyle.Color = series[i].Color;
-                // This indexes chart.Series by the loop counter, not by the new series. It hits
-                // the series just added only when the chart held no series before this call.
-                chart.Series[i]["EmptyPointValue"] = "Average";
+                // This is set on the new series itself, so it applies even when the chart
+                // already held series before this call.
+                series[i]["EmptyPointValue"] = "Average";
             }
         }
 
