@@ -101,7 +101,8 @@ namespace GarreZa.HMI
             SizeF measureMachineValueText = e.Graphics.MeasureString(m_maschine, valueFont);
             e.Graphics.DrawString(m_maschine, valueFont, Brushes.Black, new PointF(e.MarginBounds.X + measureMachineLabelText.Width + standardSpacer + 120, e.MarginBounds.Y));
 
-            e.Graphics.DrawImage(Properties.Resources.Bridelor_logo_r0_g38_b58, new Point(e.MarginBounds.Left, e.MarginBounds.Top + 3));
+            using (var logo = Properties.Resources.Bridelor_logo_r0_g38_b58)
+                e.Graphics.DrawImage(logo, new Point(e.MarginBounds.Left, e.MarginBounds.Top + 3));
 
             SizeF measureFilterBeginText = e.Graphics.MeasureString(m_filterBegin.ToString(), valueFont);
             // The dates are right-aligned 20 units inside the right margin, and their labels are
@@ -135,12 +136,15 @@ namespace GarreZa.HMI
             {
                 System.IO.MemoryStream ms = new System.IO.MemoryStream();
                 m_chart.SaveImage(ms, ChartImageFormat.Emf);
+                ms.Position = 0;
                 var img = Image.FromStream(ms);
                 // The top sits below the header by the footer text height plus 30. The height
                 // shrinks by the footer height, the header label height and 35, so the chart
                 // clears both header and footer.
                 Rectangle rect = new Rectangle(e.MarginBounds.X, e.MarginBounds.Y + Convert.ToInt32(measurerPrintDate.Height) + 30, e.MarginBounds.Width, e.MarginBounds.Height - Convert.ToInt32(measurerPrintDate.Height) - 35 - Convert.ToInt32(measureMachineLabelText.Height));
                 e.Graphics.DrawImage(img, rect);
+                img.Dispose();
+                ms.Dispose();
             }
             else if (pageCount == 2)
             {
@@ -155,12 +159,14 @@ namespace GarreZa.HMI
                 // keeps legend row i level with axis label row i in the second loop.
                 for (Int32 i = 0; i < this.m_chart.Series.Count; i++)
                 {
+                    if (!(this.m_chart.Series[i].Tag is MachineDataColumn)) continue;
                     if (this.m_chart.Series[i].Tag is MachineDataColumn && m_chart.Series[i].Tag is MachineDataColumn)
                     {
                         String fillBrushFullName = (this.m_chart.Series[i].Tag as MachineDataColumn).Parameter.FullName;
                         Rectangle legend = new Rectangle(e.MarginBounds.X + 60, e.MarginBounds.Y + 100 + (i * 30), 20, 20);
                         Brush fillBrush = new SolidBrush(this.m_chart.Series[i].Color);
                         e.Graphics.FillRectangle(fillBrush, legend);
+                        fillBrush.Dispose();
 
                         SizeF measureTextBrushName = e.Graphics.MeasureString(fillBrushFullName, legendContentFont);
                         PointF locationXBrushName = new PointF(legend.X + legend.Width + 10, legend.Y + (legend.Height - measureTextBrushName.Height) / 2);
@@ -174,11 +180,11 @@ namespace GarreZa.HMI
                             singleValueXMax.X = valueXRight;
                         }
 
-                        // The Y position is taken from the first drawn row, and the axis loop adds
-                        // i * 30 to it.
+                        // The Y position is taken from the first drawn row without its i * 30
+                        // offset, and the axis loop adds i * 30 to it.
                         if (singleValueXMax.Y == 0)
                         {
-                            singleValueXMax.Y = locationXBrushName.Y;
+                            singleValueXMax.Y = locationXBrushName.Y - (i * 30);
                         }
                     }
 
@@ -198,6 +204,7 @@ namespace GarreZa.HMI
                 {
                     for (Int32 i = 0; i < this.m_chart.Series.Count; i++)
                     {
+                        if (!(this.m_chart.Series[i].Tag is MachineDataColumn)) continue;
                         String axisLegendValue = String.Empty;
                         if (this.m_chart.Series[i].YAxisType == AxisType.Primary)
                         {
@@ -213,7 +220,13 @@ namespace GarreZa.HMI
                         e.Graphics.DrawString(axisLegendValue, legendContentFont, System.Drawing.Brushes.Black, singleValueXMax.X, singleValueXMax.Y + (i * 30));
                     }
                 }
+                legendHeaderFont.Dispose();
+                legendContentFont.Dispose();
             }
+
+            valueFont.Dispose();
+            labelFont.Dispose();
+            footerFont.Dispose();
 
             // Page 1 asks for page 2. Page 2 ends the job and resets the counter. Any other count
             // also ends the job.
