@@ -91,9 +91,11 @@ namespace Bridelor.Core
 					neu.State = value.State;
 					neu.Type = value.Type;
 
-					cacheListRows.Add(neu);
+					lock (cacheListRows)
+						cacheListRows.Add(neu);
 					}
 
+				lock (cacheListRows)
 				if (!workerSaveAlarmHistory.IsBusy)
 					{
 					ItemAlarm[] itemAlarm = new ItemAlarm[cacheListRows.Count];
@@ -227,7 +229,7 @@ namespace Bridelor.Core
 			// stored form, so the range is compared as text in a fixed format.
 			string strQuery = "SELECT * FROM AlarmHistory WHERE AlarmDateTime BETWEEN DATETIME(@begin) AND DATETIME(@end) ORDER BY AlarmDateTime DESC, AlarmState DESC";
 
-			return ReadRowsAndBuildAlarms(this._SQLiteConnectionString, strQuery, begin.ToString("yyyy-MM-ddTHH:mm:ss"), end.ToString("yyyy-MM-ddTHH:mm:ss"));
+			return ReadRowsAndBuildAlarms(this._SQLiteConnectionString, strQuery, begin.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture), end.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
 			}
 
 		internal static List<ItemAlarm> SearchAlarms(string ConnectionString, string MachineNumber, DateTime begin, DateTime end)
@@ -241,9 +243,7 @@ namespace Bridelor.Core
 
 		List<ItemAlarm> IAlarmHistory.SearchAlarms(DateTime begin, DateTime end, System.Globalization.CultureInfo culture)
 			{
-			string strQuery = "SELECT * FROM AlarmHistory WHERE AlarmDateTime BETWEEN @begin AND @end ORDER BY AlarmDateTime DESC, AlarmState DESC";
-
-			return ReadRowsAndBuildAlarms(this._SQLiteConnectionString, strQuery, begin.ToString(culture), end.ToString(culture));
+			return ((IAlarmHistory)this).SearchAlarms(begin, end);
 			}
 
 		internal static List<ItemAlarm> SearchAlarms(string ConnectionString, string MachineNumber, DateTime begin, DateTime end, System.Globalization.CultureInfo culture)
@@ -334,7 +334,7 @@ namespace Bridelor.Core
 					}
 				catch (Exception)
 					{
-					return alarms;
+					return null;
 					}
 				}
 			}
