@@ -540,6 +540,13 @@ namespace Bridelor.Core
 
         private void Drivers_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
+            if (e.OldItems != null)
+            {
+                foreach (BridelorCreatorDriver driver in e.OldItems)
+                {
+                    driver.PropertyChanged -= Child_PropertyChanged;
+                }
+            }
             if (e.NewItems != null)
             {
                 foreach (BridelorCreatorDriver driver in e.NewItems)
@@ -553,6 +560,13 @@ namespace Bridelor.Core
 
         private void CMZ_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
+            if (e.OldItems != null)
+            {
+                foreach (BridelorCreatorCMZ cmz in e.OldItems)
+                {
+                    cmz.PropertyChanged -= Child_PropertyChanged;
+                }
+            }
             if (e.NewItems != null)
             {
                 foreach (BridelorCreatorCMZ cmz in e.NewItems)
@@ -567,6 +581,13 @@ namespace Bridelor.Core
 
         private void ParameterLists_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
+            if (e.OldItems != null)
+            {
+                foreach (BridelorParameterList list in e.OldItems)
+                {
+                    list.PropertyChanged -= Child_PropertyChanged;
+                }
+            }
             if (e.NewItems != null)
             {
                 foreach (BridelorParameterList list in e.NewItems)
@@ -608,6 +629,7 @@ namespace Bridelor.Core
                 PropertyChanged?.Invoke(sender, new PropertyChangedEventArgs("Parameter"));
                 foreach (BridelorCreatorParameter parameter in e.OldItems)
                 {
+                    parameter.PropertyChanged -= Child_PropertyChanged;
                     // A parameter moved by drag and drop keeps its references.
                     if (!parameter.DragDropActive)
                     {
