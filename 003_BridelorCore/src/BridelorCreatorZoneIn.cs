@@ -584,6 +584,10 @@ namespace Bridelor.Core
                 {
                     ParentSequence = sequence;
                 }
+                else if (value == null)
+                {
+                    ParentSequence = null;
+                }
 
                 OnPropertyChanged(fq.Parent);
             }
