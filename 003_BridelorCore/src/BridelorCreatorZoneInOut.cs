@@ -1196,6 +1196,10 @@ namespace Bridelor.Core
 				{
 					ParentSequence = sequence;
 				}
+				else if (value == null)
+				{
+					ParentSequence = null;
+				}
 
 				Notify (fq.Parent);
 			}
