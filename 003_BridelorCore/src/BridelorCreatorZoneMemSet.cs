@@ -680,7 +680,7 @@ namespace Bridelor.Core
                 if (!object.Equals((object)this.Parent, (object)value))
                 {
                     BridelorCreatorSequence bridelorCreatorSequence = value as BridelorCreatorSequence;
-                    if (bridelorCreatorSequence != null)
+                    if (bridelorCreatorSequence != null || value == null)
                     {
                         this.ParentSequence = bridelorCreatorSequence;
                     }
