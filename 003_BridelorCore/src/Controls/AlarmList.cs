@@ -38,6 +38,7 @@ namespace Bridelor.Core.Controls
 
             m_dgvAlarms.DataSource = AlarmServer.AlarmCollection;
             AlarmServer.AlarmCollectionChanged += new EventHandler<EventArgs>(AlarmServer_AlarmCollectionChanged);
+            this.Disposed += (s, ev) => AlarmServer.AlarmCollectionChanged -= AlarmServer_AlarmCollectionChanged;
             AlarmServer.CheckAlarms();
 
         }
