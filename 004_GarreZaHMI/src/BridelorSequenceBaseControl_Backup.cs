@@ -233,6 +233,8 @@ namespace GarreZa.HMI
             // Every ItemOpc for this sequence is created between SuspendApplyChanges and
             // RestoreApplyChanges. Items added to this method belong inside that pair.
             opcController.SuspendApplyChanges();
+            try
+            {
 
             BridelorSequenceControl.Init(OpcController, Sequence.NamePlcOpenCompliant, Sequence, parentHwZoneIsInAutoMode, parentHwZoneSafetyKey);
 
@@ -264,7 +266,11 @@ namespace GarreZa.HMI
                 timeoutItem.ValueChanged += ItemTimeoutOccurred_ValueChanged;
             }
 
-            opcController.RestoreApplyChanges();
+            }
+            finally
+            {
+                opcController.RestoreApplyChanges();
+            }
 
             m_pStepTimeMonitoring.VisibleChanged += M_pStepTimeMonitoring_VisibleChanged;
         }
