@@ -60,11 +60,17 @@ namespace GarreZa.HMI
             try
             {
                 opcController.SuspendApplyChanges();
-                stepCounter = new ItemOpc(opcController, _seq.SequenceGvlHmiName + ".stHmiIf.iHmiMsgStepCounter");
-                noInterlock = new ItemOpc(opcController, _seq.SequenceGvlHmiName + ".stHmiIf.xHmiMsgInterlockFault");
-                autoRelease = new ItemOpc(opcController, _seq.SequenceGvlName + ".stSeqIf.xSeqAutomaticReleased");
-                autoModeSelected = new ItemOpc(opcController, _seq.SequenceGvlName + ".stSeqIf.xSeqAutomaticModeSelected");
-                opcController.RestoreApplyChanges();
+                try
+                {
+                    stepCounter = new ItemOpc(opcController, _seq.SequenceGvlHmiName + ".stHmiIf.iHmiMsgStepCounter");
+                    noInterlock = new ItemOpc(opcController, _seq.SequenceGvlHmiName + ".stHmiIf.xHmiMsgInterlockFault");
+                    autoRelease = new ItemOpc(opcController, _seq.SequenceGvlName + ".stSeqIf.xSeqAutomaticReleased");
+                    autoModeSelected = new ItemOpc(opcController, _seq.SequenceGvlName + ".stSeqIf.xSeqAutomaticModeSelected");
+                }
+                finally
+                {
+                    opcController.RestoreApplyChanges();
+                }
                 AttachVariables();
             }
             catch (Exception ex)
