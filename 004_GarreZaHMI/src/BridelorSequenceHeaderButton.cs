@@ -135,6 +135,8 @@ namespace GarreZa.HMI
                     // Item creation is bracketed by SuspendApplyChanges/RestoreApplyChanges, so
                     // the OPC controller applies all seven items together.
                     opcController.SuspendApplyChanges();
+                    try
+                    {
                     noInterlock = new ItemOpc(opcController, _seq.SequenceGvlHmiName + ".stHmiIf.xHmiMsgInterlockFault");
                     autoRelease = new ItemOpc(opcController, _seq.SequenceGvlName + ".stSeqIf.xSeqAutomaticReleased");
                     autoModeSelected = new ItemOpc(opcController, _seq.SequenceGvlName + ".stSeqIf.xSeqAutomaticModeSelected");
@@ -146,7 +148,11 @@ namespace GarreZa.HMI
                     xHmiPbSingleStepOn.ValueChanged += WarningBit_ValueChanged;
                     _variableGhostMode = new ItemOpc(opcController, seq.SequenceGvlHmiName + ".stHmiIf.xHmiPbGhostModeRelease");
                     _variableGhostMode.ValueChanged += WarningBit_ValueChanged;
-                    opcController.RestoreApplyChanges();
+                    }
+                    finally
+                    {
+                        opcController.RestoreApplyChanges();
+                    }
 
                     noInterlock.ValueChanged += Bit_ValueChanged;
                     autoRelease.ValueChanged += Bit_ValueChanged;
