@@ -84,6 +84,8 @@ namespace Bridelor.Core.Controls
             }
             set
             {
+                if (m_variable != null)
+                    m_variable.ValueChanged -= m_variable_ValueChanged;
                 m_variable = value;
                 // A newly bound variable clears any error indication before the current value is
                 // shown.
@@ -117,6 +119,8 @@ namespace Bridelor.Core.Controls
             }
             set
             {
+                if (m_variableDisable != null)
+                    m_variableDisable.ValueChanged -= m_variableDisable_ValueChanged;
                 m_variableDisable = value;
                 // Subscribes and applies the current disable value right away, so the control
                 // starts in the right Enabled state.
@@ -146,7 +150,7 @@ namespace Bridelor.Core.Controls
         /// Display touchdisplay when control got focus
         /// </summary>
         [DefaultValue(TouchInputType.Automatic)]
-        [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Content)]
+        [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
         public TouchInputType TouchInput
         {
             get { return touchInput; }
@@ -154,7 +158,7 @@ namespace Bridelor.Core.Controls
         }
 
         [DefaultValue(UserManagementControlMode.Disable)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public UserManagementControlMode UserManagementControlMode
         {
             get { return userManagementControlMode; }
@@ -168,7 +172,14 @@ namespace Bridelor.Core.Controls
         public ObservableList<string> Usergroups
         {
             get { return usergroups; }
-            set { usergroups = value; }
+            set
+            {
+                if (usergroups != null)
+                    usergroups.ItemAdded -= usergroups_ItemAdded;
+                usergroups = value;
+                if (usergroups != null)
+                    usergroups.ItemAdded += usergroups_ItemAdded;
+            }
         }
 
         [Description("Contains the ID's of the authorized usergroups")]
@@ -320,7 +331,7 @@ namespace Bridelor.Core.Controls
                 {
                     // Any positive integer counts as on and is written back as 0; zero and below
                     // become 1.
-                    if (Convert.ToInt32(m_variable.Value) > 0)
+                    if (Convert.ToDecimal(m_variable.Value) > 0)
                     {
                         m_variable.Value = 0;
                     }
@@ -387,6 +398,11 @@ namespace Bridelor.Core.Controls
         }
         private void m_variableDisable_ValueChanged(object sender, ItemValueChangedEventArgs e)
         {
+            if (this.InvokeRequired == true)
+            {
+                this.Invoke(new ValueChangedDelegate(this.m_variableDisable_ValueChanged), new object[] { sender, e });
+                return;
+            }
             if (m_variableDisable != null)
                 m_valueDisable = m_variableDisable.Value;
 
@@ -455,14 +471,14 @@ namespace Bridelor.Core.Controls
                     {
                         if (m_inverting == false)
                         {
-                            if (Convert.ToInt32(m_value) > 0)
+                            if (Convert.ToDecimal(m_value) > 0)
                                 Checked = true;
                             else
                                 Checked = false;
                         }
                         else
                         {
-                            if (Convert.ToInt32(m_value) > 0)
+                            if (Convert.ToDecimal(m_value) > 0)
                                 Checked = false;
                             else
                                 Checked = true;
@@ -494,11 +510,9 @@ namespace Bridelor.Core.Controls
             if (InDesignTime && !String.IsNullOrEmpty(UsergroupsString))
             {
                 // The Font and SolidBrush are created on each paint and never disposed.
-                var font = new Font("Courier New", 7f);
-
-                var point = new Point(0, 0);
-
-                pevent.Graphics.DrawString(UsergroupsString, font, new SolidBrush(ForeColor), point);
+                using (var font = new Font("Courier New", 7f))
+                using (var brush = new SolidBrush(ForeColor))
+                    pevent.Graphics.DrawString(UsergroupsString, font, brush, new Point(0, 0));
             }
         }
 
@@ -508,6 +522,13 @@ namespace Bridelor.Core.Controls
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                if (m_variable != null)
+                    m_variable.ValueChanged -= m_variable_ValueChanged;
+                if (m_variableDisable != null)
+                    m_variableDisable.ValueChanged -= m_variableDisable_ValueChanged;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
