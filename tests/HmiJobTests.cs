@@ -7,6 +7,7 @@ using Bridelor.Core;
 using Bridelor.Core.Controls;
 using Bridelor.Core.Dialogs;
 using GarreZa.HMI;
+using Newtonsoft.Json.Linq;
 using Xunit;
 using static Tests.HmiHost;
 
@@ -302,8 +303,18 @@ namespace Tests
                 == (double)TwinCAT.Ads.StandInPlc.Get(Controller.plcMainAds.AmsAddress).Read("GVL_Global_Parameters.rLine_speed", typeof(double))));
             hmi.Ui(() =>
             {
-                ProcessSetValuesFile file = ProcessSetValuesServer.GetAllProcessSetValuesFiles().First(f => f.Name == "Job snapshot");
-                ProcessSetValuesServer.RestoreProcessSetValues(file.ProcessSetValues);
+                // A broken file beside it hides no saved snapshot.
+                string broken = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ProcessSetValues", "ProcessSetValues_broken.json");
+                File.WriteAllText(broken, "{");
+                try
+                {
+                    ProcessSetValuesFile file = ProcessSetValuesServer.GetAllProcessSetValuesFiles().First(f => f.Name == "Job snapshot");
+                    ProcessSetValuesServer.RestoreProcessSetValues(file.ProcessSetValues);
+                }
+                finally
+                {
+                    File.Delete(broken);
+                }
                 return true;
             });
             Assert.Equal(saved, (double)hmi.PlcRead("GVL_Global_Parameters.rLine_speed", typeof(double)), 3);
@@ -477,6 +488,35 @@ namespace Tests
                 hmi.Ui(() => { Settings(); Get<Button>(Program.FormMain, "m_btExit").PerformClick(); return true; });
                 Assert.True(hmi.UiThreadEnded());
             }
+        }
+
+        [Fact]
+        public void SequenceWithTwoCmzEntriesRaisesItsCmzAlarms()
+        {
+            JObject project = JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Example.seo")));
+            ((JArray)project["BridelorCreatorPlants"][0]["HwZones"][0]["Sequences"][0]["CMZ"]).RemoveAt(2);
+            string folder = ExeFolderWithProject(project.ToString());
+
+            using (HmiHost hmi = HmiHost.Start(folder, true, ("Feeder.aCmz[2]", true)))
+            {
+                Assert.True(hmi.WaitFor(() => AlarmServer.AlarmCollection.Any(a => a.AlarmText.StartsWith("Loading, Feeder "))));
+            }
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void FailedStartReportsTheErrorAndEnds()
+        {
+            JObject project = JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Example.seo")));
+            project["BridelorCreatorPlants"] = new JArray();
+            string folder = ExeFolderWithProject(project.ToString());
+
+            using (HmiHost hmi = HmiHost.Start(folder, false))
+            {
+                Assert.StartsWith("An error occured in FormStart.OnStartUpFinished()", hmi.CloseErrorBox());
+                Assert.True(hmi.UiThreadEnded());
+            }
+            Directory.Delete(folder, true);
         }
 
         [Fact]
