@@ -113,32 +113,32 @@ namespace Bridelor.Core.BridelorCreator
 				m_diagram.ResetViewport(true);
 				return;
 			}
-			double num = list[0].Bounds.Left;
-			double num2 = list[0].Bounds.Right;
-			double num3 = list[0].Bounds.Top;
-			double num4 = list[0].Bounds.Bottom;
+			double left = list[0].Bounds.Left;
+			double right = list[0].Bounds.Right;
+			double top = list[0].Bounds.Top;
+			double bottom = list[0].Bounds.Bottom;
 			for (int i = 1; i < list.Count; i++)
 			{
-				if (list[i].Bounds.Left < num)
+				if (list[i].Bounds.Left < left)
 				{
-					num = list[i].Bounds.Left;
+					left = list[i].Bounds.Left;
 				}
-				if (list[i].Bounds.Right > num2)
+				if (list[i].Bounds.Right > right)
 				{
-					num2 = list[i].Bounds.Right;
+					right = list[i].Bounds.Right;
 				}
-				if (list[i].Bounds.Top < num3)
+				if (list[i].Bounds.Top < top)
 				{
-					num3 = list[i].Bounds.Top;
+					top = list[i].Bounds.Top;
 				}
-				if (list[i].Bounds.Bottom > num4)
+				if (list[i].Bounds.Bottom > bottom)
 				{
-					num4 = list[i].Bounds.Bottom;
+					bottom = list[i].Bounds.Bottom;
 				}
 			}
 			// Adds a 30-unit margin on every side, so width and height grow by 60. Items spanning
 			// x 100 to 400 give a rectangle starting at x 70 and 360 wide.
-			System.Windows.Rect bounds = new System.Windows.Rect(num - 30.0, num3 - 30.0, num2 - num + 60.0, num4 - num3 + 60.0);
+			System.Windows.Rect bounds = new System.Windows.Rect(left - 30.0, top - 30.0, right - left + 60.0, bottom - top + 60.0);
 			m_diagram.BringIntoView(bounds, canvasCoordinates: true);
 		}
 
@@ -166,10 +166,10 @@ namespace Bridelor.Core.BridelorCreator
 				}
 			}
 			// Throws if two shapes carry the same Id. With no match, every shape stays cleared.
-			RadDiagramShape radDiagramShape2 = (from s in list.OfType<RadDiagramShape>()
+			RadDiagramShape currentStepShape = (from s in list.OfType<RadDiagramShape>()
 				where s.Id == stepBase.DiagramShapeID
 				select s).SingleOrDefault();
-			if (radDiagramShape2 != null)
+			if (currentStepShape != null)
 			{
 				DropShadowEffect dropShadowEffect = new DropShadowEffect();
 				dropShadowEffect.Color = System.Windows.Media.Colors.DarkBlue;
@@ -177,8 +177,8 @@ namespace Bridelor.Core.BridelorCreator
 				dropShadowEffect.ShadowDepth = 0.0;
 				dropShadowEffect.Opacity = 1.0;
 				DropShadowEffect effect = dropShadowEffect;
-				radDiagramShape2.Effect = effect;
-				radDiagramShape2.Foreground = new SolidColorBrush(System.Windows.Media.Colors.LightGoldenrodYellow);
+				currentStepShape.Effect = effect;
+				currentStepShape.Foreground = new SolidColorBrush(System.Windows.Media.Colors.LightGoldenrodYellow);
 			}
 		}
 
