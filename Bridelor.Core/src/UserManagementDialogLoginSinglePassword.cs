@@ -164,15 +164,15 @@ namespace Bridelor.Core
             bool loginWithoutPassword = (bool)args[0];
 
             int loginResult;
-            Employee e2;
+            Employee employee;
             object[] result = new object[2];
 
             try
             {
                 int id = loginWithoutPassword ? Convert.ToInt32(varPersonnelNumber.Value) : 1000;
-                UserManagementServer.ProcessLogin(loginWithoutPassword, id, (string)args[1], out loginResult, out e2);
+                UserManagementServer.ProcessLogin(loginWithoutPassword, id, (string)args[1], out loginResult, out employee);
                 result[0] = loginResult;
-                result[1] = e2;
+                result[1] = employee;
                 e.Result = result;
             }
             catch
@@ -186,14 +186,14 @@ namespace Bridelor.Core
         void workerLogin_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             int returnCode = 0;
-            Employee e2 = null;
+            Employee employee = null;
 
             object[] resultprop;
             if (e.Result is object[])
             {
                 resultprop = (object[])e.Result;
                 returnCode = (int)resultprop[0];
-                e2 = (Employee)resultprop[1];
+                employee = (Employee)resultprop[1];
             }
             
             switch (returnCode)
@@ -204,16 +204,16 @@ namespace Bridelor.Core
                     break;
                 case 2:
                     UserManagementDialogNewPasswordEn unewpass = new UserManagementDialogNewPasswordEn();
-                    unewpass.FullName = e2.Username;
+                    unewpass.FullName = employee.Username;
                     if (unewpass.ShowDialog() == DialogResult.OK)
                     {
                         string newpass;
                         try
                         {
                             newpass = UserManagementHelper.CreateSaltedHash(unewpass.Password);
-                            e2.Password = newpass;
-                            e2.LastLogin = DateTime.Now;
-                            UserManagementServer.MachineDatabase.UpdateEmployee(e2);
+                            employee.Password = newpass;
+                            employee.LastLogin = DateTime.Now;
+                            UserManagementServer.MachineDatabase.UpdateEmployee(employee);
                         }
                         catch 
                         {
@@ -224,7 +224,7 @@ namespace Bridelor.Core
                             unewpass.Dispose();
                             break;
                         }
-                        UserManagementServer.LoggedEmployee = e2;
+                        UserManagementServer.LoggedEmployee = employee;
                         DialogResult = DialogResult.OK;
                         Close();
                     }
