@@ -66,8 +66,7 @@ namespace Bridelor.Core.BridelorCreator
 				if (seq != null && m_diagram != null)
 				{
 					m_diagram.DataContext = seq;
-					string item = seq.DiagramXML;
-					m_diagram.Load(item);
+					m_diagram.Load(seq.DiagramXML);
 				}
 				LogicLayerDiagramInitialized = true;
 			}
@@ -176,8 +175,7 @@ namespace Bridelor.Core.BridelorCreator
 				dropShadowEffect.BlurRadius = 60.0;
 				dropShadowEffect.ShadowDepth = 0.0;
 				dropShadowEffect.Opacity = 1.0;
-				DropShadowEffect effect = dropShadowEffect;
-				currentStepShape.Effect = effect;
+				currentStepShape.Effect = dropShadowEffect;
 				currentStepShape.Foreground = new SolidColorBrush(System.Windows.Media.Colors.LightGoldenrodYellow);
 			}
 		}

@@ -17,9 +17,7 @@ namespace Bridelor.Core.PlcOpen
             
             try
             {
-                string fileContent200 = UpdateXmlShemaToNewestVersion(fileContent);
-
-                using (Stream stream = CreateWriteableStream(fileContent200))
+                using (Stream stream = CreateWriteableStream(UpdateXmlShemaToNewestVersion(fileContent)))
                 {
                     using (XmlTextReader txtRead = new XmlTextReader(stream))
                     {
