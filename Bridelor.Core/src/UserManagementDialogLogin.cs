@@ -210,9 +210,9 @@ namespace Bridelor.Core
 		private void m_btOk_Click(object sender, EventArgs e)
 		{
 			m_wbMain.Visible = true;
-			foreach (Control cLibValTemp in Controls)
+			foreach (Control control in Controls)
 			{
-				cLibValTemp.Enabled = false;
+				control.Enabled = false;
 			}
 			m_wbMain.Enabled = true;
 			Refresh();
@@ -316,9 +316,9 @@ namespace Bridelor.Core
 						catch
 						{
 							MessageBoxError.Show("Es ist ein Fehler beim Login-Vorgang aufgetreten! Bitte wiederholen Sie den Vorgang!", "Systemfehler");
-							foreach (Control cLibValTemp in Controls)
+							foreach (Control control in Controls)
 							{
-								cLibValTemp.Enabled = true;
+								control.Enabled = true;
 							}
 							m_wbMain.Visible = false;
 							m_viPassword.Text = string.Empty;
@@ -333,9 +333,9 @@ namespace Bridelor.Core
                     }
 					else
                     {
-						foreach (Control cLibValTemp in Controls)
+						foreach (Control control in Controls)
 						{
-							cLibValTemp.Enabled = true;
+							control.Enabled = true;
 						}
 						m_wbMain.Visible = false;
 						m_viPassword.Text = string.Empty;
@@ -345,9 +345,9 @@ namespace Bridelor.Core
 
 				case 3:
 					MessageBoxError.Show("Die angegebene ID wurde nicht gefunden oder wurde noch nicht konfiguriert!");
-					foreach (Control cLibValTemp in Controls)
+					foreach (Control control in Controls)
                     {
-						cLibValTemp.Enabled = true;
+						control.Enabled = true;
 					}
 					m_wbMain.Visible = false;
 					m_viPassword.Text = string.Empty;
@@ -355,9 +355,9 @@ namespace Bridelor.Core
 					break;
 				case 4:
 					MessageBoxError.Show("Es ist ein Fehler beim Login-Vorgang aufgetreten! Bitte wiederholen Sie den Vorgang!", "Systemfehler");
-					foreach (Control cLibValTemp in Controls)
+					foreach (Control control in Controls)
 					{
-						cLibValTemp.Enabled = true;
+						control.Enabled = true;
 					}
 					m_wbMain.Visible = false;
 					DialogResult = DialogResult.Abort;
@@ -365,9 +365,9 @@ namespace Bridelor.Core
 					break;
 				default:
 					MessageBoxError.Show("Benutzername oder Passwort falsch! Bitte wiederholen sie ihre Eingabe!");
-					foreach (Control cLibValTemp in Controls)
+					foreach (Control control in Controls)
 					{
-						cLibValTemp.Enabled = true;
+						control.Enabled = true;
 					}
 					m_wbMain.Visible = false;
 					m_viPassword.Text = string.Empty;

@@ -209,9 +209,9 @@ namespace Bridelor.Core
         private void m_btOk_Click(object sender, EventArgs e)
         {
             m_wbMain.Visible = true;
-            foreach (Control cLibValTemp in Controls)
+            foreach (Control control in Controls)
             {
-                cLibValTemp.Enabled = false;
+                control.Enabled = false;
             }
             m_wbMain.Enabled = true;
             Refresh();
@@ -320,9 +320,9 @@ namespace Bridelor.Core
                         catch
                         {
                             MessageBoxError.Show("Errors occurred while saving the new password! Please try again.", "System error");
-                            foreach (Control cLibValTemp in Controls)
+                            foreach (Control control in Controls)
                             {
-                                cLibValTemp.Enabled = true;
+                                control.Enabled = true;
                             }
                             m_wbMain.Visible = false;
                             m_viPassword.Text = string.Empty;
@@ -337,9 +337,9 @@ namespace Bridelor.Core
                     }
                     else
                     {
-                        foreach (Control cLibValTemp in Controls)
+                        foreach (Control control in Controls)
                         {
-                            cLibValTemp.Enabled = true;
+                            control.Enabled = true;
                         }
                         m_wbMain.Visible = false;
                         m_viPassword.Text = string.Empty;
@@ -349,9 +349,9 @@ namespace Bridelor.Core
 
                 case 3:
                     MessageBoxError.Show("The entered ID number was not found or is not configured yet!");
-                    foreach (Control cLibValTemp in Controls)
+                    foreach (Control control in Controls)
                     {
-                        cLibValTemp.Enabled = true;
+                        control.Enabled = true;
                     }
                     m_wbMain.Visible = false;
                     m_viPassword.Text = string.Empty;
@@ -359,9 +359,9 @@ namespace Bridelor.Core
                     break;
                 case 4:
                     MessageBoxError.Show("Errors occurred during log-in procedure! Please try again in a few moments.", "System error");
-                    foreach (Control cLibValTemp in Controls)
+                    foreach (Control control in Controls)
                     {
-                        cLibValTemp.Enabled = true;
+                        control.Enabled = true;
                     }
                     m_wbMain.Visible = false;
                     DialogResult = DialogResult.Abort;
@@ -369,9 +369,9 @@ namespace Bridelor.Core
                     break;
                 default:
                     MessageBoxError.Show("Wrong username or password! Please try again.");
-                    foreach (Control cLibValTemp in Controls)
+                    foreach (Control control in Controls)
                     {
-                        cLibValTemp.Enabled = true;
+                        control.Enabled = true;
                     }
                     m_wbMain.Visible = false;
                     m_viPassword.Text = string.Empty;
