@@ -72,7 +72,7 @@ namespace Bridelor.Core
                 // Stored as given, with no trimming or validation. The same holds for every
                 // property below.
                 this._firstName = value;
-                this.RaisePropertyChanged(fq.FirstName);
+                this.RaisePropertyChanged(PropertyChangedArgs.FirstName);
             }
         }
 
@@ -90,7 +90,7 @@ namespace Bridelor.Core
                     return;
                 }
                 this._lastName = value;
-                this.RaisePropertyChanged(fq.LastName);
+                this.RaisePropertyChanged(PropertyChangedArgs.LastName);
             }
         }
 
@@ -110,7 +110,7 @@ namespace Bridelor.Core
                     return;
                 }
                 this._emailAddress = value;
-                this.RaisePropertyChanged(fq.EmailAddress);
+                this.RaisePropertyChanged(PropertyChangedArgs.EmailAddress);
             }
         }
         
@@ -128,7 +128,7 @@ namespace Bridelor.Core
                     return;
                 }
                 this._telephoneNumber = value;
-                this.RaisePropertyChanged(fq.TelephoneNumber);
+                this.RaisePropertyChanged(PropertyChangedArgs.TelephoneNumber);
             }
         }
 
@@ -146,7 +146,7 @@ namespace Bridelor.Core
                     return;
                 }
                 this._company = value;
-                this.RaisePropertyChanged(fq.Company);
+                this.RaisePropertyChanged(PropertyChangedArgs.Company);
             }
         }
 
@@ -164,7 +164,7 @@ namespace Bridelor.Core
                     return;
                 }
                 this._address = value;
-                this.RaisePropertyChanged(fq.Address);
+                this.RaisePropertyChanged(PropertyChangedArgs.Address);
             }
         }
         
@@ -182,7 +182,7 @@ namespace Bridelor.Core
                     return;
                 }
                 this._town = value;
-                this.RaisePropertyChanged(fq.Town);
+                this.RaisePropertyChanged(PropertyChangedArgs.Town);
             }
         }
 
@@ -200,7 +200,7 @@ namespace Bridelor.Core
                     return;
                 }
                 this._postalCode = value;
-                this.RaisePropertyChanged(fq.PostalCode);
+                this.RaisePropertyChanged(PropertyChangedArgs.PostalCode);
             }
         }
 
@@ -218,7 +218,7 @@ namespace Bridelor.Core
                     return;
                 }
                 this._country = value;
-                this.RaisePropertyChanged(fq.Country);
+                this.RaisePropertyChanged(PropertyChangedArgs.Country);
             }
         }
         #endregion

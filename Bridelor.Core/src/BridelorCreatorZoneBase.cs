@@ -37,9 +37,9 @@ namespace Bridelor.Core
 
         /// <summary>
         /// The zone classes name their notifications as BridelorCreatorZoneMemSet.PropertyNames.X;
-        /// these are the shared fq arguments.
+        /// these are the shared PropertyChangedArgs arguments.
         /// </summary>
-        public class PropertyNames : fq
+        public class PropertyNames : PropertyChangedArgs
         {
         }
 

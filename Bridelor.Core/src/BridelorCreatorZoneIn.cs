@@ -107,17 +107,17 @@ namespace Bridelor.Core
                     // so their bindings are notified too. In sequence "Line1", "Start" becomes
                     // GVL_Line1_IOs.Start. Without a parent sequence it is just the compliant
                     // name.
-                    OnPropertyChanged(fq.VirtualInputFullyQualified);
-                    OnPropertyChanged(fq.VariableName);
-                    OnPropertyChanged(fq.VirtualInput);
+                    OnPropertyChanged(PropertyChangedArgs.VirtualInputFullyQualified);
+                    OnPropertyChanged(PropertyChangedArgs.VariableName);
+                    OnPropertyChanged(PropertyChangedArgs.VirtualInput);
                 }
 
                 else
                 {
                     virtualInput = value;
-                    OnPropertyChanged(fq.VirtualInputFullyQualified);
-                    OnPropertyChanged(fq.VariableName);
-                    OnPropertyChanged(fq.VirtualInput);
+                    OnPropertyChanged(PropertyChangedArgs.VirtualInputFullyQualified);
+                    OnPropertyChanged(PropertyChangedArgs.VariableName);
+                    OnPropertyChanged(PropertyChangedArgs.VirtualInput);
                 }
 
               
@@ -138,7 +138,7 @@ namespace Bridelor.Core
                 }
 
                 inputDescription = value;
-                OnPropertyChanged(fq.InputDescription);
+                OnPropertyChanged(PropertyChangedArgs.InputDescription);
             }
         }
         #endregion
@@ -161,8 +161,8 @@ namespace Bridelor.Core
                 virtualInputInverted = value;
                 // InvertedImageVisibility is notified along with the flag so that bound views
                 // refresh the inversion marker.
-                OnPropertyChanged(fq.InvertedImageVisibility);
-                OnPropertyChanged(fq.VirtualInputInverted);
+                OnPropertyChanged(PropertyChangedArgs.InvertedImageVisibility);
+                OnPropertyChanged(PropertyChangedArgs.VirtualInputInverted);
             }
         }
 
@@ -180,7 +180,7 @@ namespace Bridelor.Core
                 }
 
                 virtualInputDelay = value;
-                OnPropertyChanged(fq.VirtualInputDelay);
+                OnPropertyChanged(PropertyChangedArgs.VirtualInputDelay);
             }
         }
 
@@ -200,7 +200,7 @@ namespace Bridelor.Core
                 }
 
                 inputDelayParameter = value;
-                OnPropertyChanged(fq.InputDelayParameter);
+                OnPropertyChanged(PropertyChangedArgs.InputDelayParameter);
             }
         }
 
@@ -220,7 +220,7 @@ namespace Bridelor.Core
                 }
 
                 declaraionAsHardwareInput = value;
-                OnPropertyChanged(fq.DeclarationAsHardwareInput);
+                OnPropertyChanged(PropertyChangedArgs.DeclarationAsHardwareInput);
             }
         }
 
@@ -238,7 +238,7 @@ namespace Bridelor.Core
                 }
 
                 ghostMode = value;
-                OnPropertyChanged(fq.GhostMode);
+                OnPropertyChanged(PropertyChangedArgs.GhostMode);
             }
         }
 
@@ -256,7 +256,7 @@ namespace Bridelor.Core
                 }
 
                 ghostModeDelay = value;
-                OnPropertyChanged(fq.GhostModeDelay);
+                OnPropertyChanged(PropertyChangedArgs.GhostModeDelay);
             }
         }
 
@@ -276,7 +276,7 @@ namespace Bridelor.Core
                 }
 
                 inputMode = value;
-                OnPropertyChanged(fq.InputMode);
+                OnPropertyChanged(PropertyChangedArgs.InputMode);
             }
         }
 
@@ -296,7 +296,7 @@ namespace Bridelor.Core
                 }
 
                 inputAnalogSetpoint = value;
-                OnPropertyChanged(fq.InputAnalogSetpoint);
+                OnPropertyChanged(PropertyChangedArgs.InputAnalogSetpoint);
             }
         }
 
@@ -314,7 +314,7 @@ namespace Bridelor.Core
                 }
 
                 inputParameter = value;
-                OnPropertyChanged(fq.InputParameter);
+                OnPropertyChanged(PropertyChangedArgs.InputParameter);
             }
         }
 
@@ -332,7 +332,7 @@ namespace Bridelor.Core
                 }
 
                 inputAnalogSetpointParameter = value;
-                OnPropertyChanged(fq.InputAnalogSetpointParameter);
+                OnPropertyChanged(PropertyChangedArgs.InputAnalogSetpointParameter);
             }
         }
 
@@ -350,7 +350,7 @@ namespace Bridelor.Core
                 }
 
                 inputParameterList = value;
-                OnPropertyChanged(fq.InputParameterList);
+                OnPropertyChanged(PropertyChangedArgs.InputParameterList);
             }
         }
 
@@ -370,7 +370,7 @@ namespace Bridelor.Core
                 }
 
                 showInputParameterList = value;
-                OnPropertyChanged(fq.ShowInputParameterList);
+                OnPropertyChanged(PropertyChangedArgs.ShowInputParameterList);
             }
         }
 
@@ -388,7 +388,7 @@ namespace Bridelor.Core
                 }
 
                 inputAnalogFunction = value;
-                OnPropertyChanged(fq.InputAnalogFunction);
+                OnPropertyChanged(PropertyChangedArgs.InputAnalogFunction);
             }
         }
 
@@ -406,7 +406,7 @@ namespace Bridelor.Core
                 }
 
                 windowPositiveParameter = value;
-                OnPropertyChanged(fq.WindowPositiveParameter);
+                OnPropertyChanged(PropertyChangedArgs.WindowPositiveParameter);
             }
         }
 
@@ -424,7 +424,7 @@ namespace Bridelor.Core
                 }
 
                 windowNegativeParameter = value;
-                OnPropertyChanged(fq.WindowNegativeParameter);
+                OnPropertyChanged(PropertyChangedArgs.WindowNegativeParameter);
             }
         }
 
@@ -454,9 +454,9 @@ namespace Bridelor.Core
                 inputExpression = value;
                 // Expression and InputExpressionInternal only forward to this value, so their
                 // bindings must hear of the change as well.
-                OnPropertyChanged(fq.InputExpressionInternal);
-                OnPropertyChanged(fq.Expression);
-                OnPropertyChanged(fq.InputExpression);
+                OnPropertyChanged(PropertyChangedArgs.InputExpressionInternal);
+                OnPropertyChanged(PropertyChangedArgs.Expression);
+                OnPropertyChanged(PropertyChangedArgs.InputExpression);
             }
         }
 
@@ -488,7 +488,7 @@ namespace Bridelor.Core
                 }
 
                 virtualInputDecisionPath1 = value;
-                OnPropertyChanged(fq.VirtualInputDecisionPath1);
+                OnPropertyChanged(PropertyChangedArgs.VirtualInputDecisionPath1);
             }
         }
 
@@ -506,7 +506,7 @@ namespace Bridelor.Core
                 }
 
                 virtualInputDecisionPath2 = value;
-                OnPropertyChanged(fq.VirtualInputDecisionPath2);
+                OnPropertyChanged(PropertyChangedArgs.VirtualInputDecisionPath2);
             }
         }
 
@@ -525,7 +525,7 @@ namespace Bridelor.Core
                 }
 
                 inputVariable = value;
-                OnPropertyChanged(fq.InputVariable);
+                OnPropertyChanged(PropertyChangedArgs.InputVariable);
             }
         }
 
@@ -559,7 +559,7 @@ namespace Bridelor.Core
                 // Assigning through the property instead of the field keeps the InputExpression
                 // notifications firing.
                 InputExpression = value;
-                OnPropertyChanged(fq.Expression);
+                OnPropertyChanged(PropertyChangedArgs.Expression);
             }
         }
 
@@ -589,7 +589,7 @@ namespace Bridelor.Core
                     ParentSequence = null;
                 }
 
-                OnPropertyChanged(fq.Parent);
+                OnPropertyChanged(PropertyChangedArgs.Parent);
             }
         }
 
@@ -628,7 +628,7 @@ namespace Bridelor.Core
                     return;
                 }
                 hmiZoneAnalogVariable = value;
-                OnPropertyChanged(fq.HmiZoneAnalogVariable);
+                OnPropertyChanged(PropertyChangedArgs.HmiZoneAnalogVariable);
             }
         }
 
@@ -644,7 +644,7 @@ namespace Bridelor.Core
                     return;
                 }
                 hmiZoneSetpointParameterVariable = value;
-                OnPropertyChanged(fq.HmiZoneSetpointParameterVariable);
+                OnPropertyChanged(PropertyChangedArgs.HmiZoneSetpointParameterVariable);
             }
         }
 
@@ -660,7 +660,7 @@ namespace Bridelor.Core
                     return;
                 }
                 hmiZoneInputParameterVariable = value;
-                OnPropertyChanged(fq.HmiZoneInputParameterVariable);
+                OnPropertyChanged(PropertyChangedArgs.HmiZoneInputParameterVariable);
             }
         }
 
@@ -677,7 +677,7 @@ namespace Bridelor.Core
                     return;
                 }
                 hmiZoneWindowPosParameterVariable = value;
-                OnPropertyChanged(fq.HmiZoneWindowPosParameterVariable);
+                OnPropertyChanged(PropertyChangedArgs.HmiZoneWindowPosParameterVariable);
             }
         }
 
@@ -694,7 +694,7 @@ namespace Bridelor.Core
                     return;
                 }
                 hmiZoneWindowNegParameterVariable = value;
-                OnPropertyChanged(fq.HmiZoneWindowNegParameterVariable);
+                OnPropertyChanged(PropertyChangedArgs.HmiZoneWindowNegParameterVariable);
             }
         }
         #endregion

@@ -64,17 +64,17 @@ namespace Bridelor.Core
 					// VirtualInputFullyQualified and VariableName are derived from this field and
 					// have no setters, so they are raised here for their bindings to read them
 					// again.
-					Notify (fq.VirtualInputFullyQualified);
-					Notify (fq.VariableName);
-					Notify (fq.VirtualInput);
+					Notify (PropertyChangedArgs.VirtualInputFullyQualified);
+					Notify (PropertyChangedArgs.VariableName);
+					Notify (PropertyChangedArgs.VirtualInput);
 				}
 				else
 				{
 					virtualInput = value;
 
-					Notify (fq.VirtualInputFullyQualified);
-					Notify (fq.VariableName);
-					Notify (fq.VirtualInput);
+					Notify (PropertyChangedArgs.VirtualInputFullyQualified);
+					Notify (PropertyChangedArgs.VariableName);
+					Notify (PropertyChangedArgs.VirtualInput);
 				}
 			}
 		}
@@ -104,7 +104,7 @@ namespace Bridelor.Core
 
 				inputDescription = value;
 
-				Notify (fq.InputDescription);
+				Notify (PropertyChangedArgs.InputDescription);
 			}
 		}
 		#endregion
@@ -135,8 +135,8 @@ namespace Bridelor.Core
 
 				// InvertedImageVisibility depends on this flag and is raised so its bindings
 				// update along with the flag.
-				Notify (fq.InvertedImageVisibility);
-				Notify (fq.VirtualInputInverted);
+				Notify (PropertyChangedArgs.InvertedImageVisibility);
+				Notify (PropertyChangedArgs.VirtualInputInverted);
 			}
 		}
 		#endregion
@@ -167,7 +167,7 @@ namespace Bridelor.Core
 				// value.
 				virtualInputDelay = value;
 
-				Notify (fq.VirtualInputDelay);
+				Notify (PropertyChangedArgs.VirtualInputDelay);
 			}
 		}
 		#endregion
@@ -199,7 +199,7 @@ namespace Bridelor.Core
 
 				inputDelayParameter = value;
 
-				Notify (fq.InputDelayParameter);
+				Notify (PropertyChangedArgs.InputDelayParameter);
 			}
 		}
 		#endregion
@@ -228,7 +228,7 @@ namespace Bridelor.Core
 
 				declarationAsHardwareInput = value;
 
-				Notify (fq.DeclarationAsHardwareInput);
+				Notify (PropertyChangedArgs.DeclarationAsHardwareInput);
 			}
 		}
 		#endregion
@@ -257,7 +257,7 @@ namespace Bridelor.Core
 
 				zoneInputGhostMode = value;
 
-				Notify (fq.GhostMode);
+				Notify (PropertyChangedArgs.GhostMode);
 			}
 		}
 		#endregion
@@ -287,7 +287,7 @@ namespace Bridelor.Core
 				// No range is enforced on the sampling delay.
 				ghostModeDelay = value;
 
-				Notify (fq.GhostModeDelay);
+				Notify (PropertyChangedArgs.GhostModeDelay);
 			}
 		}
 
@@ -317,7 +317,7 @@ namespace Bridelor.Core
 
 				inputMode = value;
 
-				Notify (fq.InputMode);
+				Notify (PropertyChangedArgs.InputMode);
 			}
 		}
 		#endregion
@@ -348,7 +348,7 @@ namespace Bridelor.Core
 
 				inputAnalogSetpoint = value;
 
-				Notify (fq.InputAnalogSetpoint);
+				Notify (PropertyChangedArgs.InputAnalogSetpoint);
 			}
 		}
 		#endregion
@@ -377,7 +377,7 @@ namespace Bridelor.Core
 
 				inputParameter = value;
 
-				Notify (fq.InputParameter);
+				Notify (PropertyChangedArgs.InputParameter);
 			}
 		}
 		#endregion
@@ -406,7 +406,7 @@ namespace Bridelor.Core
 
 				inputAnalogSetpointParameter = value;
 
-				Notify (fq.InputAnalogSetpointParameter);
+				Notify (PropertyChangedArgs.InputAnalogSetpointParameter);
 			}
 		}
 		#endregion
@@ -435,7 +435,7 @@ namespace Bridelor.Core
 
 				inputParameterList = value;
 
-				Notify (fq.InputParameterList);
+				Notify (PropertyChangedArgs.InputParameterList);
 			}
 		}
 		#endregion
@@ -469,7 +469,7 @@ namespace Bridelor.Core
 
 				showInputParameterList = value;
 
-				Notify (fq.ShowInputParameterList);
+				Notify (PropertyChangedArgs.ShowInputParameterList);
 			}
 		}
 		#endregion
@@ -498,7 +498,7 @@ namespace Bridelor.Core
 
 				inputAnalogFunction = value;
 
-				Notify (fq.InputAnalogFunction);
+				Notify (PropertyChangedArgs.InputAnalogFunction);
 			}
 		}
 		#endregion
@@ -527,7 +527,7 @@ namespace Bridelor.Core
 
 				analogSetpointWindowPositiveParameter = value;
 
-				Notify (fq.WindowPositiveParameter);
+				Notify (PropertyChangedArgs.WindowPositiveParameter);
 			}
 		}
 		#endregion
@@ -556,7 +556,7 @@ namespace Bridelor.Core
 
 				analogSetpointWindowNegativeParameter = value;
 
-				Notify (fq.WindowNegativeParameter);
+				Notify (PropertyChangedArgs.WindowNegativeParameter);
 			}
 		}
 		#endregion
@@ -590,9 +590,9 @@ namespace Bridelor.Core
 
 				// The two pass-through properties have no field of their own, so they are raised
 				// here along with InputExpression.
-				Notify (fq.InputExpressionInternal);
-				Notify (fq.Expression);
-				Notify (fq.InputExpression);
+				Notify (PropertyChangedArgs.InputExpressionInternal);
+				Notify (PropertyChangedArgs.Expression);
+				Notify (PropertyChangedArgs.InputExpression);
 			}
 		}
 		#endregion
@@ -645,15 +645,15 @@ namespace Bridelor.Core
 					virtualOutput = value.Replace(".", "_");
 
 					// VariableName is not raised here because it follows the input only.
-					Notify (fq.VirtualOutputFullyQualified);
-					Notify (fq.VirtualOutput);
+					Notify (PropertyChangedArgs.VirtualOutputFullyQualified);
+					Notify (PropertyChangedArgs.VirtualOutput);
 				}
 				else
 				{
 					virtualOutput = value;
 
-					Notify (fq.VirtualOutputFullyQualified);
-					Notify (fq.VirtualOutput);
+					Notify (PropertyChangedArgs.VirtualOutputFullyQualified);
+					Notify (PropertyChangedArgs.VirtualOutput);
 				}
 			}
 		}
@@ -684,7 +684,7 @@ namespace Bridelor.Core
 
 				outputDescription = value;
 
-				Notify (fq.OutputDescription);
+				Notify (PropertyChangedArgs.OutputDescription);
 			}
 		}
 		#endregion
@@ -713,7 +713,7 @@ namespace Bridelor.Core
 
 				outputGroup = value;
 
-				Notify (fq.OutputGroup);
+				Notify (PropertyChangedArgs.OutputGroup);
 			}
 		}
 		#endregion
@@ -742,7 +742,7 @@ namespace Bridelor.Core
 
 				declarationAsHardwareOutput = value;
 
-				Notify (fq.DeclarationAsHardwareOutput);
+				Notify (PropertyChangedArgs.DeclarationAsHardwareOutput);
 			}
 		}
 		#endregion
@@ -771,7 +771,7 @@ namespace Bridelor.Core
 
 				outputMode = value;
 
-				Notify (fq.OutputMode);
+				Notify (PropertyChangedArgs.OutputMode);
 			}
 		}
 		#endregion
@@ -802,7 +802,7 @@ namespace Bridelor.Core
 
 				outputAnalogValue = value;
 
-				Notify (fq.OutputAnalogValue);
+				Notify (PropertyChangedArgs.OutputAnalogValue);
 			}
 		}
 		#endregion
@@ -831,7 +831,7 @@ namespace Bridelor.Core
 
 				outputAnalogSetpointParameter = value;
 
-				Notify (fq.OutputAnalogSetpointParameter);
+				Notify (PropertyChangedArgs.OutputAnalogSetpointParameter);
 			}
 		}
 		#endregion
@@ -860,7 +860,7 @@ namespace Bridelor.Core
 
 				outputParameterList = value;
 
-				Notify (fq.OutputParameterList);
+				Notify (PropertyChangedArgs.OutputParameterList);
 			}
 		}
 		#endregion
@@ -893,7 +893,7 @@ namespace Bridelor.Core
 
 				showOutputParameterList = value;
 
-				Notify (fq.ShowOutputParameterList);
+				Notify (PropertyChangedArgs.ShowOutputParameterList);
 			}
 		}
 		#endregion
@@ -922,7 +922,7 @@ namespace Bridelor.Core
 
 				outputDistribution = value;
 
-				Notify (fq.OutputDistribution);
+				Notify (PropertyChangedArgs.OutputDistribution);
 			}
 		}
 		#endregion
@@ -951,7 +951,7 @@ namespace Bridelor.Core
 
 				outputDistributionStored = value;
 
-				Notify (fq.OutputDistributionStored);
+				Notify (PropertyChangedArgs.OutputDistributionStored);
 			}
 		}
 		#endregion
@@ -1058,8 +1058,8 @@ namespace Bridelor.Core
 				keepAlive = value;
 				
 				// KeepAliveImageVisibility depends on this flag and is raised alongside it.
-				Notify (fq.KeepAliveImageVisibility);
-				Notify (fq.KeepAlive);
+				Notify (PropertyChangedArgs.KeepAliveImageVisibility);
+				Notify (PropertyChangedArgs.KeepAlive);
 			}
 		}
 		#endregion
@@ -1093,7 +1093,7 @@ namespace Bridelor.Core
 
 				inputVariable = value;
 
-				Notify (fq.InputVariable);
+				Notify (PropertyChangedArgs.InputVariable);
 			}
 		}
 		#endregion
@@ -1123,7 +1123,7 @@ namespace Bridelor.Core
 
 				outputVariable = value;
 
-				Notify (fq.OutputVariable);
+				Notify (PropertyChangedArgs.OutputVariable);
 			}
 		}
 		#endregion
@@ -1166,7 +1166,7 @@ namespace Bridelor.Core
 				// The InputExpression setter already raises InputExpressionInternal, Expression
 				// and InputExpression.
 				InputExpression = value;
-				Notify (fq.Expression);
+				Notify (PropertyChangedArgs.Expression);
 			}
 		}
 		#endregion
@@ -1201,7 +1201,7 @@ namespace Bridelor.Core
 					ParentSequence = null;
 				}
 
-				Notify (fq.Parent);
+				Notify (PropertyChangedArgs.Parent);
 			}
 		}
 
@@ -1249,7 +1249,7 @@ namespace Bridelor.Core
 
 				hmiZoneAnalogVariable = value;
 
-				Notify (fq.HmiZoneAnalogVariable);
+				Notify (PropertyChangedArgs.HmiZoneAnalogVariable);
 			}
 		}
 		#endregion
@@ -1275,7 +1275,7 @@ namespace Bridelor.Core
 
 				hmiZoneSetpointParameterVariable = value;
 
-				Notify (fq.HmiZoneSetpointParameterVariable);
+				Notify (PropertyChangedArgs.HmiZoneSetpointParameterVariable);
 			}
 		}
 		#endregion
@@ -1301,7 +1301,7 @@ namespace Bridelor.Core
 
 				hmiZoneInputParameterVariable = value;
 
-				Notify (fq.HmiZoneInputParameterVariable);
+				Notify (PropertyChangedArgs.HmiZoneInputParameterVariable);
 			}
 		}
 		#endregion
@@ -1327,7 +1327,7 @@ namespace Bridelor.Core
 
 				hmiZoneWindowPosParameterVariable = value;
 
-				Notify (fq.HmiZoneWindowPosParameterVariable);
+				Notify (PropertyChangedArgs.HmiZoneWindowPosParameterVariable);
 			}
 		}
 		#endregion
@@ -1353,7 +1353,7 @@ namespace Bridelor.Core
 
 				hmiZoneWindowNegParameterVariable = value;
 
-				Notify (fq.HmiZoneWindowNegParameterVariable);
+				Notify (PropertyChangedArgs.HmiZoneWindowNegParameterVariable);
 			}
 		}
 		#endregion

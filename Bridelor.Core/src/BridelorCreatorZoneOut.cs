@@ -91,15 +91,15 @@ namespace Bridelor.Core
                         // VirtualOutputFullyQualified is computed from this name and has no
                         // setter, so views bound to it learn of the change only through this
                         // event.
-                        this.RaisePropertyChanged(fq.VirtualOutputFullyQualified);
-                        this.RaisePropertyChanged(fq.VirtualOutput);
+                        this.RaisePropertyChanged(PropertyChangedArgs.VirtualOutputFullyQualified);
+                        this.RaisePropertyChanged(PropertyChangedArgs.VirtualOutput);
                     }
                     else
                     {
                         this.virtualOutput = value;
     
-                        this.RaisePropertyChanged(fq.VirtualOutputFullyQualified);
-                        this.RaisePropertyChanged(fq.VirtualOutput);
+                        this.RaisePropertyChanged(PropertyChangedArgs.VirtualOutputFullyQualified);
+                        this.RaisePropertyChanged(PropertyChangedArgs.VirtualOutput);
                     }
                 }
             }
@@ -129,7 +129,7 @@ namespace Bridelor.Core
 
                 // Unlike VirtualOutput, null and empty text are stored as given here.
                 this.outputDescription = value;
-                this.RaisePropertyChanged(fq.OutputDescription);
+                this.RaisePropertyChanged(PropertyChangedArgs.OutputDescription);
             }
         }
 
@@ -157,7 +157,7 @@ namespace Bridelor.Core
 
                 // Stored as given, with no dot replacement and no empty check.
                 this._outputGroup = value;
-                this.RaisePropertyChanged(fq.OutputGroup);
+                this.RaisePropertyChanged(PropertyChangedArgs.OutputGroup);
             }
         }
 
@@ -184,7 +184,7 @@ namespace Bridelor.Core
                 }
 
                 this.declarationAsHardwareOutput = value;
-                this.RaisePropertyChanged(fq.DeclarationAsHardwareOutput);
+                this.RaisePropertyChanged(PropertyChangedArgs.DeclarationAsHardwareOutput);
             }
         }
 
@@ -208,7 +208,7 @@ namespace Bridelor.Core
                 }
 
                 this.outputMode = value;
-                this.RaisePropertyChanged(fq.OutputMode);
+                this.RaisePropertyChanged(PropertyChangedArgs.OutputMode);
             }
         }
 
@@ -239,7 +239,7 @@ namespace Bridelor.Core
                 }
 
                 this._outputAnalogValue = value;
-                this.RaisePropertyChanged(fq.OutputAnalogValue);
+                this.RaisePropertyChanged(PropertyChangedArgs.OutputAnalogValue);
             }
         }
 
@@ -269,7 +269,7 @@ namespace Bridelor.Core
                 }
 
                 this._outputAnalogSetpointParameter = value;
-                this.RaisePropertyChanged(fq.OutputAnalogSetpointParameter);
+                this.RaisePropertyChanged(PropertyChangedArgs.OutputAnalogSetpointParameter);
             }
         }
 
@@ -293,7 +293,7 @@ namespace Bridelor.Core
                 }
 
                 this._outputParameterList = value;
-                this.RaisePropertyChanged(fq.OutputParameterList);
+                this.RaisePropertyChanged(PropertyChangedArgs.OutputParameterList);
             }
         }
 
@@ -321,7 +321,7 @@ namespace Bridelor.Core
                 }
 
                 this.showOutputParameterList = value;
-                this.RaisePropertyChanged(fq.ShowOutputParameterList);
+                this.RaisePropertyChanged(PropertyChangedArgs.ShowOutputParameterList);
             }
         }
 
@@ -348,7 +348,7 @@ namespace Bridelor.Core
                 }
 
                 this._outputDistribution = value;
-                this.RaisePropertyChanged(fq.OutputDistribution);
+                this.RaisePropertyChanged(PropertyChangedArgs.OutputDistribution);
             }
         }
 
@@ -375,7 +375,7 @@ namespace Bridelor.Core
                 }
 
                 this._outputDistributionStored = value;
-                this.RaisePropertyChanged(fq.OutputDistributionStored);
+                this.RaisePropertyChanged(PropertyChangedArgs.OutputDistributionStored);
             }
         }
 
@@ -418,7 +418,7 @@ namespace Bridelor.Core
                 }
 
                 this._outputVariable = value;
-                this.RaisePropertyChanged(fq.OutputVariable);
+                this.RaisePropertyChanged(PropertyChangedArgs.OutputVariable);
             }
         }
         #endregion

@@ -1,9 +1,9 @@
 namespace Bridelor.Core
 {
     /// <summary>
-    /// The name under which the CMZ class raises its changes; the arguments are the shared fq ones.
+    /// The name under which the CMZ class raises its changes; the arguments are the shared PropertyChangedArgs ones.
     /// </summary>
-    public class PropertyIds : fq
+    public class PropertyIds : PropertyChangedArgs
     {
     }
 }

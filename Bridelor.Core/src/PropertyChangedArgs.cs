@@ -4,12 +4,12 @@ namespace Bridelor.Core
 {
     /// <summary>
     /// Cached change-notification arguments, one per property name, shared by the contact
-    /// details, the CMZ entries (as PropertyIds) and the zones (as fq and as
+    /// details, the CMZ entries (as PropertyIds) and the zones (as PropertyChangedArgs and as
     /// BridelorCreatorZoneBase.PropertyNames).
     /// InvertedImageVisibility and KeepAliveImageVisibility are raised by the zones together with
     /// VirtualInputInverted and KeepAlive, although no property of the model carries these names.
     /// </summary>
-    public class fq
+    public class PropertyChangedArgs
     {
         public static readonly PropertyChangedEventArgs Address = new PropertyChangedEventArgs(nameof(Address));
         public static readonly PropertyChangedEventArgs AutoReset = new PropertyChangedEventArgs(nameof(AutoReset));
