@@ -33,7 +33,7 @@ namespace Bridelor.Core
             {
                 // object.Equals uses the reference or an overridden Equals. Assigning the same
                 // collection again raises nothing.
-                if (object.Equals((object)this._LanguageItems, (object)value))
+                if (object.Equals(this._LanguageItems, value))
                     return;
                 this._LanguageItems = value;
                 this.OnPropertyChanged(PropertyIds.LanguageItems);
@@ -135,7 +135,7 @@ namespace Bridelor.Core
             }
             set
             {
-                if (object.Equals((object)this._ParameterInput, (object)value))
+                if (object.Equals(this._ParameterInput, value))
                     return;
                 this._ParameterInput = value;
                 // Four derived flags read ParameterInput; each is notified so bound views refresh
@@ -252,7 +252,7 @@ namespace Bridelor.Core
             }
             set
             {
-                if (object.Equals((object)this.parameter, (object)value))
+                if (object.Equals(this.parameter, value))
                     return;
                 this.parameter = value;
                 this.OnPropertyChanged(PropertyIds.Parameter);
@@ -301,7 +301,7 @@ namespace Bridelor.Core
             }
             set
             {
-                if (object.Equals((object)this.windowPositiveParameter, (object)value))
+                if (object.Equals(this.windowPositiveParameter, value))
                     return;
                 this.windowPositiveParameter = value;
                 this.OnPropertyChanged(PropertyIds.WindowPositiveParameter);
@@ -322,7 +322,7 @@ namespace Bridelor.Core
             }
             set
             {
-                if (object.Equals((object)this.windowNegativeParameter, (object)value))
+                if (object.Equals(this.windowNegativeParameter, value))
                     return;
                 this.windowNegativeParameter = value;
                 this.OnPropertyChanged(PropertyIds.WindowNegativeParameter);
@@ -519,7 +519,7 @@ namespace Bridelor.Core
             }
             set
             {
-                if (object.Equals((object)this.parent, (object)value))
+                if (object.Equals(this.parent, value))
                     return;
                 this.parent = value;
                 // The qualified name depends on the parent's type and name, so it is notified

@@ -162,7 +162,7 @@ namespace Bridelor.Core
           if (dimension != null)
           {
             for (int index = 0; index < dimension.Length; ++index)
-              str2 = str2 + " [" + dimension[index].lower + ".." + (object)dimension[index].upper + "]";
+              str2 = str2 + " [" + dimension[index].lower + ".." + dimension[index].upper + "]";
           }
         }
         else

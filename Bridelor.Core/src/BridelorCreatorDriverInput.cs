@@ -25,7 +25,7 @@ namespace Bridelor.Core
       set
       {        
         // Assigning an equal zone is a no-op.
-        if (object.Equals((object) this.zoneOut, (object) value))
+        if (object.Equals(this.zoneOut, value))
           return;
         this.zoneOut = value;
       }
@@ -91,7 +91,7 @@ namespace Bridelor.Core
           return;
         this.isParameterConnected = value;
         if (this.PropertyChanged != null)
-          this.PropertyChanged((object) this, new PropertyChangedEventArgs("IsParameterConnected"));
+          this.PropertyChanged(this, new PropertyChangedEventArgs("IsParameterConnected"));
       }
     }
 
@@ -100,13 +100,13 @@ namespace Bridelor.Core
       // Connected means some sequence parameter has this input as its DriverInput. When the parent
       // driver, its sequence or the parameter list is missing, the result is false.
       if (this.ParentDriver != null && this.ParentDriver.ParentSequence != null && this.ParentDriver.ParentSequence.Parameters != null)
-        this.IsParameterConnected = this.ParentDriver.ParentSequence.Parameters.Any<BridelorCreatorParameter>((Func<BridelorCreatorParameter, bool>) (p => p.DriverInput == this));
+        this.IsParameterConnected = this.ParentDriver.ParentSequence.Parameters.Any<BridelorCreatorParameter>(p => p.DriverInput == this);
       else
         this.IsParameterConnected = false;
             // ParameterText is computed from the parameter list rather than stored, so it is
             // announced here explicitly for bound views to refresh.
             if (this.PropertyChanged != null)
-                this.PropertyChanged((object)this, new PropertyChangedEventArgs("ParameterText"));
+                this.PropertyChanged(this, new PropertyChangedEventArgs("ParameterText"));
     }
 
     [JsonIgnore]
@@ -119,7 +119,7 @@ namespace Bridelor.Core
         if (this.ParentDriver != null && this.ParentDriver.ParentSequence != null && this.ParentDriver.ParentSequence.Parameters != null)
         {
           // Only the first parameter linked to this input is named. Further links are not shown.
-          BridelorCreatorParameter correspondingParamter = this.ParentDriver.ParentSequence.Parameters.FirstOrDefault<BridelorCreatorParameter>((Func<BridelorCreatorParameter, bool>) (p => p.DriverInput == this));
+          BridelorCreatorParameter correspondingParamter = this.ParentDriver.ParentSequence.Parameters.FirstOrDefault<BridelorCreatorParameter>(p => p.DriverInput == this);
           if (correspondingParamter != null)
           {
             // The parameter line comes before the attribute text, separated by a newline.
@@ -142,7 +142,7 @@ namespace Bridelor.Core
         string text = string.Empty;
         if (this.ParentDriver != null && this.ParentDriver.ParentSequence != null && this.ParentDriver.ParentSequence.Parameters != null)
         {
-          BridelorCreatorParameter bridelorCreatorParameter = this.ParentDriver.ParentSequence.Parameters.FirstOrDefault<BridelorCreatorParameter>((Func<BridelorCreatorParameter, bool>) (p => p.DriverInput == this));
+          BridelorCreatorParameter bridelorCreatorParameter = this.ParentDriver.ParentSequence.Parameters.FirstOrDefault<BridelorCreatorParameter>(p => p.DriverInput == this);
           if (bridelorCreatorParameter != null)
             text = text + "Parameter \"" + bridelorCreatorParameter.Name + "\" is linked";
         }

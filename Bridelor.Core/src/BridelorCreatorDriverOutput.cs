@@ -29,7 +29,7 @@ namespace Bridelor.Core
       }
       set
       {
-        if (object.Equals((object) this.zoneIn, (object) value))
+        if (object.Equals(this.zoneIn, value))
           return;
         this.zoneIn = value;
       }
@@ -43,7 +43,7 @@ namespace Bridelor.Core
       }
       set
       {        
-        if (object.Equals((object) this.zoneInInv, (object) value))
+        if (object.Equals(this.zoneInInv, value))
           return;
         this.zoneInInv = value;
       }
@@ -105,13 +105,13 @@ namespace Bridelor.Core
         // when the parent chain is incomplete.
         if (this.ParentDriver != null && this.ParentDriver.ParentSequence != null && this.ParentDriver.ParentSequence.Parameters != null)
         {
-          bool flag = this.ParentDriver.ParentSequence.Parameters.Any<BridelorCreatorParameter>((Func<BridelorCreatorParameter, bool>) (p => p.DriverOutput == this));
+          bool flag = this.ParentDriver.ParentSequence.Parameters.Any<BridelorCreatorParameter>(p => p.DriverOutput == this);
                     // Every read with a full parent chain raises change notices for TooltipText
                     // and ParameterText, so listeners are notified even when nothing changed.
                     if (this.PropertyChanged != null)
                     {
-                        this.PropertyChanged((object)this, new PropertyChangedEventArgs(nameof(TooltipText)));
-                        this.PropertyChanged((object)this, new PropertyChangedEventArgs(nameof(ParameterText)));
+                        this.PropertyChanged(this, new PropertyChangedEventArgs(nameof(TooltipText)));
+                        this.PropertyChanged(this, new PropertyChangedEventArgs(nameof(ParameterText)));
           }
           return flag;
         }
@@ -135,7 +135,7 @@ namespace Bridelor.Core
         if (this.ParentDriver != null && this.ParentDriver.ParentSequence != null && this.ParentDriver.ParentSequence.Parameters != null)
         {
           // Only the first parameter whose DriverOutput is this output is named.
-          BridelorCreatorParameter correspondingParamter = this.ParentDriver.ParentSequence.Parameters.FirstOrDefault<BridelorCreatorParameter>((Func<BridelorCreatorParameter, bool>) (p => p.DriverOutput == this));
+          BridelorCreatorParameter correspondingParamter = this.ParentDriver.ParentSequence.Parameters.FirstOrDefault<BridelorCreatorParameter>(p => p.DriverOutput == this);
           if (correspondingParamter != null)
           {
             baseTip = baseTip + "Parameter '" + correspondingParamter.Name + "' is connected";
@@ -157,7 +157,7 @@ namespace Bridelor.Core
         string text = string.Empty;
         if (this.ParentDriver != null && this.ParentDriver.ParentSequence != null && this.ParentDriver.ParentSequence.Parameters != null)
         {
-          BridelorCreatorParameter bridelorCreatorParameter = this.ParentDriver.ParentSequence.Parameters.FirstOrDefault<BridelorCreatorParameter>((Func<BridelorCreatorParameter, bool>) (p => p.DriverOutput == this));
+          BridelorCreatorParameter bridelorCreatorParameter = this.ParentDriver.ParentSequence.Parameters.FirstOrDefault<BridelorCreatorParameter>(p => p.DriverOutput == this);
           // Empty when no parameter links this output.
           if (bridelorCreatorParameter != null)
             text = text + "Parameter \"" + bridelorCreatorParameter.Name + "\" is linked";
@@ -173,11 +173,11 @@ namespace Bridelor.Core
     public void RefreshIsParameterConnected()
     {
       if (this.ParentDriver != null && this.ParentDriver.ParentSequence != null && this.ParentDriver.ParentSequence.Parameters != null)
-        this.IsParameterConnected = this.ParentDriver.ParentSequence.Parameters.Any<BridelorCreatorParameter>((Func<BridelorCreatorParameter, bool>) (p => p.DriverOutput == this));
+        this.IsParameterConnected = this.ParentDriver.ParentSequence.Parameters.Any<BridelorCreatorParameter>(p => p.DriverOutput == this);
       else
         this.IsParameterConnected = false;
             if (this.PropertyChanged != null)
-                this.PropertyChanged((object)this, new PropertyChangedEventArgs("ParameterText"));
+                this.PropertyChanged(this, new PropertyChangedEventArgs("ParameterText"));
     }
 
     public event PropertyChangedEventHandler PropertyChanged;

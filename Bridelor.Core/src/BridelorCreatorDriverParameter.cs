@@ -36,7 +36,7 @@ namespace Bridelor.Core
       }
       set
       {        
-        if (object.Equals((object) this.parameter, (object) value))
+        if (object.Equals(this.parameter, value))
           return;
         // ParamterId is taken from the parameter being replaced, before the field is overwritten.
         // The first assignment, made when no parameter is held yet, leaves ParamterId unchanged.

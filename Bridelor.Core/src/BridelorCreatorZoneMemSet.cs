@@ -112,7 +112,7 @@ namespace Bridelor.Core
                 // object.Equals returns true when both sides are null and otherwise defers to the
                 // parameter's Equals. Assigning an instance that compares equal keeps the old
                 // reference and raises nothing.
-                if (!object.Equals((object)this.inputDelayParameter, (object)value))
+                if (!object.Equals(this.inputDelayParameter, value))
                 {
                     this.inputDelayParameter = value;
                     base.Actualize(BridelorCreatorZoneMemSet.PropertyNames.InputDelayParameter);
@@ -205,7 +205,7 @@ namespace Bridelor.Core
             get { return this.inputParameter; }
             set
             {
-                if (!object.Equals((object)this.inputParameter, (object)value))
+                if (!object.Equals(this.inputParameter, value))
                 {
                     this.inputParameter = value;
                     base.Actualize(BridelorCreatorZoneMemSet.PropertyNames.InputParameter);
@@ -220,7 +220,7 @@ namespace Bridelor.Core
             get { return this.inputAnalogSetpointParameter; }
             set
             {
-                if (!object.Equals((object)this.inputAnalogSetpointParameter, (object)value))
+                if (!object.Equals(this.inputAnalogSetpointParameter, value))
                 {
                     this.inputAnalogSetpointParameter = value;
                     base.Actualize(BridelorCreatorZoneMemSet.PropertyNames.InputAnalogSetpointParameter);
@@ -235,7 +235,7 @@ namespace Bridelor.Core
             get { return this.inputParameterList; }
             set
             {
-                if (!object.Equals((object)this.inputParameterList, (object)value))
+                if (!object.Equals(this.inputParameterList, value))
                 {
                     this.inputParameterList = value;
                     base.Actualize(BridelorCreatorZoneMemSet.PropertyNames.InputParameterList);
@@ -284,7 +284,7 @@ namespace Bridelor.Core
             get { return this.windowPositiveParameter; }
             set
             {
-                if (!object.Equals((object)this.windowPositiveParameter, (object)value))
+                if (!object.Equals(this.windowPositiveParameter, value))
                 {
                     this.windowPositiveParameter = value;
                     base.Actualize(BridelorCreatorZoneMemSet.PropertyNames.WindowPositiveParameter);
@@ -299,7 +299,7 @@ namespace Bridelor.Core
             get { return this.windowNegativeParameter; }
             set
             {
-                if (!object.Equals((object)this.windowNegativeParameter, (object)value))
+                if (!object.Equals(this.windowNegativeParameter, value))
                 {
                     this.windowNegativeParameter = value;
                     base.Actualize(BridelorCreatorZoneMemSet.PropertyNames.WindowNegativeParameter);
@@ -456,7 +456,7 @@ namespace Bridelor.Core
             get { return this.outputAnalogSetpointParameter; }
             set
             {
-                if (!object.Equals((object)this.outputAnalogSetpointParameter, (object)value))
+                if (!object.Equals(this.outputAnalogSetpointParameter, value))
                 {
                     this.outputAnalogSetpointParameter = value;
                     base.Actualize(BridelorCreatorZoneMemSet.PropertyNames.OutputAnalogSetpointParameter);
@@ -471,7 +471,7 @@ namespace Bridelor.Core
             get { return this.outputParameterList; }
             set
             {
-                if (!object.Equals((object)this.outputParameterList, (object)value))
+                if (!object.Equals(this.outputParameterList, value))
                 {
                     this.outputParameterList = value;
                     base.Actualize(BridelorCreatorZoneMemSet.PropertyNames.OutputParameterList);
@@ -524,7 +524,7 @@ namespace Bridelor.Core
             get { return this.outputDistribution; }
             set
             {
-                if (!object.Equals((object)this.outputDistribution, (object)value))
+                if (!object.Equals(this.outputDistribution, value))
                 {
                     this.outputDistribution = value;
                     base.Actualize(BridelorCreatorZoneMemSet.PropertyNames.OutputDistribution);
@@ -572,7 +572,7 @@ namespace Bridelor.Core
             get { return this.zoneMemParent; }
             set
             {
-                if (!object.Equals((object)this.zoneMemParent, (object)value))
+                if (!object.Equals(this.zoneMemParent, value))
                 {
                     this.zoneMemParent = value;
                     // Changing the parent switches which output name VirtualOutputFullyQualified
@@ -600,7 +600,7 @@ namespace Bridelor.Core
             get { return this.inputVariable; }
             set
             {
-                if (!object.Equals((object)this.inputVariable, (object)value))
+                if (!object.Equals(this.inputVariable, value))
                 {
                     this.inputVariable = value;
                     base.Actualize(BridelorCreatorZoneMemSet.PropertyNames.InputVariable);
@@ -618,7 +618,7 @@ namespace Bridelor.Core
             get { return this.outputVariable; }
             set
             {
-                if (!object.Equals((object)this.outputVariable, (object)value))
+                if (!object.Equals(this.outputVariable, value))
                 {
                     this.outputVariable = value;
                     base.Actualize(BridelorCreatorZoneMemSet.PropertyNames.OutputVariable);
@@ -677,7 +677,7 @@ namespace Bridelor.Core
                 // The comparison runs against ParentSequence as returned by the getter. Only a
                 // BridelorCreatorSequence is applied. Null or any other folder item leaves
                 // ParentSequence unchanged, yet the Parent change is still raised.
-                if (!object.Equals((object)this.Parent, (object)value))
+                if (!object.Equals(this.Parent, value))
                 {
                     BridelorCreatorSequence bridelorCreatorSequence = value as BridelorCreatorSequence;
                     if (bridelorCreatorSequence != null || value == null)
@@ -753,7 +753,7 @@ namespace Bridelor.Core
             get { return this.hmiZoneAnalogVariable; }
             set
             {
-                if (!object.Equals((object)this.hmiZoneAnalogVariable, (object)value))
+                if (!object.Equals(this.hmiZoneAnalogVariable, value))
                 {
                     this.hmiZoneAnalogVariable = value;
                     base.Actualize(BridelorCreatorZoneMemSet.PropertyNames.HmiZoneAnalogVariable);
@@ -768,7 +768,7 @@ namespace Bridelor.Core
             get { return this.hmiZoneSetpointParameterVariable; }
             set
             {
-                if (!object.Equals((object)this.hmiZoneSetpointParameterVariable, (object)value))
+                if (!object.Equals(this.hmiZoneSetpointParameterVariable, value))
                 {
                     this.hmiZoneSetpointParameterVariable = value;
                     base.Actualize(BridelorCreatorZoneMemSet.PropertyNames.HmiZoneSetpointParameterVariable);
@@ -783,7 +783,7 @@ namespace Bridelor.Core
             get { return this.hmiZoneInputParameterVariable; }
             set
             {
-                if (!object.Equals((object)this.hmiZoneInputParameterVariable, (object)value))
+                if (!object.Equals(this.hmiZoneInputParameterVariable, value))
                 {
                     this.hmiZoneInputParameterVariable = value;
                     base.Actualize(BridelorCreatorZoneMemSet.PropertyNames.HmiZoneInputParameterVariable);
@@ -798,7 +798,7 @@ namespace Bridelor.Core
             get { return this.hmiZoneWindowPosParameterVariable; }
             set
             {
-                if (!object.Equals((object)this.hmiZoneWindowPosParameterVariable, (object)value))
+                if (!object.Equals(this.hmiZoneWindowPosParameterVariable, value))
                 {
                     this.hmiZoneWindowPosParameterVariable = value;
                     base.Actualize(BridelorCreatorZoneMemSet.PropertyNames.HmiZoneWindowPosParameterVariable);
@@ -813,7 +813,7 @@ namespace Bridelor.Core
             get { return this.hmiZoneWindowNegParameterVariable; }
             set
             {
-                if (!object.Equals((object)this.hmiZoneWindowNegParameterVariable, (object)value))
+                if (!object.Equals(this.hmiZoneWindowNegParameterVariable, value))
                 {
                     this.hmiZoneWindowNegParameterVariable = value;
                     base.Actualize(BridelorCreatorZoneMemSet.PropertyNames.HmiZoneWindowNegParameterVariable);

@@ -40,11 +40,11 @@ namespace Bridelor.Core
                 if (para.TwinCatDataType == ParameterTwinCatType.STRING)
                 {
                     // Strings take the PLC string length instead of value limits.
-                    variable = new ItemAds((IAdsController)adsController, para.VariableNameFullyQualified, para.DotNetDataType, para.PlcStringLength);
+                    variable = new ItemAds(adsController, para.VariableNameFullyQualified, para.DotNetDataType, para.PlcStringLength);
                 }
                 else
                 {
-                    variable = new ItemAds((IAdsController)adsController, para.VariableNameFullyQualified, para.DotNetDataType, para.LimitMin.HasValue ? para.LimitMin.Value : double.MinValue, para.LimitMax.HasValue ? para.LimitMax.Value : double.MaxValue);
+                    variable = new ItemAds(adsController, para.VariableNameFullyQualified, para.DotNetDataType, para.LimitMin.HasValue ? para.LimitMin.Value : double.MinValue, para.LimitMax.HasValue ? para.LimitMax.Value : double.MaxValue);
                 }
             }
 

@@ -1486,7 +1486,7 @@ namespace Bridelor.Core
                 var zone = seq.Zones[i];
 
                 // Timer zones never get an HMI button variable.
-                if ((zone as BridelorCreatorZoneBase).SystemZoneType == BridelorCreatorSystemZoneType.Timer)
+                if (zone.SystemZoneType == BridelorCreatorSystemZoneType.Timer)
                 {
                     continue;
                 }

@@ -338,7 +338,7 @@ namespace Bridelor.Core
             var step = new BridelorCreatorStepTimer();
             step.ID = seq.GetNextStepId();
             step.Name = $"Step {step.ID}";
-            ((BridelorCreatorStepTimer)step).TimerValue = 5.0;
+            step.TimerValue = 5.0;
 
 			AddZoneValues(seq, step);
 

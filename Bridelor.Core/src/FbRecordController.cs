@@ -92,11 +92,11 @@ namespace Bridelor.Core
 				// Resolve number of items
 				AdsStream stream = new AdsStream(2);
 				BinaryReader reader = new BinaryReader(stream);
-				ushort items = (ushort)reader.ReadUInt16();
+				ushort items = reader.ReadUInt16();
 
 				/* Resolve Time Stamps of all items. Value is the same
 				 * for all given addresses. */
-				stream= new AdsStream(8 * (int)items);
+				stream= new AdsStream(8 * items);
 				reader = new BinaryReader(stream);
 				ulong[] timestamps = new ulong[items];
 				for (int i = 0; i < items; i++)
@@ -110,20 +110,20 @@ namespace Bridelor.Core
 					writer.Write(address);
                     stream = new AdsStream(4);
                     reader = new BinaryReader(stream);
-                    int index = (int)reader.ReadInt32();
+                    int index = reader.ReadInt32();
 
                     if (index < 0)
 						return false;
 
 					// Read Measure Data
 					MeasurePoint[] measures_item = new MeasurePoint[items];
-					stream = new AdsStream(4 * (int)items);
+					stream = new AdsStream(4 * items);
 					reader = new BinaryReader(stream);
-					for (int i = 0; i < (int)items; i++)
+					for (int i = 0; i < items; i++)
 						measures_item[i] = new MeasurePoint
 						{
 							TimeStamp = timestamps[i] / 1000.0,
-							Value = (float)reader.ReadSingle()
+							Value = reader.ReadSingle()
 						};
 					measures.Add(measures_item);
 				}
