@@ -66,8 +66,7 @@ namespace Bridelor.Core
       get
       {
         // Zone variables always show an empty tooltip.
-        string text = string.Empty;
-        return text;
+        return string.Empty;
       }
     }
 

@@ -79,8 +79,7 @@ namespace Bridelor.Core
       {
         string baseTip = string.Empty;
         // The tooltip comes from attributes only, with no parameter line.
-        string text = BridelorDriverHelper.GetAttributesToolTipText(baseTip, this.Attributes);
-        return text;
+        return BridelorDriverHelper.GetAttributesToolTipText(baseTip, this.Attributes);
       }
     }
 

@@ -127,8 +127,7 @@ namespace Bridelor.Core
             baseTip += Environment.NewLine;
           }
         }
-        string text = BridelorDriverHelper.GetAttributesToolTipText(baseTip, this.Attributes);
-        return text;
+        return BridelorDriverHelper.GetAttributesToolTipText(baseTip, this.Attributes);
       }
     }
 

@@ -143,8 +143,7 @@ namespace Bridelor.Core
           }
         }
         // The parameter line, if any, precedes the attribute text.
-        string text = BridelorDriverHelper.GetAttributesToolTipText(baseTip, this.Attributes);
-        return text;
+        return BridelorDriverHelper.GetAttributesToolTipText(baseTip, this.Attributes);
       }
     }
 

@@ -98,8 +98,7 @@ namespace Bridelor.Core
       {
         string baseTip = string.Empty;
         // The tooltip comes from attributes only.
-        string text = BridelorDriverHelper.GetAttributesToolTipText(baseTip, this.Attributes);
-        return text;
+        return BridelorDriverHelper.GetAttributesToolTipText(baseTip, this.Attributes);
       }
     }
 

@@ -877,8 +877,7 @@ namespace Bridelor.Core
                 // shown (null) when nothing is connected.
                 if (IsDriverParameterConnected)
                 {
-                    string strUri = "pack://application:,,,/Pics/driver-layer-16.png";
-                    return strUri;
+                    return "pack://application:,,,/Pics/driver-layer-16.png";
                 }
                 return null;
             }
@@ -910,13 +909,11 @@ namespace Bridelor.Core
                 // Always returns one of two icons, so the column never renders empty.
                 if (this.IsHistorySet)
                 {
-                    string rtn = "pack://application:,,,/Pics/settings-green-16.png";
-                    return rtn;
+                    return "pack://application:,,,/Pics/settings-green-16.png";
                 }
                 else
                 {
-                    string rtn = "pack://application:,,,/Pics/settings-16.png";
-                    return rtn;
+                    return "pack://application:,,,/Pics/settings-16.png";
                 }
             }
         }

@@ -38,8 +38,7 @@ namespace Bridelor.Core
         {
             get
             {
-                var result = Name.ToPlcOpenCompliantString();
-                return result;
+                return Name.ToPlcOpenCompliantString();
             }
         }
 

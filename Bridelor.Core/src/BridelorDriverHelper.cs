@@ -88,8 +88,7 @@ namespace Bridelor.Core
                                 // With no resolver, external entities and DTD references in the
                                 // file are not fetched while parsing.
                                 xmlReader.XmlResolver = null;
-                                PlcOpen.project Project = (PlcOpen.project)ser.Deserialize(xmlReader);
-                                return Project;
+                                return (PlcOpen.project)ser.Deserialize(xmlReader);
                             }
                         }
                     } // end using
