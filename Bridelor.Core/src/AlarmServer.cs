@@ -97,8 +97,8 @@ namespace Bridelor.Core
             // method with the same items, which re-sorts and re-notifies. The items' current Value
             // decides again whether they enter or leave.
             lastAlarmCollection = ItemsAlarms;
-            PropertyDescriptor prop = TypeDescriptor.GetProperties(typeof(ItemAlarm))["Severity"];
-            PropertyDescriptor prop2 = TypeDescriptor.GetProperties(typeof(ItemAlarm))["AlarmInDateTime"];
+            PropertyDescriptor propSeverity = TypeDescriptor.GetProperties(typeof(ItemAlarm))["Severity"];
+            PropertyDescriptor propAlarmInDateTime = TypeDescriptor.GetProperties(typeof(ItemAlarm))["AlarmInDateTime"];
 
            
             lock (_listLock)
@@ -238,15 +238,15 @@ namespace Bridelor.Core
                 case AlarmListSortProperty.Severity:
                     // Severity sorting depends on that time pre-sort. Swapping these two calls
                     // would leave only time order in effect.
-                    AlarmCollection.Sort(prop2, AlarmSortDirection);
+                    AlarmCollection.Sort(propAlarmInDateTime, AlarmSortDirection);
                     // Sorted twice: first by AlarmInDateTime, then by Severity. The second sort is
                     // a stable OrderBy, so alarms of equal severity keep their time order from the
                     // first pass.
-                    AlarmCollection.Sort(prop, AlarmSortDirection);
+                    AlarmCollection.Sort(propSeverity, AlarmSortDirection);
                     OnAlarmCollectionChanged();
                     break;
                 case AlarmListSortProperty.DateTime:
-                    AlarmCollection.Sort(prop2, AlarmSortDirection);
+                    AlarmCollection.Sort(propAlarmInDateTime, AlarmSortDirection);
                     
                     OnAlarmCollectionChanged();
                     break;

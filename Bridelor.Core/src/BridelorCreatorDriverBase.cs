@@ -137,38 +137,38 @@ namespace Bridelor.Core
 
     public override string ToString()
     {
-      string str1 = string.Empty;
+      string prefix = string.Empty;
       var varBase = this;
       // Only these five kinds get a prefix. Any other subclass prints just the name and type.
       if (varBase is BridelorCreatorDriverInput)
-        str1 = str1 + "In: ";
+        prefix = prefix + "In: ";
       else if (varBase is BridelorCreatorDriverInOut)
-        str1 = str1 + "InOut: ";
+        prefix = prefix + "InOut: ";
       else if (varBase is BridelorCreatorDriverOutput)
-        str1 = str1 + "Out: ";
+        prefix = prefix + "Out: ";
       else if (varBase is BridelorCreatorDriverParameter)
-        str1 = str1 + "Parameter: ";
+        prefix = prefix + "Parameter: ";
       else if (varBase is BridelorCreatorDriverCMZ)
-        str1 = str1 + "CMZ: ";
+        prefix = prefix + "CMZ: ";
       // Requires a Variable; a null Variable throws here.
-      string str2 = str1 + this.Variable.name;
+      string text = prefix + this.Variable.name;
       if (this.Variable.type != null)
       {
         if (this.Variable.type.Item is dataTypeArray)
         {
           var variableType = (dataTypeArray)this.Variable.type.Item;
-          str2 = str2 + " [ARRAY OF " + variableType.baseType.ItemElementName.ToString() + "]";
+          text = text + " [ARRAY OF " + variableType.baseType.ItemElementName.ToString() + "]";
           var dimension = variableType.dimension;
           if (dimension != null)
           {
             for (int index = 0; index < dimension.Length; ++index)
-              str2 = str2 + " [" + dimension[index].lower + ".." + dimension[index].upper + "]";
+              text = text + " [" + dimension[index].lower + ".." + dimension[index].upper + "]";
           }
         }
         else
-          str2 = str2 + " [" + this.Variable.type.ItemElementName.ToString() + "]";
+          text = text + " [" + this.Variable.type.ItemElementName.ToString() + "]";
       }
-      return str2;
+      return text;
     }
   }
 }

@@ -63,8 +63,8 @@ namespace Bridelor.Core
                     // change notifications fire while Name still returns the old value. The prefix
                     // depends on the current TwinCatDataType, so a later type change must
                     // recalculate it too, as the TwinCatDataType setter does.
-                    var sdh = BridelorPlcCodeGeneratorHelper.GetBasicItemDataType(TwinCatDataType);
-                    var prefix = BridelorDriverHelper.GetDeclarationPrefix(sdh);
+                    var basicDataType = BridelorPlcCodeGeneratorHelper.GetBasicItemDataType(TwinCatDataType);
+                    var prefix = BridelorDriverHelper.GetDeclarationPrefix(basicDataType);
                     VariableName = prefix + value.ToPlcOpenCompliantString();
                     name = value;
 
@@ -201,8 +201,8 @@ namespace Bridelor.Core
                       // the new type. The VariableName notification above fires before this
                       // recalculation. The VariableName setter raises it a second time only if the
                       // string actually changed.
-                      var sdh = BridelorPlcCodeGeneratorHelper.GetBasicItemDataType(TwinCatDataType);
-                    var prefix = BridelorDriverHelper.GetDeclarationPrefix(sdh);
+                      var basicDataType = BridelorPlcCodeGeneratorHelper.GetBasicItemDataType(TwinCatDataType);
+                    var prefix = BridelorDriverHelper.GetDeclarationPrefix(basicDataType);
 
                     VariableName = prefix + Name.ToPlcOpenCompliantString();
                 }

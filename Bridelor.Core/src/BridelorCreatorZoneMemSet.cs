@@ -720,15 +720,15 @@ namespace Bridelor.Core
                     {
                         // Zones are gathered from every sequence of the plant, this zone's own
                         // sequence included.
-                        foreach (BridelorCreatorSequence current in this.ParentSequence.ParentHwZone.ParentPlant.AllSequences)
+                        foreach (BridelorCreatorSequence sequence in this.ParentSequence.ParentHwZone.ParentPlant.AllSequences)
                         {
-                            foreach (BridelorCreatorZoneMemSet current2 in current.Zones.OfType<BridelorCreatorZoneMemSet>())
+                            foreach (BridelorCreatorZoneMemSet zone in sequence.Zones.OfType<BridelorCreatorZoneMemSet>())
                             {
                                 // The casts force a reference comparison. Only this exact instance
                                 // is skipped, even if another zone compares equal to it.
-                                if ((object)current2 != (object)this)
+                                if ((object)zone != (object)this)
                                 {
-                                    observableCollection.Add(current2);
+                                    observableCollection.Add(zone);
                                 }
                             }
                         }
