@@ -207,7 +207,7 @@ namespace Bridelor.Core.Controls
                 {
                     // Uses the mapped value where one exists and the position otherwise, for
                     // example ItemValues {10, 20} with three items compares against 10, 20 and 2.
-                    var compareValue = ItemValues == null || i >= ItemValues.Count ? i : (short)ItemValues[i];
+                    var compareValue = ItemValues == null || i >= ItemValues.Count ? i : ItemValues[i];
 
                     if (Convert.ToInt16(m_variable.Value) == compareValue)
                     {

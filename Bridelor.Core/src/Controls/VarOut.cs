@@ -570,7 +570,7 @@ namespace Bridelor.Core.Controls
                     val /= timeFactor;
                     // Order is multiply, then divide. E.g. raw 1500, ValueFactor 2, TimeFactor
                     // 1000, DecimalPlace 1 gives 1500*2/1000/10 = 0.3.
-                    val /= Math.Pow(10, (double)decimalPlace);
+                    val /= Math.Pow(10, decimalPlace);
                     if (decimalDigits >= 0)
                     {
                         // Math.Round defaults to rounding half to even, so 2.5 shows "2" and 3.5
@@ -626,7 +626,7 @@ namespace Bridelor.Core.Controls
                     double val = Convert.ToDouble(value);
                     val *= factorValue;
                     val /= timeFactor;
-                    val /= Math.Pow(10, (double)decimalPlace);
+                    val /= Math.Pow(10, decimalPlace);
                     if (decimalDigits >= 0)
                     {
                         if (decimalDigits == 0) text = Math.Round(val, decimalDigits).ToString() + " " + m_unit;
@@ -668,7 +668,7 @@ namespace Bridelor.Core.Controls
                         double val = Convert.ToDouble(value);
                         val *= factorValue;
                         val /= timeFactor;
-                        val /= Math.Pow(10, (double)decimalPlace);
+                        val /= Math.Pow(10, decimalPlace);
                         text = val.ToString() + " " + m_unit;
                     }
                     catch (Exception)
