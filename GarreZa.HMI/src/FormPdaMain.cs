@@ -313,7 +313,7 @@ namespace GarreZa.HMI
             TreeNode tn = node.GetNodeAt(e.X, e.Y);
 
             // The node is selected before DoDragDrop, which does not return until the drag ends.
-            node.SelectedNode = (TreeNode)tn;
+            node.SelectedNode = tn;
 
             if (tn != null)
                 node.DoDragDrop(tn.Clone(), DragDropEffects.Copy);

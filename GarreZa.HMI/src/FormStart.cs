@@ -206,7 +206,7 @@ namespace GarreZa.HMI
                 Name = "Supervisor",
                 Employees = { new Employee(1000, "Supervisor") }
             },
-            (IMachineDatabase)mDB);
+            mDB);
         }
         internal void CloseAllServersAndForm()
         {
