@@ -62,9 +62,7 @@ namespace Bridelor.Core.AutoUpdater
           return;
         }
 
-        int remoteCount = remoteFiles.Length;
-        
-        Console.WriteLine(remoteCount.ToString() + " files found!");
+        Console.WriteLine(remoteFiles.Length.ToString() + " files found!");
 
         foreach (FileInfo remote in remoteFiles)
         {
