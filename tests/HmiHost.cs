@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Bridelor.Core;
 using GarreZa.HMI;
+using Newtonsoft.Json.Linq;
 using TwinCAT.Ads;
 
 namespace Tests
@@ -57,6 +58,14 @@ namespace Tests
                 Thread.Sleep(100);
             if (Program.FormMain == null)
                 throw new TimeoutException("The HMI's main window did not come up.");
+        }
+
+        /// <summary>
+        /// The example project of the test output folder, to change for ExeFolderWithProject.
+        /// </summary>
+        public static JObject ExampleProject()
+        {
+            return JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Example.seo")));
         }
 
         [DllImport("libc")]

@@ -493,7 +493,7 @@ namespace Tests
         [Fact]
         public void SequenceWithTwoCmzEntriesRaisesItsCmzAlarms()
         {
-            JObject project = JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Example.seo")));
+            JObject project = ExampleProject();
             ((JArray)project["BridelorCreatorPlants"][0]["HwZones"][0]["Sequences"][0]["CMZ"]).RemoveAt(2);
             string folder = ExeFolderWithProject(project.ToString());
 
@@ -507,7 +507,7 @@ namespace Tests
         [Fact]
         public void FailedStartReportsTheErrorAndEnds()
         {
-            JObject project = JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Example.seo")));
+            JObject project = ExampleProject();
             project["BridelorCreatorPlants"] = new JArray();
             string folder = ExeFolderWithProject(project.ToString());
 

@@ -17,7 +17,7 @@ namespace Tests
         [Fact]
         public void ExampleOverOpcUaShowsTheSeededStepAndWritesTheZoneKeySwitch()
         {
-            JObject project = JObject.Parse(File.ReadAllText(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Example.seo")));
+            JObject project = ExampleProject();
             project["GenerationSettings"]["TargetSystem"] = JObject.FromObject(BridelorCreatorTargetSystems.Targets
                 .Single(t => t.TargetSystemInternal == BridelorCreatorTargetSystemsInternal.BeckhoffTwinCAT3OpcUa));
             project["GenerationSettings"]["OpcUaAddress"] = "opc.tcp://localhost:4840";
