@@ -80,7 +80,8 @@ namespace Bridelor.Core
 
 				LoadedProject = JsonConvert.DeserializeObject<BridelorCreatorProjectSettings>(jsonData, new JsonSerializerSettings
 				{
-					TypeNameHandling = TypeNameHandling.All
+					TypeNameHandling = TypeNameHandling.All,
+					SerializationBinder = new ProjectTypesBinder()
 				});
 
 				BridelorCreatorGenerationSettings.Current = LoadedProject.GenerationSettings;
@@ -97,6 +98,30 @@ namespace Bridelor.Core
 			}
 
 			return true;
+		}
+
+		/// <summary>
+		/// A project file may name only the project's own types, and arrays and collections of
+		/// them, so it cannot make the reader create any other type.
+		/// </summary>
+		class ProjectTypesBinder : Newtonsoft.Json.Serialization.DefaultSerializationBinder
+		{
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				Type type = base.BindToType(assemblyName, typeName);
+				if (!IsProjectType(type))
+					throw new JsonSerializationException("The type " + typeName + " is not part of a project.");
+				return type;
+			}
+
+			static bool IsProjectType(Type type)
+			{
+				if (type.IsArray)
+					return IsProjectType(type.GetElementType());
+				if (type.IsGenericType && type.Namespace.StartsWith("System.Collections"))
+					return type.GetGenericArguments().All(IsProjectType);
+				return type.Assembly == typeof(BridelorCreatorProjectSettings).Assembly || type.IsPrimitive || type == typeof(string);
+			}
 		}
 	}
 }
