@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Threading;
 using Bridelor.Core;
@@ -75,6 +76,55 @@ namespace Tests
             plc.Write("MAIN.udiCode", 0u);
             Wait(() => code.State == AlarmState.OutOf);
             controller.Disconnect();
+        }
+
+        // A UI thread of its own: Send from another thread waits until this thread has run the
+        // call, and whenever a call arrives the thread first runs what the user does meanwhile.
+        private sealed class UiThreadContext : SynchronizationContext
+        {
+            private readonly BlockingCollection<Action> calls = new BlockingCollection<Action>();
+            private Thread thread;
+
+            public UiThreadContext(Action userAction)
+            {
+                thread = new Thread(() =>
+                {
+                    foreach (Action call in calls.GetConsumingEnumerable())
+                    {
+                        userAction();
+                        call();
+                    }
+                }) { IsBackground = true };
+                thread.Start();
+            }
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                if (Thread.CurrentThread == thread)
+                {
+                    d(state);
+                    return;
+                }
+                using (ManualResetEventSlim done = new ManualResetEventSlim())
+                {
+                    calls.Add(() => { d(state); done.Set(); });
+                    done.Wait();
+                }
+            }
+        }
+
+        [Fact]
+        public void AlarmFromAWorkerWhileTheUserAcknowledgesDoesNotHang()
+        {
+            AlarmServer.SyncContext = new UiThreadContext(AlarmServer.AcknowledgeAlarms);
+            ItemAlarm alarm = new ItemInternAlarm("Test.Worker", "Worker alarm", false) { Value = true };
+            Thread worker = new Thread(() => AlarmServer.UpdateAlarmCollection(alarm)) { IsBackground = true };
+            worker.Start();
+
+            Assert.True(worker.Join(5000), "the worker and the UI thread wait for each other");
+            Assert.Contains(alarm, AlarmServer.AlarmCollection);
+            alarm.Value = false;
+            AlarmServer.UpdateAlarmCollection(alarm);
         }
 
         [Fact]

@@ -231,11 +231,13 @@ namespace Bridelor.Core
                 }
             }
             
-            // Sorting and the change notification run outside _listLock, so another thread may add
-            // or remove items while the sort rewrites Items.
+            // The sort takes _listLock, so no other thread adds or removes items while it
+            // rewrites Items; the change notification runs outside the lock.
             switch (sortProperty)
             {
                 case AlarmListSortProperty.Severity:
+                    lock (_listLock)
+                    {
                     // Severity sorting depends on that time pre-sort. Swapping these two calls
                     // would leave only time order in effect.
                     AlarmCollection.Sort(propAlarmInDateTime, AlarmSortDirection);
@@ -243,10 +245,12 @@ namespace Bridelor.Core
                     // a stable OrderBy, so alarms of equal severity keep their time order from the
                     // first pass.
                     AlarmCollection.Sort(propSeverity, AlarmSortDirection);
+                    }
                     OnAlarmCollectionChanged();
                     break;
                 case AlarmListSortProperty.DateTime:
-                    AlarmCollection.Sort(propAlarmInDateTime, AlarmSortDirection);
+                    lock (_listLock)
+                        AlarmCollection.Sort(propAlarmInDateTime, AlarmSortDirection);
                     
                     OnAlarmCollectionChanged();
                     break;
@@ -266,6 +270,10 @@ namespace Bridelor.Core
         /// <param name="itemAlarm"></param>
         public static void UpdateAlarmCollection(ItemAlarm itemAlarm)
         {
+            // _listLock is taken on SyncContext's thread, so no thread holds it while it waits for
+            // that thread, which may itself be waiting for the lock (acknowledging, for one).
+            // SyncContext must be set before this is called.
+            SyncContext.Send(delegate {
             lock (_listLock)
             {
                 if (itemAlarm.Value is bool)
@@ -281,9 +289,7 @@ namespace Bridelor.Core
                                
                                 itemAlarm.AlarmInDateTime = itemAlarm.AlarmDateTime;
                                 // The collection is changed on SyncContext's thread because bound
-                                // screens listen to its ListChanged. Send blocks while _listLock
-                                // is held, so the context thread must not wait on _listLock.
-                                // SyncContext must be set before this is called.
+                                // screens listen to its ListChanged.
                                 SyncContext.Send(delegate { AlarmCollection.Add(itemAlarm); }, null);
                               
 
@@ -368,6 +374,7 @@ namespace Bridelor.Core
                     }
                 }
             }
+            }, null);
 
             // Notifies on every call, even when nothing changed. Unlike the list overload, this
             // path does not sort.
@@ -433,6 +440,8 @@ namespace Bridelor.Core
         /// <param name="item"></param>
         public static void AddAlarm(ItemAlarm item)
         {
+            // As in UpdateAlarmCollection(ItemAlarm), _listLock is taken on SyncContext's thread.
+            SyncContext.Send(delegate {
             lock (_listLock)
             {
                 item.State = AlarmState.InTo;
@@ -441,6 +450,7 @@ namespace Bridelor.Core
                 SyncContext.Send(delegate { AlarmCollection.Add(item); }, null);
               
             }
+            }, null);
             
             if (AlarmChanged != null)
                 AlarmChanged(null, new AlarmChangedEventArgs(item));
@@ -462,6 +472,7 @@ namespace Bridelor.Core
             // refreshed instead, so repeated messages yield one entry.
             if (AlarmCollection.Count > 0)
             {
+                ItemAlarm repeated = null;
                 lock (_listLock)
                 {
                     foreach (ItemAlarm alarm in AlarmCollection)
@@ -471,15 +482,20 @@ namespace Bridelor.Core
                             if (alarm.AlarmText == message)
                             {
                                 alarm.AlarmInDateTime = DateTime.Now;
-                                // This notification runs while _listLock is still held, so
-                                // handlers that take the lock on another thread will wait.
-                                OnAlarmCollectionChanged();
-                                if (AlarmChanged != null)
-                                    AlarmChanged(null, new AlarmChangedEventArgs(alarm));
-                                return;
+                                repeated = alarm;
+                                break;
                             }
                         }
                     }
+                }
+                // Notified after _listLock is released: a handler may wait for the UI thread,
+                // which may itself be waiting for the lock.
+                if (repeated != null)
+                {
+                    OnAlarmCollectionChanged();
+                    if (AlarmChanged != null)
+                        AlarmChanged(null, new AlarmChangedEventArgs(repeated));
+                    return;
                 }
             }
 
@@ -517,6 +533,7 @@ namespace Bridelor.Core
 
         public static void AddWarning(string WarningText)
         {
+            SyncContext.Send(delegate {
             lock (_listLock)
             {
                 ItemAlarm alarm = new ItemInternAlarm("", WarningText, false);
@@ -535,12 +552,14 @@ namespace Bridelor.Core
                 if (AlarmChanged != null)
                     AlarmChanged(null, new AlarmChangedEventArgs(alarm));
             }
+            }, null);
             OnAlarmCollectionChanged();
         }
 
 
         public static void AddAlarm(string AlarmText, bool EMailNotfication)
         {
+            SyncContext.Send(delegate {
             lock (_listLock)
             {
                 ItemAlarm alarm = new ItemInternAlarm("", AlarmText, EMailNotfication);
@@ -554,6 +573,7 @@ namespace Bridelor.Core
                 if (AlarmChanged != null)
                     AlarmChanged(null, new AlarmChangedEventArgs(alarm));
             }
+            }, null);
             OnAlarmCollectionChanged();
         }
 
