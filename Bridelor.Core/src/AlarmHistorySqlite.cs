@@ -188,17 +188,19 @@ namespace Bridelor.Core
 								catch (SQLiteException ex)
 								{
 									// Errors other than "database is locked" raise a system alarm
-									// and are logged. A locked database is ignored without any
-									// report.
+									// and are logged. On a locked database the rows not yet written
+									// stay added, so the next update writes them.
 									if (!ex.Message.ToLower().Contains("database is locked"))
 									{
 										AlarmServer.AddSystemAlarm("SQLiteException in AlarmHistorySqlite.cs (UpdateServer): " + ex.Message);
 										Logging.Write(ex);
 									}
+									else
+										return;
 								}
 
-								// The rows are accepted even when Update threw. They then count as
-								// Unchanged and are deleted below, so a failed batch is dropped,
+								// After any other error the rows are accepted too. They then count
+								// as Unchanged and are deleted below, so that batch is dropped,
 								// not retried.
 								dtLocalAlarmHistory.AcceptChanges();
 							}
@@ -234,11 +236,10 @@ namespace Bridelor.Core
 
 		internal static List<ItemAlarm> SearchAlarms(string ConnectionString, string MachineNumber, DateTime begin, DateTime end)
 			{
-			// This overload and the culture overloads compare culture-formatted strings without
-			// DATETIME(), so the range only matches if the stored text uses the same format.
-			string strQuery = "SELECT * FROM AlarmHistory WHERE AlarmDateTime BETWEEN @begin AND @end ORDER BY AlarmDateTime DESC, AlarmState DESC";
+			// As the instance overload: DATETIME() turns the ISO strings into SQLite's stored form.
+			string strQuery = "SELECT * FROM AlarmHistory WHERE AlarmDateTime BETWEEN DATETIME(@begin) AND DATETIME(@end) ORDER BY AlarmDateTime DESC, AlarmState DESC";
 
-			return ReadRowsAndBuildAlarms(ConnectionString + ";Initial Catalog=" + MachineNumber, strQuery, begin.ToString(), end.ToString());
+			return ReadRowsAndBuildAlarms(ConnectionString + ";Initial Catalog=" + MachineNumber, strQuery, begin.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture), end.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
 			}
 
 		List<ItemAlarm> IAlarmHistory.SearchAlarms(DateTime begin, DateTime end, System.Globalization.CultureInfo culture)
@@ -248,9 +249,7 @@ namespace Bridelor.Core
 
 		internal static List<ItemAlarm> SearchAlarms(string ConnectionString, string MachineNumber, DateTime begin, DateTime end, System.Globalization.CultureInfo culture)
 			{
-			string strQuery = "SELECT * FROM AlarmHistory WHERE AlarmDateTime BETWEEN @begin AND @end ORDER BY AlarmDateTime DESC, AlarmState DESC";
-
-			return ReadRowsAndBuildAlarms(ConnectionString + ";Initial Catalog=" + MachineNumber, strQuery, begin.ToString(culture), end.ToString(culture));
+			return SearchAlarms(ConnectionString, MachineNumber, begin, end);
 			}
 		/// <summary>
 		/// Returns null when nothing matches or any error occurs.
