@@ -75,6 +75,32 @@ namespace Tests
 
                     plc.SetValue(node, (short)7);
                     Assert.Equal((short)7, Next(values));
+
+                    // After a reconnect the item follows the PLC again.
+                    controller.Disconnect();
+                    Assert.True(controller.Connect());
+                    plc.SetValue(node, (short)9);
+                    Assert.True(SpinWait.SpinUntil(() => Equals(item.Value, (short)9), 5000));
+                }
+            }
+        }
+
+        // Found by browsing, an item takes its own node, not one whose name begins with its own.
+        [Fact]
+        public void BrowsedItemFollowsItsOwnNode()
+        {
+            UseSyncContext();
+            using (StandInServer plc = new StandInServer("opc.tcp://plc-browse:4840"))
+            {
+                plc.SetValue(new NodeId("PLC1.GVL.xDoorOpenLeft", 4), true);
+                plc.SetValue(new NodeId("PLC1.GVL.xDoorOpen", 4), false);
+                using (OpcController controller = NewController(plc.EndpointUrl))
+                {
+                    controller.DoNotBrowseVariables = false;
+                    ItemOpc item = new ItemOpc(controller, "GVL.xDoorOpen");
+                    Assert.True(controller.Connect());
+                    Assert.True(SpinWait.SpinUntil(() => item.Value is bool, 5000));
+                    Assert.Equal(false, item.Value);
                 }
             }
         }

@@ -727,6 +727,9 @@ namespace Bridelor.Core
                     {
                         subscription.Dispose();
                     }
+                    // The next Connect creates new subscriptions for the items.
+                    lock (subscriptions)
+                        subscriptions.Clear();
                 }
 
                 if (_session != null && _session.Connected)
@@ -777,11 +780,11 @@ namespace Bridelor.Core
                                 ReferenceDescription objReferenceDescription = null;
                                 try
                                 {
-                                    objReferenceDescription = this.m_allReferenceDescriptions.Where(o => o.NodeId.Identifier.ToString().Contains(item.RelativePath)).ToList()[0];
+                                    objReferenceDescription = this.m_allReferenceDescriptions.Where(o => o.NodeId.Identifier.ToString().EndsWith(item.RelativePath)).ToList()[0];
                                 }
                                 catch (Exception)
                                 {
-                                    objReferenceDescription = this.m_allReferenceDescriptions.Where(o => o.NodeId.Identifier.ToString().Contains(item.RelativePath.Replace(".", "/"))).ToList()[0];
+                                    objReferenceDescription = this.m_allReferenceDescriptions.Where(o => o.NodeId.Identifier.ToString().EndsWith(item.RelativePath.Replace(".", "/"))).ToList()[0];
                                 }
                                 nodeId = (NodeId)objReferenceDescription.NodeId;
                             }
@@ -842,7 +845,7 @@ namespace Bridelor.Core
                 }
                 else
                 {
-                    var objReferenceDescription = this.m_allReferenceDescriptions.Where(o => o.NodeId.Identifier.ToString().Contains(item2add.RelativePath)).ToList()[0];
+                    var objReferenceDescription = this.m_allReferenceDescriptions.Where(o => o.NodeId.Identifier.ToString().EndsWith(item2add.RelativePath)).ToList()[0];
                     nodeId = (NodeId)objReferenceDescription.NodeId;
                 }
 
@@ -997,11 +1000,11 @@ namespace Bridelor.Core
                                 ReferenceDescription objReferenceDescription = null;
                                 try
                                 {
-                                    objReferenceDescription = this.m_allReferenceDescriptions.Where(o => o.NodeId.Identifier.ToString().Contains(item.RelativePath)).ToList()[0];
+                                    objReferenceDescription = this.m_allReferenceDescriptions.Where(o => o.NodeId.Identifier.ToString().EndsWith(item.RelativePath)).ToList()[0];
                                 }
                                 catch (Exception)
                                 {
-                                    objReferenceDescription = this.m_allReferenceDescriptions.Where(o => o.NodeId.Identifier.ToString().Contains(item.RelativePath.Replace(".", "/"))).ToList()[0];
+                                    objReferenceDescription = this.m_allReferenceDescriptions.Where(o => o.NodeId.Identifier.ToString().EndsWith(item.RelativePath.Replace(".", "/"))).ToList()[0];
                                 }
                                 nodeId = (NodeId)objReferenceDescription.NodeId;
                             }
@@ -1062,7 +1065,7 @@ namespace Bridelor.Core
                 }
                 else
                 {
-                    var objReferenceDescription = this.m_allReferenceDescriptions.Where(o => o.NodeId.Identifier.ToString().Contains(item2add.RelativePath)).ToList()[0];
+                    var objReferenceDescription = this.m_allReferenceDescriptions.Where(o => o.NodeId.Identifier.ToString().EndsWith(item2add.RelativePath)).ToList()[0];
                     nodeId = (NodeId)objReferenceDescription.NodeId;
                 }
 
