@@ -147,6 +147,13 @@ namespace Bridelor.Core
             // back; no PropertyChanged handler is attached yet at this point.
             m_cbFormatSelect.SelectedItem = ("." + setting.FileType);
             InitRecords();
+            // Triggers of settings loaded before are let go, so only the new ones fire.
+            if (triggerStart != null)
+                triggerStart.ValueChanged -= TriggerStart_ValueChanged;
+            if (triggerStop != null)
+                triggerStop.ValueChanged -= TriggerStop_ValueChanged;
+            triggerStart = null;
+            triggerStop = null;
             ItemAds item;
             if (setting.TriggerStartInfo is not null)
             {
@@ -232,8 +239,8 @@ namespace Bridelor.Core
             writer.Write(Environment.NewLine);
             for (int i = 0; i < sampleCount; i++)
             {
-                // Timestamps are read from the first variable only.
-                writer.Write($"{recordItems[0].Data[i].TimeStamp.ToString(culture)}{delimiter}");
+                // Timestamps are read from the first variable that still has a sample at this row.
+                writer.Write($"{recordItems.First(x => i < x.Data.Length).Data[i].TimeStamp.ToString(culture)}{delimiter}");
                 for (int j = 0; j < recordItems.Count; j++)
                 {
                     // Shorter columns get empty cells once their samples run out; the last column
@@ -246,8 +253,8 @@ namespace Bridelor.Core
 
         private void SaveRecord()
         {
-            // Only the first variable is checked because the time column comes from it.
-            if (!recordItems.Any() || !recordItems[0].Data.Any())
+            // Nothing is saved when no variable has a sample.
+            if (!recordItems.Any(x => x.Data.Any()))
             {
                 return;
             }
@@ -1118,6 +1125,12 @@ namespace Bridelor.Core
 
             public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
+            public PageSettings()
+            {
+                // A settings file fills this collection in place, without the Items setter.
+                items.CollectionChanged += Items_CollectionChanged;
+            }
+
             public FileType FileType
             {
                 get => fileType;
@@ -1196,8 +1209,7 @@ namespace Bridelor.Core
                     items = value;
                     if (value != null)
                     {
-                        // Only collections assigned through this setter report changes; each Add,
-                        // Remove or Clear then raises PropertyChanged for Items.
+                        // Each Add, Remove or Clear then raises PropertyChanged for Items.
                         items.CollectionChanged += Items_CollectionChanged;
                     }
                 }
