@@ -136,6 +136,27 @@ namespace Tests
         }
 
         [Fact]
+        public void HmiGenerationFromABrokenTemplateReportsNoSuccess()
+        {
+            var project = BuildProject();
+            project.GenerationSettings.Title = "Model test";
+            string target = Path.Combine(Path.GetTempPath(), "generation-" + Guid.NewGuid().ToString("N"));
+            bool completed = false;
+            Action<string> onCompleted = path => completed = true;
+            BridelorHmiGeneration.CompletedSuccessfully += onCompleted;
+            try
+            {
+                BridelorHmiGeneration.GenerateHMIFromBridelorCreatorPlant(Path.GetTempPath(), project, new MemoryStream(new byte[] { 1, 2, 3 }), target, true);
+            }
+            finally
+            {
+                BridelorHmiGeneration.CompletedSuccessfully -= onCompleted;
+                Directory.Delete(target, true);
+            }
+            Assert.False(completed);
+        }
+
+        [Fact]
         public void DissolveSequenceExpandsRepeaterIntoCopiedSteps()
         {
             var seq = BuildProject().BridelorCreatorPlants[0].HwZones[0].Sequences[0];

@@ -14,7 +14,7 @@ namespace Bridelor.Core
         /// <summary>
         /// Copies the template zip to disk, extracts it over HmiGenerationPath, then optionally
         /// copies the project file. Errors are reported through ProgressOutput, never thrown.
-        /// CompletedSuccessfully fires from finally, so it fires even after a failure.
+        /// CompletedSuccessfully fires only when every step succeeded.
         /// </summary>
         public static void GenerateHMIFromBridelorCreatorPlant(
             string TempBasePath,
@@ -23,6 +23,7 @@ namespace Bridelor.Core
             string HmiGenerationPath,
             bool dontCopyProject)
         {
+            bool succeeded = false;
             try
             {
                 var NewProjectName = proj.GenerationSettings.Title.Replace(" ", "_");
@@ -73,6 +74,7 @@ namespace Bridelor.Core
                 {
                     FileProjectTransferToOutput(proj, result);
                 } // end hmi jump control
+                succeeded = true;
                 return;
             }
             catch (Exception ex)
@@ -98,7 +100,8 @@ namespace Bridelor.Core
                     }
                 }
 
-                CompletedSuccessfully?.Invoke(HmiGenerationPath);
+                if (succeeded)
+                    CompletedSuccessfully?.Invoke(HmiGenerationPath);
             }
         }
 
