@@ -38,10 +38,9 @@ namespace Bridelor.Core
       {        
         if (object.Equals(this.parameter, value))
           return;
-        // ParamterId is taken from the parameter being replaced, before the field is overwritten.
-        // The first assignment, made when no parameter is held yet, leaves ParamterId unchanged.
-        if (this.parameter != null)
-          this.ParamterId = this.parameter.ID;
+        // ParamterId follows the assigned parameter; assigning null leaves it unchanged.
+        if (value != null)
+          this.ParamterId = value.ID;
         this.parameter = value;
       }
     }
