@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -8,6 +9,8 @@ using System.Windows.Forms;
 using Bridelor.Core;
 using Bridelor.Core.Controls;
 using Bridelor.Core.DataCollector;
+using GarreZa.HMI;
+using Global = GarreZa.HMI.Global;
 using Xunit;
 
 namespace Tests
@@ -98,6 +101,26 @@ namespace Tests
             Assert.Contains(stored, a => a.AlarmText == text && a.State == AlarmState.OutOf && a.AlarmOutDateTime >= begin);
             List<ItemAlarm> before = AlarmHistoryServer.GetAlarms(begin.AddDays(-2), begin.AddDays(-1));
             Assert.True(before == null || !before.Any(a => a.AlarmText == text));
+        }
+
+        [Fact]
+        public void PdaLineColorIsKeptThroughTheSettingsFile()
+        {
+            // The settings file lies in the working directory, the program's folder.
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            Global.Settings = new UserSettings();
+            Global.Settings.PdaDataSets.Add(new PdaDataSet { Name = "Set", PdaParameters = { new PdaParameter { LineColor = Color.Red } } });
+            try
+            {
+                Assert.True(UserSettings.Save());
+                Global.Settings = null;
+                Assert.True(UserSettings.Load());
+                Assert.Equal(Color.Red.ToArgb(), Global.Settings.PdaDataSets.Single().PdaParameters.Single().LineColor.ToArgb());
+            }
+            finally
+            {
+                File.Delete("Bridelor.HMI.settings");
+            }
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System.Text.Json.Serialization;
 using Bridelor.Core;
 using Bridelor.Core.Dialogs;
 
@@ -27,7 +28,13 @@ namespace GarreZa.HMI
 
         }
         public Guid ParameterID { get; set; }
+        [JsonIgnore]
         public Color LineColor { get; set; }
+        /// <summary>
+        /// LineColor as stored in the settings file: System.Text.Json cannot rebuild a Color from
+        /// its read-only properties.
+        /// </summary>
+        public int LineColorArgb { get => LineColor.ToArgb(); set => LineColor = Color.FromArgb(value); }
         public int LineWidth { get; set; }
         public int YAxisType { get; set; }
         public int ChartDashStyle { get; set; }
