@@ -282,6 +282,8 @@ namespace Bridelor.Core
 							{
 								ads = new AdsController(AdsController.DeviceAdress, AdsController.DevicePort, AdsController.globalCycleTime);
 							}
+							// Connected at once, so the variables created on it below can be read.
+							ads.Connect();
 						}
 						BridelorParameterHelper.CreateParameterVariable(parameter, ads, OpcController);
 					}
