@@ -13,6 +13,12 @@ namespace GarreZa.HMI
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                // The static events would keep this control alive and call it once it is gone.
+                PulseHelper.Pulse500ms -= PulseHelper_Pulse;
+                Bridelor.Core.LanguageServer.CurrentIDChanged -= CurrentIdChanged;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

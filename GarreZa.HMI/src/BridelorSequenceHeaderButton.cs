@@ -246,6 +246,14 @@ namespace GarreZa.HMI
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                // The static pulse and the sequence would keep this control alive and call it
+                // once it is gone.
+                PulseHelper.Pulse500ms -= PulseHelper_Pulse;
+                if (_seq != null)
+                    _seq.ShowIndicationChanged -= Seq_ShowIndicationChanged;
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
@@ -284,6 +292,7 @@ namespace GarreZa.HMI
             ButtonMain.Text = "lorem ipsum";
             ButtonMain.TextAlign = ContentAlignment.MiddleLeft;
             ButtonMain.UseVisualStyleBackColor = false;
+            ButtonMain.Click += M_btMain_Click;
             // 
             // panel1
             // 
