@@ -365,8 +365,7 @@ namespace Bridelor.Core.Controls
         {
             if (m_variable != null)
             {
-                // Each assignment adds another handler and none is removed, so setting the same
-                // variable twice makes it fire twice.
+                // The Variable setter removed the previous variable's handler first.
                 m_variable.ValueChanged += new EventHandler<ItemValueChangedEventArgs>(m_variable_ValueChanged);
 
                 // Shows the current value at once instead of waiting for the first change.
