@@ -769,7 +769,7 @@ namespace GarreZa.HMI
 
         /// <summary>
         /// Adds the queried values to the chart and keeps the counters: dataPointsCount counts
-        /// every raw value, dataPointsAnomalyCount counts values outside the anomaly limits, and
+        /// every raw value, dataPointsAnomalyCount counts values dropped by the anomaly limits, and
         /// dataPointsShowed counts points actually plotted.
         /// </summary>
         private void FillChartControl(List<MachineDataColumn> columns, bool optimize)
@@ -794,9 +794,9 @@ namespace GarreZa.HMI
                     {
                         this.dataPointsCount++;
 
-						// When a column has anomaly limits, a value below MinValue or above
-						// MaxValue is dropped. Values equal to a limit are kept.
-						if (columns[c].DataAnomalyValues != null)
+						// When anomalies are hidden and a column has anomaly limits, a value below
+						// MinValue or above MaxValue is dropped. Values equal to a limit are kept.
+						if (this.optionNoAnomaly && columns[c].DataAnomalyValues != null)
 						{
                             if (columns[c].Values[i].Value < columns[c].DataAnomalyValues.MinValue || columns[c].Values[i].Value > columns[c].DataAnomalyValues.MaxValue)
                             {
@@ -853,8 +853,8 @@ namespace GarreZa.HMI
 
         /// <summary>
         /// Same filling as above, except that DataAnomalyValues must not be null and the timestamps
-        /// widen queryBegin and queryEnd through ref. Only values that pass the anomaly check can
-        /// widen the range, because rejected values skip the rest of the loop.
+        /// widen queryBegin and queryEnd through ref. When anomalies are hidden, only values that
+        /// pass the anomaly check can widen the range, because rejected values skip the rest of the loop.
         /// </summary>
         private void FillChartControl(List<MachineDataColumn> columns, ref DateTime queryBegin, ref DateTime queryEnd, bool optimize)
         {
@@ -871,8 +871,8 @@ namespace GarreZa.HMI
                     {
                         this.dataPointsCount++;
 
-                        if (columns[c].Values[i].Value < columns[c].DataAnomalyValues!.MinValue ||
-                            columns[c].Values[i].Value > columns[c].DataAnomalyValues.MaxValue)
+                        if (this.optionNoAnomaly && (columns[c].Values[i].Value < columns[c].DataAnomalyValues!.MinValue ||
+                            columns[c].Values[i].Value > columns[c].DataAnomalyValues.MaxValue))
                         {
                             this.dataPointsAnomalyCount++;
                             continue;
